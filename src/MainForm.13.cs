@@ -19,10 +19,7 @@ using System.IO.Ports;
 using System.Linq;
 
 using NiVisa;
-using FFTform;
 
-using HarmInst;
-using HarmData;
 using System.IO.Compression;
 
 namespace Hfa

@@ -7,20 +7,6 @@ namespace Hfa
 {
 	public partial class MainForm : Form
 	{
-		public const int PACKETSIZE = 32;
-		private ChartFX.WinForms.Chart ViChart;
-		private System.Windows.Forms.TabControl TabProgram;
-		private System.Windows.Forms.TabControl TabCurrVoltChart;
-		private ChartFX.WinForms.Chart HarmCurrChart;
-		private ChartFX.WinForms.Chart HarmVoltChart;
-		private System.Windows.Forms.DataGridView dataGridViewFlicker;
-		private ChartFX.WinForms.Chart FlkViCharts;
-		private ChartFX.WinForms.Chart FlkVoltCurrChart;
-		public System.Windows.Forms.DataGridView dataGridViewHarm;
-		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPstPltChart;
-
-		private ChartFX.WinForms.Chart FlkPltCharts;
-		private ChartFX.WinForms.Chart FlkPstCharts;
 
 		// Harmonics
 		public void InitializeHarmChart()

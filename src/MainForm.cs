@@ -41,7 +41,6 @@ namespace Hfa
 		/// </summary>
 		public const int PACKETSIZE = 32;
 
-		public const double currChanRef = 4.8;
 		/// <summary>
 		/// Static, so one path is shared by every MainForm instance. It stays null until something
 		/// assigns it.
@@ -65,7 +64,6 @@ namespace Hfa
 		int Index;
 		// mark board's error
 		short daqStatus;
-		int toggle;
 		// local params
 		System.Resources.ResourceManager rssDefine;
 		System.Globalization.CultureInfo cultureSet;
