@@ -935,7 +935,7 @@ namespace Hfa
             {
                 // Only when the replay folder path contains "ZippedData" (case-sensitive) are all
                 // .Asc files in it deleted, not only the ones extracted this session.
-                if (globalVar.sReplayFilePath.IndexOf("ZippedData") > -1)
+                if (globalVar.sReplayFilePath.IndexOf("ZippedData") > -1 && Directory.Exists(globalVar.sReplayFilePath))
                 {
                     var tempFiles = Directory.EnumerateFiles(globalVar.sReplayFilePath, "*.Asc").ToList();
                     tempFiles.ForEach(x => File.Delete(x));      // Remove all tempfile

@@ -41,7 +41,7 @@ namespace Hfa
             btnStartProgram.Enabled = true;
             btnStopProgram.Enabled = false;
 
-            m_strFilePath = strFilePath + @"OEM\Logo.jpg";
+            m_strFilePath = Path.Combine(strFilePath, "OEM", "Logo.jpg");
             // A Bitmap loaded from a file keeps that file locked for as long as the bitmap exists.
             // A missing logo file throws here and stops the rest of the load.
             tableLayoutPanelHarmLogo.BackgroundImage = new Bitmap(m_strFilePath);
