@@ -518,7 +518,7 @@ namespace Hfa
             }
 
             // A missing file is ignored without any message.
-            if (System.IO.File.Exists(sPath))
+            if (System.IO.File.Exists(sPath.Replace('\\', '/')))
             {
                 // The player is only stored here and tmrAudio is started; Play is not called in
                 // this method.

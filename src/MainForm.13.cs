@@ -558,6 +558,9 @@ namespace Hfa
             string sWaveFileWithExt;
 
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            // The configuration files are found relative to the working directory, so the dialog
+            // must leave it as it was.
+            openFileDialog1.RestoreDirectory = true;
 
             // The preferred saved format comes first in the filter and is the default. 0 means
             // ASCII, any other value means zip.
@@ -611,7 +614,7 @@ namespace Hfa
                     // ZipFile.ExtractToDirectory throws if a target file already exists, so the
                     // earlier extraction is removed first. File.Delete does nothing when the file
                     // is missing.
-                    File.Delete(globalVar.sReplayFilePathFname);
+                    File.Delete(globalVar.sReplayFilePathFname.Replace('\\', '/'));
                     UnZipRawAsciiFile();
                 }
 
@@ -935,9 +938,9 @@ namespace Hfa
             {
                 // Only when the replay folder path contains "ZippedData" (case-sensitive) are all
                 // .Asc files in it deleted, not only the ones extracted this session.
-                if (globalVar.sReplayFilePath.IndexOf("ZippedData") > -1 && Directory.Exists(globalVar.sReplayFilePath))
+                if (globalVar.sReplayFilePath.IndexOf("ZippedData") > -1 && Directory.Exists(globalVar.sReplayFilePath.Replace('\\', '/')))
                 {
-                    var tempFiles = Directory.EnumerateFiles(globalVar.sReplayFilePath, "*.Asc").ToList();
+                    var tempFiles = Directory.EnumerateFiles(globalVar.sReplayFilePath.Replace('\\', '/'), "*.Asc").ToList();
                     tempFiles.ForEach(x => File.Delete(x));      // Remove all tempfile
                 }
             }

@@ -756,7 +756,7 @@ namespace Hfa
             {
                 m_strFileName = m_strFilePath + m_strFileToLoad;
             }
-            if (System.IO.File.Exists(m_strFileName))
+            if (System.IO.File.Exists(m_strFileName.Replace('\\', '/')))
             {
                 //get volt and freq values
                 pIoTasks = new programIoTasks();
@@ -859,7 +859,7 @@ namespace Hfa
                 m_FileName = m_strFilePath + @"Configurations\Flicker\" + m_strFileToLoad;
             }
             
-            if (System.IO.File.Exists(m_FileName))
+            if (System.IO.File.Exists(m_FileName.Replace('\\', '/')))
             {
                 pIoTasks = new programIoTasks();
                 //Read and sets Flicker impedance values

@@ -609,7 +609,7 @@ namespace Hfa
             }
 
             // A missing file leaves every sCustomCommands entry as it was and shows no message.
-            if (File.Exists(sIniPath))
+            if (File.Exists(sIniPath.Replace('\\', '/')))
             {
                 pIoTasks = new programIoTasks();
                 globalVar.sCustomCommands[(int)globalVar.CustomCmds.Id] = pIoTasks.ReadValueFromXML("OEM", "Syntax", "ID", sIniPath);
@@ -707,7 +707,7 @@ namespace Hfa
                 sIniPath = CurrDir + "Configurations\\System\\Misc\\" + file;
             }
 
-            if (File.Exists(sIniPath))
+            if (File.Exists(sIniPath.Replace('\\', '/')))
             {
                 // Retrieve setting and display in appropriate textboxes/variables
                 pIoTasks = new programIoTasks();
@@ -785,7 +785,7 @@ namespace Hfa
                 sIniPath = CurrDir + "Test Reports\\RTF\\Templates\\" + file;
             }
 
-            if (File.Exists(sIniPath))
+            if (File.Exists(sIniPath.Replace('\\', '/')))
             {
                 // Update report parameters here
                 pIoTasks = new programIoTasks();

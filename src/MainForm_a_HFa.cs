@@ -46,7 +46,7 @@ namespace Hfa
 
             // A missing file stops the run before any stream is opened, so no later call reads
             // from a bad path.
-            if (!System.IO.File.Exists(sReplayFilePath))
+            if (!System.IO.File.Exists(sReplayFilePath.Replace('\\', '/')))
             {
                 MessageBox.Show("There is no file in folder, please check and try again.", "Demo file not found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 StopProgram();

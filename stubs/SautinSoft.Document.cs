@@ -1,8 +1,10 @@
 // Stand-in for the SautinSoft.Document library (the document builder that reportFunc.cs uses).
 // It is a small RTF writer for exactly the object model the reports need: one or more sections on
 // A4 paper with a header and a footer, paragraphs of formatted text runs, line and column breaks,
-// PAGE and NUMPAGES fields, tables with cell borders, shading and widths, and inline PNG pictures.
-// DocumentCore.Save writes the document as RTF that RichTextBox and LibreOffice open.
+// PAGE and NUMPAGES fields, tables with cell borders, shading and widths, and inline pictures.
+// DocumentCore.Save writes the document as RTF that RichTextBox (also Mono's) and LibreOffice open.
+// Two choices follow from those readers: pictures are stored as JPEG (see Picture), and a column
+// break is written as a paragraph that starts a new page (see Paragraph.Write).
 //
 // Color, HorizontalAlignment, Orientation and Size live in SautinSoft.Document.Drawing, and
 // BorderStyle in SautinSoft.Document.Tables, so that files importing only SautinSoft.Document
@@ -40,7 +42,7 @@ namespace SautinSoft.Document
             }
             // The whole text is built first, so a failure leaves no half-written file.
             string rtf = new RtfWriter().Write(this);
-            File.WriteAllText(Paths.Host(path), rtf, Encoding.ASCII);
+            File.WriteAllText(path, rtf, Encoding.ASCII);
         }
     }
 
@@ -61,8 +63,7 @@ namespace SautinSoft.Document
 
     public enum PaperType
     {
-        A4,
-        Letter
+        A4
     }
 
     public enum UnderlineType
@@ -211,37 +212,12 @@ namespace SautinSoft.Document
 
         public List<HeaderFooter> HeadersFooters { get; } = new List<HeaderFooter>();
 
-        // Page width and height in twips, after orientation.
-        internal int PageWidth
-        {
-            get
-            {
-                int w = PageSetup.PaperType == PaperType.Letter ? 12240 : 11906;
-                int h = PageSetup.PaperType == PaperType.Letter ? 15840 : 16838;
-                return PageSetup.Orientation == Orientation.Landscape ? h : w;
-            }
-        }
-
-        internal int PageHeight
-        {
-            get
-            {
-                int w = PageSetup.PaperType == PaperType.Letter ? 12240 : 11906;
-                int h = PageSetup.PaperType == PaperType.Letter ? 15840 : 16838;
-                return PageSetup.Orientation == Orientation.Landscape ? w : h;
-            }
-        }
-
         internal void Write(RtfWriter w)
         {
-            // Margins are fixed: 20 mm at the sides, 25.4 mm at top and bottom.
-            w.Raw("\\sectd\\pgwsxn" + PageWidth + "\\pghsxn" + PageHeight
-                + "\\marglsxn1134\\margrsxn1134\\margtsxn1440\\margbsxn1440\\headery567\\footery567");
-            if (PageSetup.Orientation == Orientation.Landscape)
-            {
-                w.Raw("\\lndscpsxn");
-            }
-            w.Raw("\n");
+            // The only page setup used is A4 portrait (in twips). Margins are fixed: 20 mm at the
+            // sides, 25.4 mm at top and bottom, with header and footer 10 mm from the edge.
+            w.Raw("\\sectd\\pgwsxn11906\\pghsxn16838\\marglsxn1134\\margrsxn1134\\margtsxn1440\\margbsxn1440"
+                + "\\headery567\\footery567\n");
             foreach (HeaderFooter hf in HeadersFooters)
             {
                 hf.Write(w);
@@ -271,10 +247,7 @@ namespace SautinSoft.Document
     {
         public Paragraph(DocumentCore document)
         {
-            Document = document;
         }
-
-        internal DocumentCore Document { get; }
 
         public ParagraphFormat ParagraphFormat { get; } = new ParagraphFormat();
 
@@ -285,27 +258,60 @@ namespace SautinSoft.Document
             get { return new ContentRange(this); }
         }
 
+        // A column break ends the RTF paragraph there and starts the rest on a new page with
+        // \pagebb: sections have one column, where a column break means a new page, and
+        // LibreOffice drops a \page or \column that follows a table or a picture.
         internal override void Write(RtfWriter w, bool inTable, bool lastInCell)
+        {
+            bool started = false;
+            bool newPage = false;
+            foreach (Inline inline in Inlines)
+            {
+                SpecialCharacter special = inline as SpecialCharacter;
+                if (special != null && special.IsColumnBreak)
+                {
+                    if (started)
+                    {
+                        w.Raw("\\par\n");
+                        started = false;
+                    }
+                    newPage = true;
+                    continue;
+                }
+                if (!started)
+                {
+                    WriteStart(w, inTable, newPage);
+                    started = true;
+                    newPage = false;
+                }
+                inline.Write(w);
+            }
+            if (!started)
+            {
+                WriteStart(w, inTable, newPage);
+            }
+            w.Raw(lastInCell ? "\\cell\n" : "\\par\n");
+        }
+
+        private void WriteStart(RtfWriter w, bool inTable, bool newPage)
         {
             w.Raw("\\pard\\plain");
             if (inTable)
             {
                 w.Raw("\\intbl");
             }
+            if (newPage)
+            {
+                w.Raw("\\pagebb");
+            }
             switch (ParagraphFormat.Alignment)
             {
                 case HorizontalAlignment.Center: w.Raw("\\qc"); break;
-                case HorizontalAlignment.Right: w.Raw("\\qr"); break;
                 default: w.Raw("\\ql"); break;
             }
             w.Raw("\\sb" + RtfWriter.Twips(ParagraphFormat.SpaceBefore) + "\\sa" + RtfWriter.Twips(ParagraphFormat.SpaceAfter));
             // The paragraph's own marks (breaks, the paragraph end) use the default format.
             new CharacterFormat().Write(w);
-            foreach (Inline inline in Inlines)
-            {
-                inline.Write(w);
-            }
-            w.Raw(lastInCell ? "\\cell\n" : "\\par\n");
         }
     }
 
@@ -339,9 +345,15 @@ namespace SautinSoft.Document
             this.type = type;
         }
 
+        // A column break is written by the paragraph holding it (see Paragraph.Write).
+        internal bool IsColumnBreak
+        {
+            get { return type == SpecialCharacterType.ColumnBreak; }
+        }
+
         internal override void Write(RtfWriter w)
         {
-            w.Raw(type == SpecialCharacterType.ColumnBreak ? "\\column " : "\\line ");
+            w.Raw("\\line ");
         }
     }
 
@@ -416,7 +428,7 @@ namespace SautinSoft.Document
             Inline inline = content.Owner as Inline;
             if (inline == null)
             {
-                throw new NotSupportedException("Only a break, field or picture can be inserted as content.");
+                throw new NotSupportedException("Only a break or a field can be inserted as content.");
             }
             return Put(inline);
         }
@@ -500,10 +512,8 @@ namespace SautinSoft.Document
                 rtf.Append("\\red" + (rgb >> 16) + "\\green" + ((rgb >> 8) & 0xFF) + "\\blue" + (rgb & 0xFF) + ";");
             }
             rtf.Append("}\n");
-            // The document-wide page size and margins repeat the first section's.
-            Section first = document.Sections.Count > 0 ? document.Sections[0] : new Section(document);
-            rtf.Append("\\paperw" + first.PageWidth + "\\paperh" + first.PageHeight
-                + "\\margl1134\\margr1134\\margt1440\\margb1440\n");
+            // The document-wide page size and margins repeat the sections' ones.
+            rtf.Append("\\paperw11906\\paperh16838\\margl1134\\margr1134\\margt1440\\margb1440\n");
             rtf.Append(body);
             rtf.Append("}\n");
             return rtf.ToString();
@@ -595,15 +605,6 @@ namespace SautinSoft.Document
             return Round(points * 20);
         }
     }
-
-    // Paths in the program use backslashes; on other systems they are turned into slashes.
-    internal static class Paths
-    {
-        internal static string Host(string path)
-        {
-            return Path.DirectorySeparatorChar == '\\' ? path : path.Replace('\\', Path.DirectorySeparatorChar);
-        }
-    }
 }
 
 namespace SautinSoft.Document.Drawing
@@ -638,14 +639,12 @@ namespace SautinSoft.Document.Drawing
     public enum HorizontalAlignment
     {
         Left,
-        Center,
-        Right
+        Center
     }
 
     public enum Orientation
     {
-        Portrait,
-        Landscape
+        Portrait
     }
 
     // A width and height in points.
@@ -677,34 +676,47 @@ namespace SautinSoft.Document.Drawing
         }
     }
 
-    // A PNG picture read from a file when it is made, drawn at the layout's size.
+    // A picture read from an image file (the program's charts are PNG) when it is made, drawn at
+    // the layout's size. It is stored as JPEG on a white background (\jpegblip): Mono's
+    // RichTextBox throws on loading a document with more than one \pngblip picture, while it
+    // skips JPEG pictures; LibreOffice and Word show both.
     public class Picture : Inline
     {
         private readonly Layout layout;
-        private readonly byte[] data;
+        private readonly byte[] jpeg;
+        private readonly int pixelWidth;
+        private readonly int pixelHeight;
 
         public Picture(DocumentCore document, Layout layout, string imagePath)
         {
             this.layout = layout;
-            data = File.ReadAllBytes(Paths.Host(imagePath));
-            byte[] signature = { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A };
-            for (int i = 0; i < signature.Length; i++)
+            byte[] file = File.ReadAllBytes(imagePath);
+            using (MemoryStream input = new MemoryStream(file))
+            using (System.Drawing.Image image = System.Drawing.Image.FromStream(input))
+            using (System.Drawing.Bitmap flat = new System.Drawing.Bitmap(image.Width, image.Height))
+            using (MemoryStream output = new MemoryStream())
             {
-                if (data.Length < 24 || data[i] != signature[i])
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(flat))
                 {
-                    throw new InvalidDataException("Not a PNG file: " + imagePath);
+                    g.Clear(System.Drawing.Color.White);
+                    g.DrawImage(image, 0, 0, image.Width, image.Height);
                 }
+                System.Drawing.Imaging.ImageCodecInfo codec = Array.Find(
+                    System.Drawing.Imaging.ImageCodecInfo.GetImageEncoders(), c => c.MimeType == "image/jpeg");
+                System.Drawing.Imaging.EncoderParameters quality = new System.Drawing.Imaging.EncoderParameters(1);
+                quality.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 95L);
+                flat.Save(output, codec, quality);
+                jpeg = output.ToArray();
+                pixelWidth = image.Width;
+                pixelHeight = image.Height;
             }
         }
 
         internal override void Write(RtfWriter w)
         {
-            // The pixel size comes from the PNG header (IHDR), big-endian at bytes 16 and 20.
-            int pixelWidth = (data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19];
-            int pixelHeight = (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23];
-            w.Raw("{\\pict\\pngblip\\picw" + pixelWidth + "\\pich" + pixelHeight
+            w.Raw("{\\pict\\jpegblip\\picw" + pixelWidth + "\\pich" + pixelHeight
                 + "\\picwgoal" + RtfWriter.Twips(layout.Size.Width) + "\\pichgoal" + RtfWriter.Twips(layout.Size.Height));
-            w.Hex(data);
+            w.Hex(jpeg);
             w.Raw("}");
         }
     }
@@ -734,49 +746,35 @@ namespace SautinSoft.Document.Tables
         Single
     }
 
-    // Which sides SetBorders sets.
-    [Flags]
     public enum MultipleBorderTypes
     {
-        Top = 1,
-        Left = 2,
-        Bottom = 4,
-        Right = 8,
-        Outside = Top | Left | Bottom | Right
+        Outside
     }
 
-    // The four borders of a cell: style, colour and width in points for top, left, bottom, right.
+    // The borders of a cell. Only the outside ones (top, left, bottom, right) are ever set.
     public class Borders
     {
-        private readonly BorderStyle[] styles = new BorderStyle[4];
-        private readonly Color[] colours = new Color[4];
-        private readonly double[] widths = new double[4];
+        private BorderStyle style;
+        private Color colour;
+        private double width;
 
+        // Width in points.
         public void SetBorders(MultipleBorderTypes borders, BorderStyle style, Color color, double width)
         {
-            for (int i = 0; i < 4; i++)
-            {
-                if (((int)borders & (1 << i)) != 0)
-                {
-                    styles[i] = style;
-                    colours[i] = color;
-                    widths[i] = width;
-                }
-            }
+            this.style = style;
+            colour = color;
+            this.width = width;
         }
 
         internal void Write(RtfWriter w)
         {
-            string[] sides = { "\\clbrdrt", "\\clbrdrl", "\\clbrdrb", "\\clbrdrr" };
-            for (int i = 0; i < 4; i++)
+            if (style != BorderStyle.Single)
             {
-                if (styles[i] == BorderStyle.Single)
-                {
-                    // RTF border widths are in twips, at most 75.
-                    int width = Math.Min(75, Math.Max(1, RtfWriter.Twips(widths[i])));
-                    w.Raw(sides[i] + "\\brdrs\\brdrw" + width + "\\brdrcf" + w.Colour(colours[i]));
-                }
+                return;
             }
+            // RTF border widths are in twips, at most 75.
+            string border = "\\brdrs\\brdrw" + Math.Min(75, Math.Max(1, RtfWriter.Twips(width))) + "\\brdrcf" + w.Colour(colour);
+            w.Raw("\\clbrdrt" + border + "\\clbrdrl" + border + "\\clbrdrb" + border + "\\clbrdrr" + border);
         }
     }
 
@@ -832,10 +830,6 @@ namespace SautinSoft.Document.Tables
             if (format.Alignment == HorizontalAlignment.Center)
             {
                 w.Raw("\\trqc");
-            }
-            else if (format.Alignment == HorizontalAlignment.Right)
-            {
-                w.Raw("\\trqr");
             }
             int tableWidth = format.PreferredWidth != null ? format.PreferredWidth.Twips : 0;
             if (tableWidth > 0)

@@ -1,0 +1,42 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Hfa.Tests
+{
+    public class ReplayHarmonicsTests
+    {
+        /// <summary>A 230 V supply and a current of 1 A fundamental with the given 3rd and 5th.</summary>
+        static string ClassAFile(string name, double i3, double i5)
+        {
+            return Harness.WriteReplayFile(name, 0, 0, 1, 0.1,
+                (p, k) => Harness.Sine(230, 1, k),
+                (p, k) => Harness.Sine(1.0, 1, k) + Harness.Sine(i3, 3, k) + Harness.Sine(i5, 5, k));
+        }
+
+        static double GridValue(MainForm form, int order, int column)
+        {
+            DataGridView grid = Harness.Get<DataGridView>(form, "dataGridViewHarm");
+            return double.Parse(grid.Rows[order - 1].Cells[column].Value.ToString(), CultureInfo.CurrentCulture);
+        }
+
+        [Fact]
+        public void ClassAReplayWithinLimitsPasses()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                Harness.Replay(form, ClassAFile("ClassAPass", 0.5, 0.3), 120);
+                Assert.Equal(0.5, GridValue(form, 3, 1), 2);
+                Assert.Equal(0.3, GridValue(form, 5, 1), 2);
+                Assert.Contains(Harness.Dialogs, d => d.StartsWith("Test Result") && d.Contains("PASS"));
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+    }
+}
