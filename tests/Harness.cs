@@ -43,9 +43,19 @@ namespace Hfa.Tests
             return form;
         }
 
+        /// <summary>Stops a running test, as the Stop button does, and closes the program.</summary>
         public static void Stop(MainForm form)
         {
+            Button stop = Get<Button>(form, "btnStopProgram");
+            if (stop.Enabled && stop.Text == "Stop") stop.PerformClick();
+            Application.DoEvents();
             form.Close();
+            // The program ends with its window; here the next test goes on in the same process,
+            // so the window's timers are stopped too.
+            foreach (FieldInfo f in typeof(MainForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(System.Windows.Forms.Timer)))
+            {
+                ((System.Windows.Forms.Timer)f.GetValue(form)).Enabled = false;
+            }
             form.Dispose();
             Application.DoEvents();
         }

@@ -38,5 +38,63 @@ namespace Hfa.Tests
                 Harness.Stop(form);
             }
         }
+    
+
+        [Fact]
+        public void HarmonicOverItsClassALimitFails()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                // The class A limit of the 3rd harmonic is 2.30 A.
+                Harness.Replay(form, ClassAFile("ClassAFail", 2.6, 0.3), 120);
+                Assert.Equal(2.6, GridValue(form, 3, 1), 2);
+                Assert.Contains(Harness.Dialogs, d => d.StartsWith("Test Result") && d.Contains("FAIL"));
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void ThreePhaseReplayReachesEveryPhase()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                // Phase p carries a 3rd harmonic of 0.1 * (p + 1) A.
+                string file = Harness.WriteReplayFile("ThreePhase", 0, 0, 3, 0.1,
+                    (p, k) => Harness.Sine(230, 1, k - 171 * p),
+                    (p, k) => Harness.Sine(1.0, 1, k - 171 * p) + Harness.Sine(0.1 * (p + 1), 3, k));
+                Harness.Replay(form, file, 120);
+                ComboBox phases = Harness.Get<ComboBox>(form, "comboBoxHarmPhase");
+                for (int p = 0; p < 3; p++)
+                {
+                    phases.SelectedIndex = p;
+                    Assert.Equal(0.1 * (p + 1), GridValue(form, 3, 1), 2);
+                }
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void StartWithoutAReplayFileSaysTheFileIsMissing()
+        {
+            globalVar.sReplayFilePathFname = null;
+            MainForm form = Harness.Start();
+            try
+            {
+                Harness.Click(form, "btnStartProgram");
+                Assert.True(Harness.RunUntil(() => Harness.Dialogs.Any(d => d.StartsWith("Demo file not found")), 30));
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
     }
 }
