@@ -162,7 +162,7 @@ namespace Hfa
         //**********************************************************
         {
             // The calibration dialog opens on a double-click; a single click tells so.
-            toolStripStatusInf.Text = "Double-click the calibration date for A/D module calibration";
+            toolStripStatusInf.Text = "Double-click for A/D module calibration";
         }
 
         //**********************************************************
