@@ -784,18 +784,9 @@ namespace Hfa
         private void IEC6100032Ed50ToolStripMenuItem_Click(object sender, EventArgs e)
         //***************************************************************************************
         {
-            // Clicking either edition item flips both check marks, so exactly one of the pair
-            // stays checked.
-            if (iEC6100032Ed50ToolStripMenuItem.Checked)
-            {
-                iEC6100032Ed50ToolStripMenuItem.Checked = false;
-                iEC6100032Ed32ToolStripMenuItem.Checked = true;
-            }
-            else
-            {
-                iEC6100032Ed50ToolStripMenuItem.Checked = true;
-                iEC6100032Ed32ToolStripMenuItem.Checked = false;
-            }
+            // The clicked edition is checked and the other one of the pair cleared.
+            iEC6100032Ed50ToolStripMenuItem.Checked = true;
+            iEC6100032Ed32ToolStripMenuItem.Checked = false;
 
             globalVar.iHarmTestStandard = 0;
             // This edition shows the Class C dimmer and Class D VSD inputs, which the other
@@ -815,16 +806,8 @@ namespace Hfa
         private void IEC6100032Ed32ToolStripMenuItem_Click(object sender, EventArgs e)
         //*********************************************************************
         {
-            if (iEC6100032Ed32ToolStripMenuItem.Checked)
-            {
-                iEC6100032Ed32ToolStripMenuItem.Checked = false;
-                iEC6100032Ed50ToolStripMenuItem.Checked = true;
-            }
-            else
-            {
-                iEC6100032Ed32ToolStripMenuItem.Checked = true;
-                iEC6100032Ed50ToolStripMenuItem.Checked = false;
-            }
+            iEC6100032Ed32ToolStripMenuItem.Checked = true;
+            iEC6100032Ed50ToolStripMenuItem.Checked = false;
 
             globalVar.iHarmTestStandard = 1;
             // The dimmer and VSD inputs are hidden here but not unchecked. A sub-class chosen
@@ -844,16 +827,8 @@ namespace Hfa
         {
             // The two flicker edition items work as a pair in the same way as the harmonic edition
             // items.
-            if (iEC6100033Ed31ToolStripMenuItem.Checked)
-            {
-                iEC6100033Ed31ToolStripMenuItem.Checked = false;
-                iEC6100033Ed12ToolStripMenuItem.Checked = true;
-            }
-            else
-            {
-                iEC6100033Ed31ToolStripMenuItem.Checked = true;
-                iEC6100033Ed12ToolStripMenuItem.Checked = false;
-            }
+            iEC6100033Ed31ToolStripMenuItem.Checked = true;
+            iEC6100033Ed12ToolStripMenuItem.Checked = false;
 
             globalVar.iFlkTestStandard = 0;
             ReadReportParameters("ReportTemplate.xml");
@@ -865,16 +840,8 @@ namespace Hfa
         private void IEC6100033Ed12ToolStripMenuItem_Click(object sender, EventArgs e)
         //**********************************************************
         {
-            if (iEC6100033Ed12ToolStripMenuItem.Checked)
-            {
-                iEC6100033Ed12ToolStripMenuItem.Checked = false;
-                iEC6100033Ed31ToolStripMenuItem.Checked = true;
-            }
-            else
-            {
-                iEC6100033Ed12ToolStripMenuItem.Checked = true;
-                iEC6100033Ed31ToolStripMenuItem.Checked = false;
-            }
+            iEC6100033Ed12ToolStripMenuItem.Checked = true;
+            iEC6100033Ed31ToolStripMenuItem.Checked = false;
 
             globalVar.iFlkTestStandard = 1;
             ReadReportParameters("ReportTemplate.xml");
@@ -884,18 +851,10 @@ namespace Hfa
         private void englishToolStripMenuItem_Click(object sender, EventArgs e)
         //************************************************************
         {
-            // The English and Chinese items act as a pair, and the captions are refreshed after
-            // the check marks change.
-            if (englishToolStripMenuItem.Checked)
-            {
-                englishToolStripMenuItem.Checked = false;
-                chineseToolStripMenuItem.Checked = true;
-            }
-            else
-            {
-                englishToolStripMenuItem.Checked = true;
-                chineseToolStripMenuItem.Checked = false;
-            }
+            // The English and Chinese items act as a pair: the clicked language is checked, and
+            // the captions are refreshed after the check marks change.
+            englishToolStripMenuItem.Checked = true;
+            chineseToolStripMenuItem.Checked = false;
 
             UpdateCaptionString();
         }
@@ -903,16 +862,8 @@ namespace Hfa
         private void chineseToolStripMenuItem_Click(object sender, EventArgs e)
         //*************************************************************
         {
-            if (chineseToolStripMenuItem.Checked)
-            {
-                chineseToolStripMenuItem.Checked = false;
-                englishToolStripMenuItem.Checked = true;
-            }
-            else
-            {
-                chineseToolStripMenuItem.Checked = true;
-                englishToolStripMenuItem.Checked = false;
-            }
+            chineseToolStripMenuItem.Checked = true;
+            englishToolStripMenuItem.Checked = false;
 
             UpdateCaptionString();
         }
@@ -937,16 +888,8 @@ namespace Hfa
         private void inWindowsToolStripMenuItem_Click(object sender, EventArgs e)
         //*************************************************************
         {
-            if (inWindowsToolStripMenuItem.Checked)
-            {
-                inWindowsToolStripMenuItem.Checked = false;
-                inTimeDomainToolStripMenuItem.Checked = true;
-            }
-            else
-            {
-                inWindowsToolStripMenuItem.Checked = true;
-                inTimeDomainToolStripMenuItem.Checked = false;
-            }
+            inWindowsToolStripMenuItem.Checked = true;
+            inTimeDomainToolStripMenuItem.Checked = false;
 
             // The windows view stores true and the time-domain view stores false in bWinVsTime.
             globalVar.bWinVsTime = true;
@@ -955,16 +898,8 @@ namespace Hfa
         private void inTimeDomainToolStripMenuItem_Click(object sender, EventArgs e)
         //*************************************************************
         {
-            if (inTimeDomainToolStripMenuItem.Checked)
-            {
-                inTimeDomainToolStripMenuItem.Checked = false;
-                inWindowsToolStripMenuItem.Checked = true;
-            }
-            else
-            {
-                inTimeDomainToolStripMenuItem.Checked = true;
-                inWindowsToolStripMenuItem.Checked = false;
-            }
+            inTimeDomainToolStripMenuItem.Checked = true;
+            inWindowsToolStripMenuItem.Checked = false;
 
             globalVar.bWinVsTime = false;
         }

@@ -27,21 +27,13 @@ namespace Hfa
     public partial class MainForm : Form
     {
         /// <summary>
-        /// Whichever way the check marks flip, the default flag is set and both sounds go back to
-        /// the bare names pass.wav and fail.wav, so any browsed paths are dropped.
+        /// Checks Default, sets the default flag and puts both sounds back to the bare names
+        /// pass.wav and fail.wav, so any browsed paths are dropped.
         /// </summary>
         private void defaultSoundWaveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (defaultSoundWaveToolStripMenuItem.Checked)
-            {
-                defaultSoundWaveToolStripMenuItem.Checked = false;
-                browseSoundWaveToolStripMenuItem.Checked = true;    
-            }
-            else
-            {
-                defaultSoundWaveToolStripMenuItem.Checked = true;
-                browseSoundWaveToolStripMenuItem.Checked = false;
-            }
+            defaultSoundWaveToolStripMenuItem.Checked = true;
+            browseSoundWaveToolStripMenuItem.Checked = false;
             globalVar.bDefaultSoundWave = true;
             globalVar.sTestPassWave = @"pass.wav";
             globalVar.sTestFailWave = @"fail.wav";
@@ -90,21 +82,13 @@ namespace Hfa
         }
 
         /// <summary>
-        /// The check marks toggle, but the flag is always cleared, so this item never brings back
-        /// the default sounds.
+        /// Checks Browse and clears the default flag, so this item never brings back the default
+        /// sounds.
         /// </summary>
         private void browseSoundWaveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (browseSoundWaveToolStripMenuItem.Checked)
-            {
-                browseSoundWaveToolStripMenuItem.Checked = false;
-                defaultSoundWaveToolStripMenuItem.Checked = true;
-            }
-            else
-            {
-                browseSoundWaveToolStripMenuItem.Checked = true;
-                defaultSoundWaveToolStripMenuItem.Checked = false;
-            }
+            browseSoundWaveToolStripMenuItem.Checked = true;
+            defaultSoundWaveToolStripMenuItem.Checked = false;
             globalVar.bDefaultSoundWave = false;
         }
 
@@ -127,8 +111,12 @@ namespace Hfa
             chineseToolStripMenuItem.Text = rssDefine.GetString("Chinese_menu", cultureSet);
             languageToolStripMenuItem.Text = rssDefine.GetString("Language_menu", cultureSet);
 
-            btnStartProgram.Text = rssDefine.GetString("btnstartprogram", cultureSet);
-            btnStopProgram.Text = rssDefine.GetString("btnstopprogram", cultureSet);
+            // On the Report tab the buttons keep their View Report and Create Report captions.
+            if (TabProgram.SelectedTab != TabReport)
+            {
+                btnStartProgram.Text = rssDefine.GetString("btnstartprogram", cultureSet);
+                btnStopProgram.Text = rssDefine.GetString("btnstopprogram", cultureSet);
+            }
             lblTestCondition.Text = rssDefine.GetString("lbltestcondition", cultureSet);
 
             TabSystemSetup.Text = rssDefine.GetString("tabsystemsetup", cultureSet);

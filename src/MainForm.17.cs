@@ -635,6 +635,7 @@ namespace Hfa
             this.toolStripStatusLabelHF.Name = "toolStripStatusLabelHF";
             this.toolStripStatusLabelHF.Size = new System.Drawing.Size(113, 31);
             this.toolStripStatusLabelHF.Text = "  Ready for test ...";
+            this.toolStripStatusLabelHF.DoubleClickEnabled = true;
             this.toolStripStatusLabelHF.DoubleClick += new System.EventHandler(this.ToolStripStatusLabelHF_DoubleClick);
             // 
             // toolStripStatusLabelTestClass

@@ -400,10 +400,10 @@ namespace Hfa
 			txtTestOperator.Text = RegClass.registryCall.GetSetting("HARMONICTEST", "sTextOperator", "");
 			txtTemperature.Text = Convert.ToDouble(RegClass.registryCall.GetSetting("HARMONICTEST", "sTextTemperature", "25")).ToString("0.0");
 			txtHumidity.Text = Convert.ToDouble(RegClass.registryCall.GetSetting("HARMONICTEST", "sTextHumidity", "42")).ToString("0.0");
-			// Both labels read the same sTestNumber key, so the harmonic and flicker test numbers
-			// always start out equal.
-			lblHarmTestNumber.Text = RegClass.registryCall.GetSetting("HARMONICTEST", "sTestNumber", "001");
-			lblFlkTestNumber.Text = RegClass.registryCall.GetSetting("HARMONICTEST", "sTestNumber", "001");
+			// Both labels show the number of the last live test, which Start saves under
+			// sHFaTestNumber, so the harmonic and flicker test numbers always start out equal.
+			lblHarmTestNumber.Text = RegClass.registryCall.GetSetting("HFASETTINGS", "sHFaTestNumber", "001");
+			lblFlkTestNumber.Text = RegClass.registryCall.GetSetting("HFASETTINGS", "sHFaTestNumber", "001");
 
 			// Rated values are shown with three decimals, so a stored "1" appears as "1.000".
 			txtRatedIfund.Text = Convert.ToDouble(RegClass.registryCall.GetSetting("HARMONICTEST", "sRatedIfund", "1")).ToString("0.000");

@@ -678,6 +678,8 @@ namespace Hfa
         {
             if (globalVar.bWinVsTime) globalVar.bWinVsTime = false;
             else globalVar.bWinVsTime = true;
+            inWindowsToolStripMenuItem.Checked = globalVar.bWinVsTime;
+            inTimeDomainToolStripMenuItem.Checked = !globalVar.bWinVsTime;
         }
 		public void PerformHarmTasks(int phase, int charting) // inside is sent the phase variable
 		{
