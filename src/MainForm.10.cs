@@ -506,10 +506,11 @@ namespace Hfa
             string rootPath = AppDomain.CurrentDomain.BaseDirectory;
 
             //'Check if the specified audio file includes the path. If it already has the path, it means that the file is the embedded Audio file in step by step training. If the file is also inside "Configuartions\System\Audio" folder, it will show the message box prompt. So the specified audio file without the path is not the embedded Audio file. Default behavior will be applied
-            if (waveSoundFile.Contains('\\'))
+            if (waveSoundFile.Contains('\\') || waveSoundFile.Contains('/'))
             {
-                // A name containing a backslash is used as given. On this framework Contains(char)
-                // resolves to Enumerable.Contains from System.Linq.
+                // A name containing a backslash, or the slash of a path browsed on Mono, is used
+                // as given. On this framework Contains(char) resolves to Enumerable.Contains from
+                // System.Linq.
                 sPath = waveSoundFile;
             }
             else

@@ -254,9 +254,10 @@ namespace Hfa
         private void txtTcOptFileName_KeyPress(object sender, KeyPressEventArgs e)
         //**********************************************************
         {
-            // The optional name is also part of the data, report and image file names.
+            // The optional name is also part of the data, report and image file names, whose paths
+            // are built with backslashes, which Mono's invalid file name characters lack.
             KeepOutHeaderBreaks(e);
-            if (Array.IndexOf(Path.GetInvalidFileNameChars(), e.KeyChar) > -1 && !char.IsControl(e.KeyChar)) e.Handled = true;
+            if ((Array.IndexOf(Path.GetInvalidFileNameChars(), e.KeyChar) > -1 || e.KeyChar == '\\') && !char.IsControl(e.KeyChar)) e.Handled = true;
         }
 
         //**********************************************************
@@ -266,7 +267,7 @@ namespace Hfa
             // Pasted text bypasses KeyPress, so what a file name cannot hold is removed here.
             string sName = txtTcOptFileName.Text;
             foreach (char c in Path.GetInvalidFileNameChars()) sName = sName.Replace(c.ToString(), "");
-            sName = sName.Replace(":", "").Replace(";", "");
+            sName = sName.Replace(":", "").Replace(";", "").Replace("\t", "").Replace("\\", "");
             if (sName != txtTcOptFileName.Text) txtTcOptFileName.Text = sName;
         }
     }
