@@ -2,6 +2,18 @@ namespace Hfa
 {
     public partial class MainForm
     {
+        /// <summary>
+        /// Clean up any resources being used, the timers among them.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Windows Form Designer generated code
         /// <summary>
         /// Required method for Designer support - do not modify
