@@ -421,8 +421,8 @@ namespace Hfa
                     txtSrcVolt.ForeColor = System.Drawing.Color.OrangeRed ;
                     txtSrcFreq.ForeColor = System.Drawing.Color.OrangeRed;
 
-                    // The command file depends on iPpsSourceSelectFlag. If that flag is neither 1
-                    // nor 2, no file is read and the status text is left as it was, but
+                    // The command file depends on iPpsSourceSelectFlag. If that flag is not 1, 2
+                    // or 3, no file is read and the status text is left as it was, but
                     // iSourceControlFlag still becomes 1.
                     if (globalVar.iPpsSourceSelectFlag == 1)  // AFX selected
                     {
@@ -435,6 +435,11 @@ namespace Hfa
                         ReadCustomCommands("Amx_SrcCommands.xml");
                         toolStripStatusInf.Text = "AMX/ASX Power Source is selected";
                         
+                    }
+                    else if (globalVar.iPpsSourceSelectFlag == 3)  // AMX FORM 2 selected
+                    {
+                        ReadCustomCommands("Amx_F2_SrcCommands.xml");
+                        toolStripStatusInf.Text = "AMX Power Source (FORM 2) is selected";
                     }
                     globalVar.iSourceControlFlag = 1;
                     break;

@@ -741,6 +741,10 @@ namespace Hfa
                                 globalVar.bSourceControlFlag = true;
                                 btnPwrSrcOn.Enabled = true;
 
+                                // Kept for the next Configure and for AutoConnectSource.
+                                lastResourceString = selDlg.ResourceName;
+                                RegClass.registryCall.SaveSetting("INTERFACE", "sRsrcName", lastResourceString);
+
                                 // This case-sensitive match on the ID reply decides
                                 // bFlkCiTeseqUsed.
                                 if ((responseData.IndexOf("CALIFORNIA") > -1) || (responseData.IndexOf("SCHAFF") > -1))
