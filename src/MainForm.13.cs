@@ -173,6 +173,9 @@ namespace Hfa
             strPath = AppDomain.CurrentDomain.BaseDirectory;
             strHarmPath = @"Test Reports\RTF\Harmonics\images\";
             strFlkPath = @"Test Reports\RTF\Flicker\images\";
+            // The image folders, and with them the report folders, are made when missing.
+            Directory.CreateDirectory((strPath + strHarmPath).Replace('\\', '/'));
+            Directory.CreateDirectory((strPath + strFlkPath).Replace('\\', '/'));
 
             iRepHarm1PhFlag = 0;
             iRepFlk1PhFlag = 0;
@@ -294,8 +297,9 @@ namespace Hfa
             {
                 if (globalVar.iTestPhase == 1)
                 {
-                    MessageBox.Show("Test report " + globalVar.sHarmTestFile + ".rtf and \n" +
-                        globalVar.sFlkTestFile + ".rtf are generated.",
+                    // Replay reports carry the "R" prefix here too.
+                    MessageBox.Show("Test report " + (globalVar.bSimMode ? "R" : "") + globalVar.sHarmTestFile + ".rtf and \n" +
+                        (globalVar.bSimMode ? "R" : "") + globalVar.sFlkTestFile + ".rtf are generated.",
                         "Report Generation", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
@@ -361,8 +365,15 @@ namespace Hfa
                 globalVar.sViewReportFilePath = openfileDialogRtfReport.InitialDirectory;
                 // LoadFile with a path expects RTF content.
                 richTextBoxTestReport.LoadFile(openfileDialogRtfReport.FileName);
-                // The report also opens in the program associated with .rtf files.
-                System.Diagnostics.Process.Start(openfileDialogRtfReport.FileName);
+                // The report also opens in the program associated with .rtf files, where the
+                // system has one; otherwise it is shown in the tab only.
+                try
+                {
+                    System.Diagnostics.Process.Start(openfileDialogRtfReport.FileName);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
             }
         }
 

@@ -1083,7 +1083,7 @@ namespace Hfa
                 if (globalVar.bSimMode == false)
                 {
                     // The relative path is appended directly to BaseDirectory, which normally ends
-                    // with a separator. The Test Reports\RTF\Harmonics folder must already exist.
+                    // with a separator. CreateReport has made the Test Reports\RTF\Harmonics folder.
                     string mydocpath = AppDomain.CurrentDomain.BaseDirectory;
                     rtfdoc.Save(mydocpath + @"Test Reports\RTF\Harmonics\Latest-Harm.rtf", SaveOptions.RtfDefault);
                 }
