@@ -763,7 +763,7 @@ namespace Hfa
 
                 // A voltage or frequency outside these bands leaves its part of the section name
                 // empty.
-                if (globalVar.dTestVolt > 90 && globalVar.dTestVolt < 125)
+                if (globalVar.dTestVolt > 90 && globalVar.dTestVolt < 130)
                 {
                     m_strVolt = "120";
                 }

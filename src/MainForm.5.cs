@@ -463,27 +463,6 @@ namespace Hfa
                     // Reset replay variables
                     globalVar.bReplayPauseFlag = false;
 
-                    // Run test for 24 dmax, and go back here to either begin test or quit
-                    if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Flk7dmaxOnly &&
-                        globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)
-                    {
-                        // Reset 24 dmax function variables
-                        globalVar.bFlk24dmaxNewTest = false;
-                        globalVar.iFlk24DmaxNumber = 0;
-                        globalVar.iFlk24DmaxCntOff = 0;
-                        globalVar.iFlk24DmaxCntOn = 0;
-                        globalVar.bTerminate24dmaxTest = false;
-
-                        // Display 24 dmax message
-                        globalVar.bAddRemoveTabOnce = false; // Allow instantiation once only
-                        promptMsg.lblTestCounts.Text = "24 dmax Test";
-                        promptMsg.lblTestPromptMsg1.Text = "Ensure the EUT is OFF";
-                        promptMsg.lblTestPromptMsg2.Text = "Running pre-test, please wait...";
-                        // ShowDialog blocks until the prompt closes, so everything after this
-                        // waits for the 24 dmax pre-test dialog to return.
-                        promptMsg.ShowDialog();
-                    }
-
                     // Allow tab pages for the report
                     globalVar.bAddReportTabOnce = false;
 
@@ -529,6 +508,27 @@ namespace Hfa
 
                     // Allow display message appearance
                     globalVar.bDisplayMsgAlready = false;
+
+                    // Run test for 24 dmax, and go back here to either begin test or quit
+                    if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Flk7dmaxOnly &&
+                        globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)
+                    {
+                        // Reset 24 dmax function variables
+                        globalVar.bFlk24dmaxNewTest = false;
+                        globalVar.iFlk24DmaxNumber = 0;
+                        globalVar.iFlk24DmaxCntOff = 0;
+                        globalVar.iFlk24DmaxCntOn = 0;
+                        globalVar.bTerminate24dmaxTest = false;
+
+                        // Display 24 dmax message
+                        globalVar.bAddRemoveTabOnce = false; // Allow instantiation once only
+                        promptMsg.lblTestCounts.Text = "24 dmax Test";
+                        promptMsg.lblTestPromptMsg1.Text = "Ensure the EUT is OFF";
+                        promptMsg.lblTestPromptMsg2.Text = "Running pre-test, please wait...";
+                        // ShowDialog blocks until the prompt closes, so everything after this
+                        // waits for the 24 dmax pre-test dialog to return.
+                        promptMsg.ShowDialog();
+                    }
                 }
             }
             else if (btnStartProgram.Text == "Pause")

@@ -389,7 +389,7 @@ namespace Hfa
             // second dimension of dTenPst. With a count of zero only the limit line is drawn.
             for (int i = 0; i < globalVar.iPstCount[phase]; i++)
             {
-                FlkPstCharts.Data[0, i] = globalVar.dTenPst[phase, i];
+                FlkPstCharts.Data[0, i] = globalVar.dTenPst[phase, i + 1];
             }
 
             // The Plt limit line at 0.65 spans both points so it draws as a horizontal segment.
