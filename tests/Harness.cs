@@ -91,11 +91,12 @@ namespace Hfa.Tests
         /// Replays a file as a user does: File, Replay Test, the file, then Start, and runs until
         /// the test ends with its verdict banner.
         /// </summary>
-        public static void Replay(MainForm form, string file, int timeoutSeconds)
+        public static void Replay(MainForm form, string file, int timeoutSeconds, Action afterStart = null)
         {
             FileToOpen = file;
             Click(form, "replayTestToolStripMenuItem");
             Click(form, "btnStartProgram");
+            if (afterStart != null) afterStart();
             Assert(RunUntil(() => Dialogs.Any(d => d.StartsWith("Test Result")), timeoutSeconds), "the replay did not end: " + string.Join(" | ", Dialogs));
         }
 

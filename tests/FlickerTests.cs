@@ -1,0 +1,82 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Hfa.Tests
+{
+    public class FlickerTests
+    {
+        static double Readout(MainForm form, string box)
+        {
+            return double.Parse(Harness.Get<TextBox>(form, box).Text, CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>
+        /// Replays a flicker test of the given minutes whose supply follows amplitude(t), with a
+        /// Pst period shortened to 12 s (60 windows) so that a Pst comes within the test.
+        /// </summary>
+        static void ReplayFlicker(MainForm form, string name, double minutes, Func<double, double> amplitude)
+        {
+            string file = Harness.WriteReplayFile(name, 2, 0, 1, minutes,
+                (p, k) => Harness.Sine(230 * amplitude(k / 25600.0), 1, k),
+                (p, k) => Harness.Sine(1.0, 1, k));
+            Harness.Replay(form, file, 180, () => globalVar.iPstNoOfWindows = 60);
+        }
+
+        /// <summary>1620 rectangular changes a minute of the given size (%), from the test's start.</summary>
+        static Func<double, double> Modulation(double percent)
+        {
+            return t => t < 10 ? 1 : 1 + (Math.Floor((t - 10) * 27) % 2 == 0 ? 1 : -1) * percent / 200;
+        }
+
+        [Fact]
+        public void VoltageStepGivesItsDcAndDmax()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                // From 12 s to 14 s the supply is 3 % low: two steady states 3 % apart.
+                ReplayFlicker(form, "FlkStep", 0.1, t => t >= 12 && t < 14 ? 0.97 : 1);
+                Assert.Equal(3.0, Readout(form, "txtFlkMeasHiDc"), 1);
+                Assert.Equal(3.0, Readout(form, "txtFlkMeasHiDmax"), 1);
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void ModulationOfPstOneGivesPstNearOne()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                // IEC 61000-4-15: 1620 changes a minute of 0.402 % at 230 V / 50 Hz is Pst 1.
+                ReplayFlicker(form, "FlkPst1", 0.2, Modulation(0.402));
+                Assert.Equal(1.0, Readout(form, "txtFlkMeasTmPst"), 1);
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void ModulationOverPstOneFails()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                ReplayFlicker(form, "FlkPst2", 0.2, Modulation(0.804));
+                Assert.True(Readout(form, "txtFlkMeasTmPst") > 1.5);
+                Assert.Contains(Harness.Dialogs, d => d.StartsWith("Test Result") && d.Contains("FAIL"));
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+    }
+}
