@@ -627,7 +627,17 @@ namespace Hfa
 
                toolStripStatusLabelHF.Text = "  Ready for a replay test ...";
 
-                InitializeSimSetup();
+                // A file shorter than its 25 header rows throws in InitializeSimSetup.
+                try
+                {
+                    InitializeSimSetup();
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("The replay file header is incomplete, please choose another file.", "Replay File Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    this.Enabled = true;
+                    return;
+                }
 
                 InitializeHarmChart();
                 InitializeFlkChart();

@@ -279,7 +279,7 @@ namespace Hfa
                     }
                 }
             }
-            else if ((testClass == 3) || (testClass == 6) || (testClass == 7))  //Class D - real power (P(1)) and power factor ((Pf(1))
+            else if ((testClass == 3) || (testClass == 6) || (testClass == 7) || (testClass == 8))  //Class D - real power (P(1)) and power factor ((Pf(1))
             {
                 if ((testClass == 3) || (testClass == 6))  //fixed values
                 {

@@ -96,5 +96,43 @@ namespace Hfa.Tests
                 Harness.Stop(form);
             }
         }
+    
+
+        [Fact]
+        public void ClassDRatedVsdPowerScalesItsLimits()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                // Class D VSD: 3.4 mA/W of the 525 W rated power for the 3rd harmonic.
+                Harness.Replay(form, Harness.WriteReplayFile("ClassDVsd", 0, 8, 1, 0.1,
+                    (p, k) => Harness.Sine(230, 1, k),
+                    (p, k) => Harness.Sine(1.0, 1, k) + Harness.Sine(0.5, 3, k)), 120);
+                Assert.Equal(1.785, GridValue(form, 3, 2), 3);
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void ReplayFileWithAShortHeaderIsRefused()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                string file = System.IO.Path.Combine(Harness.Dir, "Short.Asc");
+                System.IO.File.WriteAllText(file, "Test Date           :\t 7/2/2019 1:55:20\r\nTest Voltage (V)    :\t 230.00\r\n");
+                Harness.FileToOpen = file;
+                Harness.Click(form, "replayTestToolStripMenuItem");
+                Assert.True(Harness.RunUntil(() => Harness.Dialogs.Any(d => d.StartsWith("Replay File Error")), 30));
+                Assert.True(form.Enabled);
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
     }
 }
