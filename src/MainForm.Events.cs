@@ -46,7 +46,8 @@ namespace Hfa
             // One block is five windows, or one for three-phase flicker. Block b starts at the
             // file offset recorded in dReplayWindowIndex[b] and holds windows b + 1 to b + n.
             int windowsPerBlock = (globalVar.iTestPhase == 3 && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk) ? 1 : 5;
-            int window = Math.Max(1, Math.Min(globalVar.iReplayPauseWindowNumber, globalVar.iTestWindow + step));
+            // Before the first test window has run there is no window to show.
+            int window = Math.Min(globalVar.iReplayPauseWindowNumber, Math.Max(1, globalVar.iTestWindow + step));
             if (window < 1) return;
 
             globalVar.iSpecificReplayWindow = (window - 1) % windowsPerBlock;
