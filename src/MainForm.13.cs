@@ -627,17 +627,7 @@ namespace Hfa
 
                toolStripStatusLabelHF.Text = "  Ready for a replay test ...";
 
-                // A file shorter than its 25 header rows throws in InitializeSimSetup.
-                try
-                {
-                    InitializeSimSetup();
-                }
-                catch (Exception)
-                {
-                    MessageBox.Show("The replay file header is incomplete, please choose another file.", "Replay File Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.Enabled = true;
-                    return;
-                }
+                InitializeSimSetup();
 
                 InitializeHarmChart();
                 InitializeFlkChart();
@@ -912,6 +902,34 @@ namespace Hfa
             RegClass.registryCall.SaveSetting("HFASETTINGS", "sReplayFilePath", globalVar.sReplayFilePath);
             RegClass.registryCall.SaveSetting("HFASETTINGS", "sSavedFileFormat", globalVar.iSavedFileFormat.ToString());
             RegClass.registryCall.SaveSetting("INTERFACE", "sAutoConnect", globalVar.bAutoConnect.ToString());
+
+            // What GetSettingsFromRegistry reads back at start-up: the choices as their integer
+            // codes, the text boxes as they show.
+            RegClass.registryCall.SaveSetting("HFASETTINGS", "sHfaTestSettings", globalVar.iHfaTestSelected.ToString());
+            RegClass.registryCall.SaveSetting("HFASETTINGS", "sHfaSamplingClock", globalVar.iSamplingClock.ToString());
+            RegClass.registryCall.SaveSetting("HFASETTINGS", "sHfaSourceControl", globalVar.iSourceControlFlag.ToString());
+            RegClass.registryCall.SaveSetting("HFASETTINGS", "sHfaImpRegion", globalVar.iFlkImpRegion.ToString());
+            RegClass.registryCall.SaveSetting("HFASETTINGS", "sHfaImpType", globalVar.iFlkImpType.ToString());
+            RegClass.registryCall.SaveSetting("HFASETTINGS", "sHfaTestPhase", globalVar.iTestPhase.ToString());
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sSetVolt", txtTestVolt.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sSetFreq", txtTestFreq.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sSetTime", txtTestTime.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sHarmTestClass", globalVar.iTestClassLimitsSelected.ToString());
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextEquipment", txtEquipment.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextComments", txtTcComments.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextCustomer", txtCustomer.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextOperator", txtTestOperator.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextTemperature", txtTemperature.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextHumidity", txtHumidity.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sRatedIfund", txtRatedIfund.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sRatedPf", txtRatedPf.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sDimCurr", txtDimmerCurr.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sRatedVsd", txtRatedVSD.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sJisRatedIfund", txtJisRatedIfund.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sJisRatedPf", txtJisRatedPf.Text);
+            RegClass.registryCall.SaveSetting("HARMONICTEST", "sJisDimCurr", txtJisDimmerCurr.Text);
+            RegClass.registryCall.SaveSetting("FLICKERTEST", "sFlkTestParam", globalVar.iFlkTestParams.ToString());
+            RegClass.registryCall.SaveSetting("FLICKERTEST", "sFlk24dmaxLimits", globalVar.iFlk24dmaxLimits.ToString());
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)

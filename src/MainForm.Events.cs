@@ -31,7 +31,10 @@ namespace Hfa
             }
             else
             {
-                TabCurrVoltChart_SelectedIndexChanged(TabCurrVoltChart, e);
+                // Redrawn as a test window redraws them; the chart tab's handler would first
+                // clear every phase's flags and peaks.
+                UpdateCurrHarmGrid(globalVar.iDisplayedPhase, 1);
+                UpdateVoltHarmGrid(globalVar.iDisplayedPhase);
                 DrawVoltCurrChart(globalVar.iDisplayedPhase);
                 DisplayMeasData(globalVar.iDisplayedPhase);
             }

@@ -124,6 +124,13 @@ namespace Hfa
 
         public void CreatIoFileObject()
         {
+            // The build ships none of the three folders. Raw-data files older than the days to be
+            // kept are removed before the new one is made.
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "RawData");
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "FFTData");
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "ZippedData");
+            DeleteRawDataFiles();
+
             globalVar.sRawDataFileAsc = AppDomain.CurrentDomain.BaseDirectory + "\\RawData\\" +
                                             globalVar.sRawDataFile + ".asc";
 
@@ -131,8 +138,7 @@ namespace Hfa
             globalVar.sRawDataFileZip = AppDomain.CurrentDomain.BaseDirectory + "\\ZippedData\\" +
                                             globalVar.sRawDataFile + ".zip";
 
-            // Overwrites any file with the same name, and throws if the RawData folder is missing;
-            // the same holds for the FFTData and ZippedData folders below.
+            // Overwrites any file with the same name.
             fStreamRawData = new StreamWriter(globalVar.sRawDataFileAsc);
 
             // The debug writer exists only when iDebugEnable is 1, so the debug write, flush and

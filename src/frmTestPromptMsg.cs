@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -37,6 +38,16 @@ namespace Hfa
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "24 x dmax Test";
+        }
+
+        /// <summary>
+        /// Hide() ends a modal ShowDialog as a cancelled dialog on .NET; on Mono it leaves the
+        /// forms it disabled disabled, so a hidden modal prompt ends the dialog here.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible && Modal) DialogResult = DialogResult.Cancel;
         }
     }
 }

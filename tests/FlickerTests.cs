@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,6 +29,35 @@ namespace Hfa.Tests
         static Func<double, double> Modulation(double percent)
         {
             return t => t < 10 ? 1 : 1 + (Math.Floor((t - 10) * 27) % 2 == 0 ? 1 : -1) * percent / 200;
+        }
+
+        [Fact]
+        public void TwentyFourSwitchingsGiveTheirDmaxAndLeaveTheWindowUsable()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                // From the test's start the 5 A EUT is on for 2 s in every 4; each switch-on dips
+                // the supply to 95.5 % for 100 ms, then 97.5 % while on: dmax 4.5 %.
+                Func<double, double> on = t => t >= 10.5 ? (t - 10.5) % 4 : -1;
+                string file = Harness.WriteReplayFile("Flk24dmax", 2, 0, 1, 1.8,
+                    (p, k) => Harness.Sine(230 * (on(k / 25600.0) < 0 || on(k / 25600.0) >= 2 ? 1 : on(k / 25600.0) < 0.1 ? 0.955 : 0.975), 1, k),
+                    (p, k) => on(k / 25600.0) >= 0 && on(k / 25600.0) < 2 ? Harness.Sine(5, 1, k) : 0);
+                Harness.FileToOpen = file;
+                Harness.Click(form, "replayTestToolStripMenuItem");
+                SettingsTests.ClickRadio(form, "rBtnFlk24Dmax");
+                globalVar.iFlk24dmaxDelays = 1;
+                Harness.Click(form, "btnStartProgram");
+                Assert.True(Harness.RunUntil(() => Harness.Dialogs.Any(d => d.StartsWith("Test Result")), 300));
+                Assert.Equal(4.5, globalVar.dFlk24dmaxAve[0], 1);
+                Assert.Equal(4.5, Readout(form, "txtFlkMeasHiDmax"), 1);
+                Assert.Contains(Harness.Dialogs, d => d.StartsWith("Test Result") && d.Contains("PASS"));
+                Assert.True(form.Enabled);
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Hfa;
+using Microsoft.Win32;
 
 namespace Hfa.Tests
 {
@@ -27,8 +28,21 @@ namespace Hfa.Tests
 
         static System.Windows.Forms.Timer closer;
 
+        /// <summary>The program's saved settings (section\\key, text) from before the test.</summary>
+        static Dictionary<string, string> settings;
+
+        const string SettingsKey = @"Software\Hfa";
+
         public static MainForm Start()
         {
+            if (settings == null)
+            {
+                settings = new Dictionary<string, string>();
+                using (RegistryKey hfa = Registry.CurrentUser.OpenSubKey(SettingsKey))
+                    foreach (string section in hfa == null ? new string[0] : hfa.GetSubKeyNames())
+                        using (RegistryKey key = hfa.OpenSubKey(section))
+                            foreach (string name in key.GetValueNames()) settings[section + "\\" + name] = key.GetValue(name).ToString();
+            }
             Directory.SetCurrentDirectory(Dir);
             Dialogs.Clear();
             if (closer == null)
@@ -43,8 +57,11 @@ namespace Hfa.Tests
             return form;
         }
 
-        /// <summary>Stops a running test, as the Stop button does, and closes the program.</summary>
-        public static void Stop(MainForm form)
+        /// <summary>
+        /// Stops a running test, as the Stop button does, and closes the program, which saves its
+        /// settings; unless kept for the next Start, they are put back as they were before the test.
+        /// </summary>
+        public static void Stop(MainForm form, bool keepSettings = false)
         {
             Button stop = Get<Button>(form, "btnStopProgram");
             if (stop.Enabled && stop.Text == "Stop") stop.PerformClick();
@@ -58,21 +75,26 @@ namespace Hfa.Tests
             }
             form.Dispose();
             Application.DoEvents();
+            if (keepSettings) return;
+            Registry.CurrentUser.DeleteSubKeyTree(SettingsKey, false);
+            foreach (KeyValuePair<string, string> setting in settings)
+                RegClass.registryCall.SaveSetting(setting.Key.Split('\\')[0], setting.Key.Split('\\')[1], setting.Value);
+            settings = null;
         }
 
         static void CloseDialogs()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (f is MainForm || !f.Visible) continue;
+                // The 24 x dmax prompt stays open as the program leaves it, until the program ends it.
+                if (f is MainForm || f is frmTestPromptMsg || !f.Visible) continue;
                 if (f.Text == "Open" && FileToOpen != null)
                 {
                     OpenFile(f);
                     continue;
                 }
                 Dialogs.Add(f.Text + ": " + DialogMessage(f));
-                if (f is frmTestPromptMsg) f.Hide();
-                else f.Close();
+                f.Close();
             }
         }
 

@@ -67,9 +67,9 @@ namespace Hfa.Tests
         }
 
         /// <summary>Closes the form; the next form starts unconnected, as a restarted program does.</summary>
-        static void Stop(MainForm form)
+        static void Stop(MainForm form, bool keepSettings = false)
         {
-            Harness.Stop(form);
+            Harness.Stop(form, keepSettings);
             globalVar.bSourceControlFlag = false;
         }
 
@@ -163,8 +163,8 @@ namespace Hfa.Tests
         public void AutoConnectUsesTheResourceChosenInConfigure()
         {
             const string resource = "USB0::0x1234::0x0001::AUTO::INSTR";
-            RegClass.registryCall.SaveSetting("INTERFACE", "sRsrcName", "GPIB0::1::INSTR");
             MainForm form = Harness.Start();
+            RegClass.registryCall.SaveSetting("INTERFACE", "sRsrcName", "GPIB0::1::INSTR");
             try
             {
                 Harness.Get<TabControl>(form, "TabProgram").SelectedIndex = 0;
@@ -173,15 +173,13 @@ namespace Hfa.Tests
             }
             finally
             {
-                Stop(form);
+                Stop(form, true);
             }
 
             form = Harness.Start();
             try
             {
                 if (!Harness.Get<ToolStripMenuItem>(form, "autoConnectToolStripMenuItem").Checked) Harness.Click(form, "autoConnectToolStripMenuItem");
-                Harness.Get<TabControl>(form, "TabProgram").SelectedIndex = 0;
-                Harness.Get<RadioButton>(form, "rBtnPowerSource4").PerformClick();
                 Harness.Click(form, "openToolStripMenuItem");
                 Harness.Click(form, "btnStartProgram");
                 Assert.Contains("Sucessfully Connected", Harness.Get<ToolStripStatusLabel>(form, "toolStripStatusLabelConn").Text);

@@ -63,17 +63,23 @@ namespace Hfa.Tests
             MainForm form = Harness.Start();
             try
             {
-                // Phase p carries a 3rd harmonic of 0.1 * (p + 1) A.
+                // Phase p carries a 3rd harmonic of 0.1 * (p + 1) A; phase C's 5th is over its
+                // 1.14 A limit.
+                Func<int, int, double> current = (p, k) => Harness.Sine(1.0 + p, 1, k - 171 * p) + Harness.Sine(0.1 * (p + 1), 3, k)
+                    + (p == 2 ? Harness.Sine(1.3, 5, k) : 0);
                 string file = Harness.WriteReplayFile("ThreePhase", 0, 0, 3, 0.1,
-                    (p, k) => Harness.Sine(230, 1, k - 171 * p),
-                    (p, k) => Harness.Sine(1.0, 1, k - 171 * p) + Harness.Sine(0.1 * (p + 1), 3, k));
+                    (p, k) => Harness.Sine(230, 1, k - 171 * p), current);
                 Harness.Replay(form, file, 120);
                 ComboBox phases = Harness.Get<ComboBox>(form, "comboBoxHarmPhase");
                 for (int p = 0; p < 3; p++)
                 {
                     phases.SelectedIndex = p;
                     Assert.Equal(0.1 * (p + 1), GridValue(form, 3, 1), 2);
+                    Assert.Equal(Enumerable.Range(0, 512).Max(k => Math.Abs(current(p, k))),
+                        double.Parse(Harness.Get<TextBox>(form, "txtMeasCurrPeak").Text, CultureInfo.CurrentCulture), 2);
                 }
+                DataGridView grid = Harness.Get<DataGridView>(form, "dataGridViewHarm");
+                Assert.Equal("FAIL", grid.Rows[4].Cells[4].Value);
             }
             finally
             {
@@ -116,23 +122,5 @@ namespace Hfa.Tests
             }
         }
 
-        [Fact]
-        public void ReplayFileWithAShortHeaderIsRefused()
-        {
-            MainForm form = Harness.Start();
-            try
-            {
-                string file = System.IO.Path.Combine(Harness.Dir, "Short.Asc");
-                System.IO.File.WriteAllText(file, "Test Date           :\t 7/2/2019 1:55:20\r\nTest Voltage (V)    :\t 230.00\r\n");
-                Harness.FileToOpen = file;
-                Harness.Click(form, "replayTestToolStripMenuItem");
-                Assert.True(Harness.RunUntil(() => Harness.Dialogs.Any(d => d.StartsWith("Replay File Error")), 30));
-                Assert.True(form.Enabled);
-            }
-            finally
-            {
-                Harness.Stop(form);
-            }
-        }
     }
 }

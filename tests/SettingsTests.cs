@@ -1,39 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 namespace Hfa.Tests
 {
     public class SettingsTests
     {
-        /// <summary>The settings these tests change, as "SECTION/key", put back after each test.</summary>
-        static readonly string[] Keys =
-        {
-            "FLKIMPEDANCE/sOther1PResistance", "HFASETTINGS/sTestProgress", "HFASETTINGS/sSoundWave",
-            "HFASETTINGS/sHarmTestStandard", "HFASETTINGS/sFlkTestStandard", "HFASETTINGS/sSavedFileFormat",
-            "INTERFACE/sAutoConnect", "HFASETTINGS/sHFaTestNumber", "HFASETTINGS/sTestPassWave",
-        };
-
-        static Dictionary<string, string> SaveKeys()
-        {
-            Dictionary<string, string> saved = new Dictionary<string, string>();
-            foreach (string k in Keys) saved[k] = RegClass.registryCall.GetSetting(k.Split('/')[0], k.Split('/')[1], null);
-            return saved;
-        }
-
-        static void RestoreKeys(Dictionary<string, string> saved)
-        {
-            foreach (KeyValuePair<string, string> k in saved)
-            {
-                string[] sk = k.Key.Split('/');
-                if (k.Value != null) RegClass.registryCall.SaveSetting(sk[0], sk[1], k.Value);
-                else using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Hfa\" + sk[0], true)) key?.DeleteValue(sk[1], false);
-            }
-        }
-
-        static void ClickRadio(MainForm form, string name)
+        internal static void ClickRadio(MainForm form, string name)
         {
             Harness.Get<RadioButton>(form, name).PerformClick();
             Application.DoEvents();
@@ -42,7 +15,6 @@ namespace Hfa.Tests
         [Fact]
         public void HeaderBreakIsKeptOutAndEnterKeepsOtherImpedance()
         {
-            Dictionary<string, string> saved = SaveKeys();
             MainForm form = Harness.Start();
             try
             {
@@ -60,7 +32,6 @@ namespace Hfa.Tests
             finally
             {
                 Harness.Stop(form);
-                RestoreKeys(saved);
             }
         }
 
@@ -88,7 +59,6 @@ namespace Hfa.Tests
         [Fact]
         public void EditionItemSetsStandardText()
         {
-            Dictionary<string, string> saved = SaveKeys();
             MainForm form = Harness.Start();
             try
             {
@@ -104,14 +74,12 @@ namespace Hfa.Tests
             finally
             {
                 Harness.Stop(form);
-                RestoreKeys(saved);
             }
         }
 
         [Fact]
         public void BrowsedPassWaveIsPlayed()
         {
-            Dictionary<string, string> saved = SaveKeys();
             MainForm form = Harness.Start();
             try
             {
@@ -128,15 +96,12 @@ namespace Hfa.Tests
             finally
             {
                 Harness.Stop(form);
-                RestoreKeys(saved);
             }
         }
 
         [Fact]
         public void SettingsComeBackAfterCloseAndStart()
         {
-            Dictionary<string, string> saved = SaveKeys();
-            RegClass.registryCall.SaveSetting("HFASETTINGS", "sHFaTestNumber", "042");
             MainForm form = Harness.Start();
             try
             {
@@ -151,8 +116,13 @@ namespace Hfa.Tests
                 Harness.Click(form, "autoConnectToolStripMenuItem");
                 bool autoConnect = globalVar.bAutoConnect;
                 ClickRadio(form, "rbtnZippedFile");
-                Harness.Stop(form);
+                Harness.Get<TextBox>(form, "txtTestVolt").Text = "120.0";
+                ClickRadio(form, "rbtnClassB");
+                ClickRadio(form, "rBtnThreePhase");
+                ClickRadio(form, "rBtnPowerSource3");
+                Harness.Stop(form, true);
 
+                RegClass.registryCall.SaveSetting("HFASETTINGS", "sHFaTestNumber", "042");
                 form = Harness.Start();
                 ClickRadio(form, "rBtnFlkImpRegion2");
                 Assert.Equal(7.25.ToString("0.000"), Harness.Get<TextBox>(form, "txtSinglePhsR").Text);
@@ -165,11 +135,14 @@ namespace Hfa.Tests
                 Assert.True(Harness.Get<RadioButton>(form, "rbtnZippedFile").Checked);
                 Assert.Equal(1, globalVar.iSavedFileFormat);
                 Assert.Equal("042", Harness.Get<Label>(form, "lblHarmTestNumber").Text);
+                Assert.Equal(120.0.ToString("0.0"), Harness.Get<TextBox>(form, "txtTestVolt").Text);
+                Assert.True(Harness.Get<RadioButton>(form, "rbtnClassB").Checked);
+                Assert.True(Harness.Get<RadioButton>(form, "rBtnThreePhase").Checked);
+                Assert.True(Harness.Get<RadioButton>(form, "rBtnPowerSource3").Checked);
             }
             finally
             {
                 Harness.Stop(form);
-                RestoreKeys(saved);
             }
         }
     }
