@@ -721,16 +721,18 @@ namespace Hfa
         private void rbtnSamplingClock_CheckedChanged(object sender, EventArgs e)
         //**********************************************************
         {
-            // The sampling clock is matched on caption, with External stored as 0 and Internal as
-            // 1. Clearing a button does nothing, thanks to the checked guard.
+            // The sampling clock is matched on caption, with External (the PLL button) stored as 0
+            // and Internal (Fixed) as 1. Clearing a button does nothing, thanks to the checked guard.
             if (((System.Windows.Forms.RadioButton)sender).Checked)
             {
                 switch (((System.Windows.Forms.RadioButton)sender).Text)
                 {
                     case "External":
+                    case "PLL":
                         globalVar.iSamplingClock = 0;
                         break;
                     case "Internal":
+                    case "Fixed":
                         globalVar.iSamplingClock = 1;
                         break;
                 }

@@ -120,6 +120,7 @@ namespace Hfa.Tests
                 ClickRadio(form, "rbtnClassB");
                 ClickRadio(form, "rBtnThreePhase");
                 ClickRadio(form, "rBtnPowerSource3");
+                ClickRadio(form, "rbtnSclockInt");
                 Harness.Stop(form, true);
 
                 RegClass.registryCall.SaveSetting("HFASETTINGS", "sHFaTestNumber", "042");
@@ -139,6 +140,7 @@ namespace Hfa.Tests
                 Assert.True(Harness.Get<RadioButton>(form, "rbtnClassB").Checked);
                 Assert.True(Harness.Get<RadioButton>(form, "rBtnThreePhase").Checked);
                 Assert.True(Harness.Get<RadioButton>(form, "rBtnPowerSource3").Checked);
+                Assert.True(Harness.Get<RadioButton>(form, "rbtnSclockInt").Checked);
             }
             finally
             {
