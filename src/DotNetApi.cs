@@ -18,6 +18,11 @@ namespace NiVisa
             {
                 session = (MessageBasedSession)visaMan.Open(resource);
             }
+            // A serial resource runs at the baud rate chosen for it (globalVar.sBaudRate).
+            if (session is SerialSession)
+            {
+                ((SerialSession)session).BaudRate = Int32.Parse(Hfa.globalVar.sBaudRate);
+            }
         }
 
         public void WriteData(string command)

@@ -152,20 +152,13 @@ namespace Hfa
                     theta = Math.Atan2(imag, real);
                     globalVar.dH5InstPhase[phase, num] = theta * (180.0 / Math.PI);
 
-                    // These branches fold Atan2's (-180, 180] into other ranges. Real -1 with imag
-                    // 1 gives 135, then 405, then 45 after the check below. Real -1 with imag -1
-                    // gives -135, which becomes 315. Results with real > 0 and imag < 0 stay
-                    // negative.
-                    if (real < 0 && imag > 0)
+                    // Atan2 gives (-180, 180]; a negative imag part moves the angle into 180..360,
+                    // so real -1 with imag -1 gives -135 + 360 = 225, and the phase lies in 0..360.
+                    if (imag < 0)
                     {
-                        globalVar.dH5InstPhase[phase, num] = Math.Abs(globalVar.dH5InstPhase[phase, num]) + 270;
-                    }
-                    if (real < 0 && imag < 0)
-                    {
-                        globalVar.dH5InstPhase[phase, num] = Math.Abs(globalVar.dH5InstPhase[phase, num]) + 180;
+                        globalVar.dH5InstPhase[phase, num] = globalVar.dH5InstPhase[phase, num] + 360;
                     }
 
-                    // Only the second-quadrant branch above can exceed 360 (up to 450).
                     if (globalVar.dH5InstPhase[phase, num] > 360)
                     {
                         globalVar.dH5InstPhase[phase, num] = globalVar.dH5InstPhase[phase, num] - 360;

@@ -85,6 +85,7 @@ namespace Hfa
 
                     grpBoxHarmIec.Enabled = true;
                     grpBoxHarmJis.Enabled = false;
+                    grpBoxFlickIec.Enabled = false;
 
                     globalVar.iHfaTestSelected = 0;  // Harmonics
 
@@ -221,6 +222,7 @@ namespace Hfa
 
                     grpBoxHarmIec.Enabled = false;
                     grpBoxHarmJis.Enabled = true;
+                    grpBoxFlickIec.Enabled = false;
 
                     globalVar.iHfaTestSelected = 1;  // Harmonics
 
@@ -371,7 +373,7 @@ namespace Hfa
                     break;
                 case 3:
                      // Sets 3 and 4 leave the Pst and Plt fields as the previous set left them.
-                     // The inrush peak fields are not handled here; rbtnTestSettings sets them.
+                     // The inrush peak fields are set below.
                      globalVar.iFlkTestParams = 3; // Inrush, Ripple
                      toolStripStatusLabelTestClass.Text = "  (Inrush < 20A A & Ripple test)  ";
                     break;
@@ -383,6 +385,11 @@ namespace Hfa
                 default:
                     break;
             }
+            // As in rbtnTestSettings, the inrush peak fields show only for a flicker test with
+            // parameter set 3.
+            bool bInrush = globalVar.iFlkTestParams == 3 && globalVar.iHfaTestSelected == 2;
+            lblFlkMeasInRushPeak.Visible = bInrush;
+            txtFlkMeasInRushPeak.Visible = bInrush;
         }
         //*****************************************************************************
         void rbtnInterface_changed(object sender, EventArgs e)
@@ -625,13 +632,15 @@ namespace Hfa
                     case "Class-B":
                         globalVar.iTestClassJisLimitsSelected = 2;
                         toolStripStatusLabelTestClass.Text = "(Class B Test)  ";
+                        groupBoxJisClassC.Enabled = false;
+                        groupBoxJisClassD.Enabled = false;
                         break;
 
                     case "Class-C":
                     case "Measured": // Class C Table 2 (JIS C 61000-3-2)
                     case "Rated Current / PF": // Class C Table 2 (JIS C 61000-3-2)
                     case "Dimmer":  // Class C Table 2 (JIS C 61000-3-2)
-                    case "< 35 Watts":
+                    case " < 35 Watts":
                         groupBoxJisClassC.Enabled = true;
                         groupBoxJisClassD.Enabled = false;
                         
@@ -716,6 +725,7 @@ namespace Hfa
 
             // ShowDialog is modal, so this handler returns only after the calibration form closes.
             calDlg.ShowDialog();
+            calDlg.Dispose();
         }
         //**********************************************************
         private void rbtnSamplingClock_CheckedChanged(object sender, EventArgs e)
@@ -758,33 +768,35 @@ namespace Hfa
         //******************************************************************
         {
             // KeyData includes modifier keys, so Shift+Enter or Ctrl+Enter does not reformat.
-            if (e.KeyData == Keys.Return)
+            double dValue;
+            if (e.KeyData == Keys.Return && double.TryParse(txtTestFreq.Text, out dValue))
             {
                 // Text is parsed and reformatted in the current culture, for example "50" becomes
-                // "50.00" and "49.987" becomes "49.99". Empty or non-numeric text throws
-                // FormatException.
-                txtTestFreq.Text = Convert.ToDouble(txtTestFreq.Text).ToString("0.00");
+                // "50.00" and "49.987" becomes "49.99". Empty or non-numeric text is left as it is.
+                txtTestFreq.Text = dValue.ToString("0.00");
             }
         }
         //*****************************************************************
         private void txtTestTime_KeyDown(object sender, KeyEventArgs e)
         //******************************************************************
         {
-            if (e.KeyData == Keys.Return)
+            double dValue;
+            if (e.KeyData == Keys.Return && double.TryParse(txtTestTime.Text, out dValue))
             {
                 // One decimal is kept, for example "120" becomes "120.0" and "7.26" becomes "7.3".
                 // It parses the same way as the frequency box.
-                txtTestTime.Text = Convert.ToDouble(txtTestTime.Text).ToString("0.0");
+                txtTestTime.Text = dValue.ToString("0.0");
             }
         }
         //*****************************************************************
         private void txtTestVolt_KeyDown(object sender, KeyEventArgs e)
         //******************************************************************
         {
-            if (e.KeyData == Keys.Return)
+            double dValue;
+            if (e.KeyData == Keys.Return && double.TryParse(txtTestVolt.Text, out dValue))
             {
                 // Voltage also keeps one decimal, for example "230" becomes "230.0".
-                txtTestVolt.Text = Convert.ToDouble(txtTestVolt.Text).ToString("0.0");
+                txtTestVolt.Text = dValue.ToString("0.0");
             }
         }
         //***************************************************************************************

@@ -17,6 +17,7 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Collections.Generic;
 
 using NiVisa;
 
@@ -350,7 +351,7 @@ namespace Hfa
 
             if (openfileDialogRtfReport.ShowDialog() == DialogResult.OK)
             {
-                globalVar.sViewReportFilePath = openfileDialogRtfReport.InitialDirectory;
+                globalVar.sViewReportFilePath = Path.GetDirectoryName(openfileDialogRtfReport.FileName);
                 // LoadFile with a path expects RTF content.
                 richTextBoxTestReport.LoadFile(openfileDialogRtfReport.FileName);
                 // The report also opens in the program associated with .rtf files, where the
@@ -614,7 +615,19 @@ namespace Hfa
                     // earlier extraction is removed first. File.Delete does nothing when the file
                     // is missing.
                     File.Delete(globalVar.sReplayFilePathFname.Replace('\\', '/'));
-                    UnZipRawAsciiFile();
+                    try
+                    {
+                        UnZipRawAsciiFile();
+                    }
+                    catch (Exception ex)
+                    {
+                        // A corrupt archive, or an entry already there under another name, is
+                        // refused and the window is given back as it was.
+                        this.Enabled = true;
+                        Cursor.Current = Cursors.Default;
+                        MessageBox.Show(ex.Message, "Replay File Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                 }
 
                 lblHarmSimulationMode.Text = "Replay Mode";
@@ -718,8 +731,10 @@ namespace Hfa
                                     if (SerInfDlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                                     {
 
-                                        var mySerialSession = new NationalInstruments.Visa.SerialSession(selDlg.ResourceName, Ivi.Visa.AccessModes.None, 1000);
-                                        mySerialSession.BaudRate = Int32.Parse(globalVar.sBaudRate);
+                                        using (var mySerialSession = new NationalInstruments.Visa.SerialSession(selDlg.ResourceName, Ivi.Visa.AccessModes.None, 1000))
+                                        {
+                                            mySerialSession.BaudRate = Int32.Parse(globalVar.sBaudRate);
+                                        }
                                     }
                                 }
                             }
@@ -766,7 +781,13 @@ namespace Hfa
                         }
                         catch
                         {
-
+                            // A resource that cannot be opened, or a bad baud rate, fails the
+                            // connection as an unanswered ID query does, and the dropped
+                            // connection no longer counts as source control.
+                            globalVar.bSourceControlFlag = false;
+                            MessageBox.Show("Power source failed to connect, please check connection and try again. ", "Power Source Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            toolStripStatusLabelConn.ForeColor = Color.Red;
+                            toolStripStatusLabelConn.Text = "   Connection Failed ...";
                         }
                        finally
                         {
@@ -801,12 +822,13 @@ namespace Hfa
             try
             {
 
-                // Any failure below ends in the empty catch with no message, and the status keeps
-                // the scanning text.
+                // Any failure below ends as an unanswered ID query does.
                 if (globalVar.sRsrcName.IndexOf("ASRL") > -1)
                 {
-                    var mySerialSession = new NationalInstruments.Visa.SerialSession(globalVar.sRsrcName, Ivi.Visa.AccessModes.None, 500);
-                    mySerialSession.BaudRate = Int32.Parse(globalVar.sBaudRate);
+                    using (var mySerialSession = new NationalInstruments.Visa.SerialSession(globalVar.sRsrcName, Ivi.Visa.AccessModes.None, 500))
+                    {
+                        mySerialSession.BaudRate = Int32.Parse(globalVar.sBaudRate);
+                    }
                 }
 
                 vApiCall.OpenConnection(globalVar.sRsrcName);
@@ -833,7 +855,10 @@ namespace Hfa
             }
             catch
             {
-
+                globalVar.bSourceControlFlag = false;
+                MessageBox.Show("Power source failed to connect, please check connection and try again. ", "Power Source Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                toolStripStatusLabelConn.ForeColor = Color.Red;
+                toolStripStatusLabelConn.Text = "   Connection Failed ...";
             }
             finally
             {
@@ -911,23 +936,27 @@ namespace Hfa
             RegClass.registryCall.SaveSetting("HFASETTINGS", "sHfaImpRegion", globalVar.iFlkImpRegion.ToString());
             RegClass.registryCall.SaveSetting("HFASETTINGS", "sHfaImpType", globalVar.iFlkImpType.ToString());
             RegClass.registryCall.SaveSetting("HFASETTINGS", "sHfaTestPhase", globalVar.iTestPhase.ToString());
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sSetVolt", txtTestVolt.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sSetFreq", txtTestFreq.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sSetTime", txtTestTime.Text);
             RegClass.registryCall.SaveSetting("HARMONICTEST", "sHarmTestClass", globalVar.iTestClassLimitsSelected.ToString());
             RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextEquipment", txtEquipment.Text);
             RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextComments", txtTcComments.Text);
             RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextCustomer", txtCustomer.Text);
             RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextOperator", txtTestOperator.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextTemperature", txtTemperature.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sTextHumidity", txtHumidity.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sRatedIfund", txtRatedIfund.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sRatedPf", txtRatedPf.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sDimCurr", txtDimmerCurr.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sRatedVsd", txtRatedVSD.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sJisRatedIfund", txtJisRatedIfund.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sJisRatedPf", txtJisRatedPf.Text);
-            RegClass.registryCall.SaveSetting("HARMONICTEST", "sJisDimCurr", txtJisDimmerCurr.Text);
+            // Start-up parses these as numbers, so a box holding no number keeps its saved value.
+            foreach (KeyValuePair<string, TextBox> number in new Dictionary<string, TextBox>
+            {
+                { "sSetVolt", txtTestVolt }, { "sSetFreq", txtTestFreq }, { "sSetTime", txtTestTime },
+                { "sTextTemperature", txtTemperature }, { "sTextHumidity", txtHumidity },
+                { "sRatedIfund", txtRatedIfund }, { "sRatedPf", txtRatedPf }, { "sDimCurr", txtDimmerCurr },
+                { "sRatedVsd", txtRatedVSD }, { "sJisRatedIfund", txtJisRatedIfund }, { "sJisRatedPf", txtJisRatedPf },
+                { "sJisDimCurr", txtJisDimmerCurr }
+            })
+            {
+                double dValue;
+                if (double.TryParse(number.Value.Text, out dValue))
+                {
+                    RegClass.registryCall.SaveSetting("HARMONICTEST", number.Key, number.Value.Text);
+                }
+            }
             RegClass.registryCall.SaveSetting("FLICKERTEST", "sFlkTestParam", globalVar.iFlkTestParams.ToString());
             RegClass.registryCall.SaveSetting("FLICKERTEST", "sFlk24dmaxLimits", globalVar.iFlk24dmaxLimits.ToString());
         }

@@ -903,6 +903,7 @@ namespace Hfa
            this.rBtnSubClassCJisLess35W.TabStop = true;
            this.rBtnSubClassCJisLess35W.Text = " < 35 Watts";
            this.rBtnSubClassCJisLess35W.UseVisualStyleBackColor = true;
+           this.rBtnSubClassCJisLess35W.CheckedChanged += new System.EventHandler(this.HarmonicsJisRadioBtn_CheckedChanged);
            // 
            // rBtnSubClassCJisMeasured
            // 
@@ -920,6 +921,7 @@ namespace Hfa
            this.rBtnSubClassCJisMeasured.TabStop = true;
            this.rBtnSubClassCJisMeasured.Text = "Measured";
            this.rBtnSubClassCJisMeasured.UseVisualStyleBackColor = true;
+           this.rBtnSubClassCJisMeasured.CheckedChanged += new System.EventHandler(this.HarmonicsJisRadioBtn_CheckedChanged);
         }
 	}
 }

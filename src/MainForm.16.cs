@@ -36,6 +36,7 @@ namespace Hfa
             rBtnSubClassCJisRated.TabStop = true;
             rBtnSubClassCJisRated.Text = "Rated Current / PF";
             rBtnSubClassCJisRated.UseVisualStyleBackColor = true;
+            rBtnSubClassCJisRated.CheckedChanged += new System.EventHandler(this.HarmonicsJisRadioBtn_CheckedChanged);
             // 
             // txtJisRatedIfund
             // 
@@ -93,6 +94,7 @@ namespace Hfa
             rBtnSubClassCJisDimmer.TabStop = true;
             rBtnSubClassCJisDimmer.Text = "Dimmer";
             rBtnSubClassCJisDimmer.UseVisualStyleBackColor = true;
+            rBtnSubClassCJisDimmer.CheckedChanged += new System.EventHandler(this.HarmonicsJisRadioBtn_CheckedChanged);
             // 
             // txtJisDimmerCurr
             // 
@@ -175,6 +177,7 @@ namespace Hfa
             this.rBtnSubClassDJisMeasured.TabStop = true;
             this.rBtnSubClassDJisMeasured.Text = "Measured Power";
             this.rBtnSubClassDJisMeasured.UseVisualStyleBackColor = true;
+            this.rBtnSubClassDJisMeasured.CheckedChanged += new System.EventHandler(this.HarmonicsJisRadioBtn_CheckedChanged);
             // 
             // txtJisRatedPower
             // 
@@ -217,6 +220,7 @@ namespace Hfa
             this.rBtnSubClassDJisRated.TabIndex = 1;
             this.rBtnSubClassDJisRated.Text = "Rated Power";
             this.rBtnSubClassDJisRated.UseVisualStyleBackColor = true;
+            this.rBtnSubClassDJisRated.CheckedChanged += new System.EventHandler(this.HarmonicsJisRadioBtn_CheckedChanged);
             // 
             // grpBoxFlickIec
             // 
@@ -346,8 +350,8 @@ namespace Hfa
             this.tableLayoutPanelFlickDmax.ColumnCount = 2;
             this.tableLayoutPanelFlickDmax.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10.96491F));
             this.tableLayoutPanelFlickDmax.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 89.03509F));
-            this.tableLayoutPanelFlickDmax.Controls.Add(this.rBtnFlkDmax6pct, 2, 1);
-            this.tableLayoutPanelFlickDmax.Controls.Add(this.rBtnFlkDmax4pct, 2, 0);
+            this.tableLayoutPanelFlickDmax.Controls.Add(this.rBtnFlkDmax6pct, 1, 1);
+            this.tableLayoutPanelFlickDmax.Controls.Add(this.rBtnFlkDmax4pct, 1, 0);
             this.tableLayoutPanelFlickDmax.Controls.Add(this.rBtnFlkDmax7pct, 1, 2);
             this.tableLayoutPanelFlickDmax.Location = new System.Drawing.Point(6, 18);
             this.tableLayoutPanelFlickDmax.Name = "tableLayoutPanelFlickDmax";

@@ -368,7 +368,8 @@ namespace Hfa
             grpBoxHarmJis.Text = globalVar.sJiscHarmTestStandard;  // JIS - C 61000-3-2
 
             // to save existing Calibration to a dif name so as not to overwrite
-            if( File.Exists(strFilePath + "HFaCalibration.xml"))
+            // An existing HFa16Calibration.xml is kept, and the old name is then left as it is.
+            if( File.Exists(strFilePath + "HFaCalibration.xml") && !File.Exists(strFilePath + "HFa16Calibration.xml"))
             {                
                 File.Move(strFilePath + "HFaCalibration.xml", strFilePath + "HFa16Calibration.xml");                                
             }
@@ -605,7 +606,7 @@ namespace Hfa
             }
             else if (globalVar.iTestClassJisLimitsSelected == 2)  //test class B
             {
-                rbtnClassC.Checked = true;
+                rBtnClassBJis.Checked = true;
                 toolStripStatusLabelTestClass.Text = "(Class B Test)  ";
             }
             // test for class C subclasses
@@ -659,19 +660,25 @@ namespace Hfa
             using (XmlReader reader = XmlReader.Create(uri))
             {
                 reader.MoveToContent();
+                reader.Read();
                 // LOOP 
-                while (reader.Read())
+                while (!reader.EOF)
                 {
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == "Child")
                     {
                         // XNode.ReadFrom consumes the whole Child subtree and leaves the reader
-                        // after it, so a Child nested inside another Child is returned as part of
-                        // its parent, not on its own.
+                        // on the node after it, which the next pass looks at without reading
+                        // on, so a Child right after another one is found too. A Child nested
+                        // inside another Child is returned as part of its parent.
                         XElement ele = XNode.ReadFrom(reader) as XElement;
                         if (ele != null)
                         {
                             yield return ele;
                         }
+                    }
+                    else
+                    {
+                        reader.Read();
                     }
                 }
             }
@@ -748,7 +755,7 @@ namespace Hfa
 
             // None of the chosen names is rooted, so the existence check runs on the full path
             // built from the program folder.
-            if (m_strFileToLoad.Contains(@"\"))
+            if (Path.IsPathRooted(m_strFileToLoad))
             {
                 m_strFileName = m_strFileToLoad;
             }

@@ -727,8 +727,10 @@ namespace Hfa
                 globalVar.iNoOfDaysFilesToBeKept = Int32.Parse(pIoTasks.ReadValueFromXML("HFa", "Params", "NoOfDaysFilesToBeKept", sIniPath));
                 // A file value of 105 gives 1.05. Values of 150 and 50 are clamped below to 1.2
                 // and 0.8.
-                globalVar.dFlkTestMarginPct = double.Parse(pIoTasks.ReadValueFromXML("HFa", "Params", "FlkTestMarginPct", sIniPath)) / 100;
-                globalVar.dHarmTestMarginPct = double.Parse(pIoTasks.ReadValueFromXML("HFa", "Params", "HarmTestMarginPct", sIniPath)) / 100;
+                globalVar.dFlkTestMarginPct = double.Parse(pIoTasks.ReadValueFromXML("HFa", "Params", "FlkTestMarginPct", sIniPath),
+                    System.Globalization.CultureInfo.GetCultureInfo("en-us")) / 100;
+                globalVar.dHarmTestMarginPct = double.Parse(pIoTasks.ReadValueFromXML("HFa", "Params", "HarmTestMarginPct", sIniPath),
+                    System.Globalization.CultureInfo.GetCultureInfo("en-us")) / 100;
                 // This is the registry default at Start and is parsed there with Int32.Parse, so
                 // it must be a plain integer.
                 globalVar.sDefaultedTestNumber = pIoTasks.ReadValueFromXML("HFa", "Params", "DefaultedTestNumber", sIniPath);

@@ -130,8 +130,9 @@ namespace Hfa
                     if (globalVar.sCustomCommands[(int)initDevice.Commands.OutputRange] != "")
                     {
                         sSourceCommand = globalVar.sCustomCommands[(int)initDevice.Commands.OutputRange] + "?"; //Get the current range value.
-                        // sCurrLim now holds the present range. Double.Parse uses the current
-                        // culture and throws on a reply that is not a number.
+                        // sCurrLim now holds the present range. The reply is parsed with the
+                        // en-US culture, as the source sends a '.' decimal point, and a reply that
+                        // is not a number throws.
                         sCurrLim = vApiCall.QueryData(sSourceCommand);
 
                         if (globalVar.iSourceControlFlag == (int)globalVar.SOURCE.TERASOURCE
@@ -140,7 +141,7 @@ namespace Hfa
                             // The range is raised only when the test voltage exceeds the present
                             // range. For example, a 230 V test on a 150 range switches to "300.0".
                             // The range is never lowered here.
-                            if (globalVar.dTestVolt > Double.Parse(sCurrLim))
+                            if (globalVar.dTestVolt > Double.Parse(sCurrLim, CultureInfo.GetCultureInfo("en-us")))
                             {
                                 // Declining the prompt leaves the range unchanged. The voltage
                                 // below is still written.
@@ -175,7 +176,7 @@ namespace Hfa
                         {
                             // Other source types get the range value "1" written directly, with no
                             // prompt and without turning the output off.
-                            if (globalVar.dTestVolt > Double.Parse(sCurrLim))
+                            if (globalVar.dTestVolt > Double.Parse(sCurrLim, CultureInfo.GetCultureInfo("en-us")))
                             {
                                 sRange = "1";
                                 sSourceCommand = globalVar.sCustomCommands[(int)initDevice.Commands.OutputRange] + " " + sRange;
@@ -196,8 +197,8 @@ namespace Hfa
                     //Voltage setting
                     if (globalVar.sCustomCommands[(int)initDevice.Commands.OutputVoltage] != "")
                     {
-                        // The voltage is formatted with the current culture's ToString.
-                        sSourceCommand = globalVar.sCustomCommands[(int)initDevice.Commands.OutputVoltage] + " " + globalVar.dTestVolt.ToString();
+                        // The voltage is written with a '.' decimal point, as the source reads it.
+                        sSourceCommand = globalVar.sCustomCommands[(int)initDevice.Commands.OutputVoltage] + " " + globalVar.dTestVolt.ToString(CultureInfo.GetCultureInfo("en-us"));
                         vApiCall.WriteData(sSourceCommand);
                         System.Threading.Thread.Sleep(globalVar.iCommandDelays);
 
@@ -260,7 +261,7 @@ namespace Hfa
                     if (globalVar.sCustomCommands[(int)initDevice.Commands.OutputFrequency] != "")
                     {
                         //Set frequency at globalVar.dTestFreq in Hz.
-                        sSourceCommand = globalVar.sCustomCommands[(int)initDevice.Commands.OutputFrequency] + " " + globalVar.dTestFreq.ToString();
+                        sSourceCommand = globalVar.sCustomCommands[(int)initDevice.Commands.OutputFrequency] + " " + globalVar.dTestFreq.ToString(CultureInfo.GetCultureInfo("en-us"));
                         // The frequency is sent after voltage and current limit, and before the
                         // impedance and output-on steps.
                         vApiCall.WriteData(sSourceCommand);

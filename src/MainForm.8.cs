@@ -250,7 +250,7 @@ namespace Hfa
                         }
                         globalVar.iClassCLessThan5wCount[phase] = 0;
                     }
-                    // This upper check uses 25 W on both the IEC and JIS paths.
+                    // This upper check uses 25 W; the JIS path below uses 35 W.
                     if (globalVar.dRealPower[phase] > 25)
                     {
                         txtMeasPowerW.ForeColor = Color.Yellow;
@@ -269,7 +269,7 @@ namespace Hfa
                     }
                     else
                     {
-                        if (!globalVar.bClassCMoreThan25wLatched[phase])
+                        if (!globalVar.bClassCMoreThan25wLatched[phase] && !globalVar.bClassCLessThan5wLatched[phase] && globalVar.dRealPower[phase] >= 5)
                         {
                             txtMeasPowerW.ForeColor = Color.FromName("Chartreuse");
                         }
@@ -304,7 +304,7 @@ namespace Hfa
                     }
                     globalVar.iClassCLessThan5wCount[phase] = 0;
                 }
-                if (globalVar.dRealPower[phase] > 25)
+                if (globalVar.dRealPower[phase] > 35)
                 {
                     txtMeasPowerW.ForeColor = Color.Yellow;
                     globalVar.iClassCMoreThan25wCount[phase]++;
@@ -322,7 +322,7 @@ namespace Hfa
                 }
                 else
                 {
-                    if (!globalVar.bClassCMoreThan25wLatched[phase])
+                    if (!globalVar.bClassCMoreThan25wLatched[phase] && !globalVar.bClassCLessThan5wLatched[phase] && globalVar.dRealPower[phase] >= 5)
                     {
                         txtMeasPowerW.ForeColor = Color.FromName("Chartreuse");
                     }

@@ -233,30 +233,37 @@ namespace Hfa
                         // the Class C checks run on every phase.
                         if (globalVar.iTestPhase == 3)
                         {
+                            // The acquisition timer stops before any warning box below, so no
+                            // tick runs this block again while a box is open; StopProgram follows
+                            // on phase 2.
+                            tmrAInScan.Enabled = false;
+
                             if (phase == 2)
                             {
                                 // The acquisition stops once, on the last phase of the block.
                                 StopProgram();
 
-                                // Inside this block phase is 2, so only phase C's Class D latches
-                                // are read, and only the phase C message can show.
+                                // The Class D latches of every phase are read here, and each
+                                // phase out of range gets its message.
                                 if (globalVar.iTestClassLimitsSelected == 3)
                                 {
-                                    if (globalVar.bClassDMoreThan600wLatched[phase] || globalVar.bClassDLessThan75wLatched[phase] )
+                                    for (int p = 0; p < 3; p++)
                                     {
-                                        
-                                        if(phase==0)
-                                            MessageBox.Show("power on phase A is outside of Class-D limits (75W - 600W).",
-                                           "Invalid Test", MessageBoxButtons.OK,
-                                           MessageBoxIcon.Warning);
-                                        else if (phase == 1)
-                                            MessageBox.Show("power on phase B is outside of Class-D limits (75W - 600W).",
-                                           "Invalid Test", MessageBoxButtons.OK,
-                                           MessageBoxIcon.Warning);
-                                        else if (phase == 2)
-                                            MessageBox.Show("power on phase C is outside of Class-D limits (75W - 600W).",
-                                            "Invalid Test", MessageBoxButtons.OK,
-                                            MessageBoxIcon.Warning);
+                                        if (globalVar.bClassDMoreThan600wLatched[p] || globalVar.bClassDLessThan75wLatched[p])
+                                        {
+                                            if (p == 0)
+                                                MessageBox.Show("power on phase A is outside of Class-D limits (75W - 600W).",
+                                               "Invalid Test", MessageBoxButtons.OK,
+                                               MessageBoxIcon.Warning);
+                                            else if (p == 1)
+                                                MessageBox.Show("power on phase B is outside of Class-D limits (75W - 600W).",
+                                               "Invalid Test", MessageBoxButtons.OK,
+                                               MessageBoxIcon.Warning);
+                                            else if (p == 2)
+                                                MessageBox.Show("power on phase C is outside of Class-D limits (75W - 600W).",
+                                                "Invalid Test", MessageBoxButtons.OK,
+                                                MessageBoxIcon.Warning);
+                                        }
                                     }
                                 }
 
@@ -332,9 +339,9 @@ namespace Hfa
                                 }
                             }
 
-                            // Unlike the three-phase path, these Class C checks do not test
-                            // iHfaTestSelected.
-                            if (globalVar.iTestClassLimitsSelected == 6) 
+                            // As on the three-phase path, each Class C check belongs to its
+                            // test type.
+                            if (globalVar.iTestClassLimitsSelected == 6 && globalVar.iHfaTestSelected == 0)
                             {
                                 if ((globalVar.bClassCMoreThan25wLatched[phase] || globalVar.bClassCLessThan5wLatched[phase]))
                                 {
@@ -352,7 +359,7 @@ namespace Hfa
                                         MessageBoxIcon.Warning);
                                 }
                             }
-                            if (globalVar.iTestClassJisLimitsSelected == 6)
+                            if (globalVar.iTestClassJisLimitsSelected == 6 && globalVar.iHfaTestSelected == 1)
                             {
                                 if ((globalVar.bClassCMoreThan25wLatched[phase] || globalVar.bClassCLessThan5wLatched[phase]))
                                 {
@@ -566,6 +573,7 @@ namespace Hfa
                         {
                             frmBanner resulForm = new frmBanner();
                             resulForm.ShowDialog();
+                            resulForm.Dispose();
                         }
                         
                     }
@@ -573,6 +581,7 @@ namespace Hfa
                     {
                         frmBanner resulForm = new frmBanner();
                         resulForm.ShowDialog();
+                        resulForm.Dispose();
                     }
                   
                 }

@@ -95,7 +95,7 @@ namespace Hfa
                     dataGridViewHarm.Columns[7].Visible = true;
                     dataGridViewHarm.Columns[8].Visible = true;
                     dataGridViewHarm.Columns[1].HeaderText = "Harm. Ave.";
-                    dataGridViewHarm.Columns[4].HeaderText = "Result (Ave.)";
+                    dataGridViewHarm.Columns[4].HeaderText = "Result (Ave.)"; dataGridViewHarm.Columns[5].HeaderText = "Result (Max.)";
                 }
             }
             
@@ -160,8 +160,8 @@ namespace Hfa
                         { txtMeasPowerW.ForeColor = System.Drawing.Color.Chartreuse; }
                         globalVar.iClassCLessThan5wCount[phase] = 0;
                     }
-                    // Both range checks write the same text box, so the colour set by this second
-                    // check is the one that remains.
+                    // Both range checks write the same text box; this second check gives back the
+                    // normal colour only while the first one warns of nothing.
                     if (globalVar.dRealPower[phase] > 25)
                     {
                         txtMeasPowerW.ForeColor = System.Drawing.Color.Yellow;
@@ -180,7 +180,7 @@ namespace Hfa
                     }
                     else
                     {
-                        if (!globalVar.bClassCMoreThan25wLatched[phase])
+                        if (!globalVar.bClassCMoreThan25wLatched[phase] && !globalVar.bClassCLessThan5wLatched[phase] && globalVar.dRealPower[phase] >= 5)
                         { txtMeasPowerW.ForeColor = System.Drawing.Color.Chartreuse; }
                         globalVar.iClassCMoreThan25wCount[phase] = 0;
                     }
@@ -210,7 +210,7 @@ namespace Hfa
                     { txtMeasPowerW.ForeColor = System.Drawing.Color.Chartreuse; }
                     globalVar.iClassCLessThan5wCount[phase] = 0;
                 }
-                if (globalVar.dRealPower[phase] > 25)
+                if (globalVar.dRealPower[phase] > 35)
                 {
                     txtMeasPowerW.ForeColor = System.Drawing.Color.Yellow;
                     globalVar.iClassCMoreThan25wCount[phase]++;
@@ -228,7 +228,7 @@ namespace Hfa
                 }
                 else
                 {
-                    if (!globalVar.bClassCMoreThan25wLatched[phase])
+                    if (!globalVar.bClassCMoreThan25wLatched[phase] && !globalVar.bClassCLessThan5wLatched[phase] && globalVar.dRealPower[phase] >= 5)
                     { txtMeasPowerW.ForeColor = System.Drawing.Color.Chartreuse; }
                     globalVar.iClassCMoreThan25wCount[phase] = 0;
                 }
@@ -364,7 +364,7 @@ namespace Hfa
                         globalVar.dCurrHarmLimits[phase, x] = globalVar.dXmlCurrHarmLimits[x] * 2;
                         globalVar.dPctOfLimitsMax[phase, x] = globalVar.dFilteredCurrHarm[phase, x] * 100d / globalVar.dCurrHarmLimits[phase, x];
                         dataGridViewHarm.Rows[x].Cells[6].Value = globalVar.dFilteredCurrHarm[phase, x].ToString("0.0000");
-                        dataGridViewHarm.Rows[x].Cells[7].Value = (globalVar.dCurrHarmLimits[phase, x] * 1.50).ToString("0.0000");
+                        dataGridViewHarm.Rows[x].Cells[7].Value = globalVar.dCurrHarmLimits[phase, x].ToString("0.0000");
                         dataGridViewHarm.Rows[x].Cells[8].Value = globalVar.dPctOfLimitsMax[phase, x].ToString("0.0");
 
                         if (globalVar.dPctOfLimitsMax[phase, x] > 100) { globalVar.bClassA200pctFailLatched = true; globalVar.iMaxPfFlag[phase, x] = 1; }
@@ -379,30 +379,28 @@ namespace Hfa
                         // show HIGH or PASS.
                         if (globalVar.iTestWindow == globalVar.iTotalTestWindows)
                         {
-                            // At the last window, if the 200% or count failure has latched, this
-                            // cell keeps whatever it showed before.
-                            if (!globalVar.bClassA200pctFailLatched && !globalVar.bClassACounterFailLatched)
+                            // At the last window, any of the 200%, count or 90% failures shows
+                            // FAIL; with none latched the cell shows PASS.
+                            if (!globalVar.bClassA200pctFailLatched && !globalVar.bClassACounterFailLatched
+                                && !globalVar.bClassA90pctFailLatched)
                             {
-                                if (!globalVar.bClassA90pctFailLatched)
-                                {
-                                    dataGridViewHarm.Rows[x].Cells[5].Value = "PASS";
-                                    dataGridViewHarm.Rows[x].Cells[5].Style.BackColor = System.Drawing.Color.Green;
-                                    dataGridViewHarm.Rows[x].Cells[5].Style.ForeColor = System.Drawing.Color.White;
-                                    dataGridViewHarm.Rows[x].Cells[6].Style.ForeColor = System.Drawing.Color.Black;
-                                    dataGridViewHarm.Rows[x].Cells[8].Style.ForeColor = System.Drawing.Color.Black;
-                                    col5.HeaderCell.Style.BackColor = System.Drawing.Color.LightBlue;
-                                    col5.HeaderCell.Style.ForeColor = System.Drawing.Color.Black;
-                                }
-                                else
-                                {
-                                    dataGridViewHarm.Rows[x].Cells[5].Style.BackColor = System.Drawing.Color.Red;
-                                    dataGridViewHarm.Rows[x].Cells[5].Style.ForeColor = System.Drawing.Color.Yellow;
-                                    dataGridViewHarm.Rows[x].Cells[5].Value = "FAIL";
-                                    dataGridViewHarm.Rows[x].Cells[6].Style.ForeColor = System.Drawing.Color.Red;
-                                    dataGridViewHarm.Rows[x].Cells[8].Style.ForeColor = System.Drawing.Color.Red;
-                                    col5.HeaderCell.Style.BackColor = System.Drawing.Color.Red;
-                                    col5.HeaderCell.Style.ForeColor = System.Drawing.Color.Yellow;
-                                }
+                                dataGridViewHarm.Rows[x].Cells[5].Value = "PASS";
+                                dataGridViewHarm.Rows[x].Cells[5].Style.BackColor = System.Drawing.Color.Green;
+                                dataGridViewHarm.Rows[x].Cells[5].Style.ForeColor = System.Drawing.Color.White;
+                                dataGridViewHarm.Rows[x].Cells[6].Style.ForeColor = System.Drawing.Color.Black;
+                                dataGridViewHarm.Rows[x].Cells[8].Style.ForeColor = System.Drawing.Color.Black;
+                                col5.HeaderCell.Style.BackColor = System.Drawing.Color.LightBlue;
+                                col5.HeaderCell.Style.ForeColor = System.Drawing.Color.Black;
+                            }
+                            else
+                            {
+                                dataGridViewHarm.Rows[x].Cells[5].Style.BackColor = System.Drawing.Color.Red;
+                                dataGridViewHarm.Rows[x].Cells[5].Style.ForeColor = System.Drawing.Color.Yellow;
+                                dataGridViewHarm.Rows[x].Cells[5].Value = "FAIL";
+                                dataGridViewHarm.Rows[x].Cells[6].Style.ForeColor = System.Drawing.Color.Red;
+                                dataGridViewHarm.Rows[x].Cells[8].Style.ForeColor = System.Drawing.Color.Red;
+                                col5.HeaderCell.Style.BackColor = System.Drawing.Color.Red;
+                                col5.HeaderCell.Style.ForeColor = System.Drawing.Color.Yellow;
                             }
                         }
                         else if (globalVar.iMaxPfFlag[phase, x] == 1)

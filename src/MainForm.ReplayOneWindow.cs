@@ -261,8 +261,8 @@ namespace Hfa
                         {
                             if (globalVar.iTestClassLimitsSelected == 3)
                             {
-                                // The latches of all three phases are checked, but the message
-                                // names only the phase passed in.
+                                // The latches of all three phases are checked, and the message
+                                // names the first phase out of range.
                                 if (globalVar.bClassDMoreThan600wLatched[0] ||
                                     globalVar.bClassDMoreThan600wLatched[1] ||
                                     globalVar.bClassDMoreThan600wLatched[2] ||
@@ -270,15 +270,15 @@ namespace Hfa
                                     globalVar.bClassDLessThan75wLatched[1] ||
                                     globalVar.bClassDLessThan75wLatched[2])
                                 {
-                                    if (phase == 0)
+                                    if (globalVar.bClassDMoreThan600wLatched[0] || globalVar.bClassDLessThan75wLatched[0])
                                         MessageBox.Show("power on phase A is outside of Class-D limits (75W - 600W).",
                                        "Invalid Test", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning);
-                                    else if (phase == 1)
+                                    else if (globalVar.bClassDMoreThan600wLatched[1] || globalVar.bClassDLessThan75wLatched[1])
                                         MessageBox.Show("power on phase B is outside of Class-D limits (75W - 600W).",
                                        "Invalid Test", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning);
-                                    else if (phase == 2)
+                                    else
                                         MessageBox.Show("power on phase C is outside of Class-D limits (75W - 600W).",
                                         "Invalid Test", MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);
@@ -296,15 +296,15 @@ namespace Hfa
                                     globalVar.bClassCLessThan5wLatched[1] ||
                                     globalVar.bClassCLessThan5wLatched[2])
                                 {
-                                    if (phase == 0)
+                                    if (globalVar.bClassCMoreThan25wLatched[0] || globalVar.bClassCLessThan5wLatched[0])
                                         MessageBox.Show("power is on phase A outside of Class-C limits (5W - 25W). Test is being aborted.",
                                        "Invalid Test", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning);
-                                    else if (phase == 1)
+                                    else if (globalVar.bClassCMoreThan25wLatched[1] || globalVar.bClassCLessThan5wLatched[1])
                                         MessageBox.Show("power is on phase B outside of Class-C limits (5W - 25W). Test is being aborted.",
                                        "Invalid Test", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning);
-                                    else if (phase == 2)
+                                    else
                                         MessageBox.Show("power is on phase C outside of Class-C limits (5W - 25W). Test is being aborted.",
                                         "Invalid Test", MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);
@@ -322,15 +322,15 @@ namespace Hfa
                                     globalVar.bClassCLessThan5wLatched[1] ||
                                     globalVar.bClassCLessThan5wLatched[2])
                                 {
-                                    if (phase == 0)
+                                    if (globalVar.bClassCMoreThan25wLatched[0] || globalVar.bClassCLessThan5wLatched[0])
                                         MessageBox.Show("power is on phase A outside of Class-C limits (5W - 35W). Test is being aborted.",
                                        "Invalid Test", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning);
-                                    else if (phase == 1)
+                                    else if (globalVar.bClassCMoreThan25wLatched[1] || globalVar.bClassCLessThan5wLatched[1])
                                         MessageBox.Show("power is on phase B outside of Class-C limits (5W - 35W). Test is being aborted.",
                                        "Invalid Test", MessageBoxButtons.OK,
                                        MessageBoxIcon.Warning);
-                                    else if (phase == 2)
+                                    else
                                         MessageBox.Show("power is on phase C outside of Class-C limits (5W - 35W). Test is being aborted.",
                                         "Invalid Test", MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);

@@ -47,6 +47,7 @@ namespace Hfa
                     /* update harmonic grid heading */
                     this.dataGridViewHarm.Columns[1].HeaderText = "Harm. Ave.";
                     this.dataGridViewHarm.Columns[4].HeaderText = "Result (Ave.)";
+                    this.dataGridViewHarm.Columns[5].HeaderText = "Result (Max.)";
                     break;
 
                 case 1:

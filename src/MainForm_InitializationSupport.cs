@@ -147,6 +147,7 @@ namespace Hfa
 
                     dataGridViewHarm.Columns[1].HeaderText = "Harm. Ave.";
                     dataGridViewHarm.Columns[4].HeaderText = "Result (Ave.)";
+                    dataGridViewHarm.Columns[5].HeaderText = "Result (Max.)";
                 }
             }
             for (int j = 0; j < 40; j++)
@@ -223,31 +224,28 @@ namespace Hfa
                         //PF
                         if (globalVar.iTestWindow == globalVar.iTotalTestWindows)
                         {
-                            // On the final window, a set 200% or counter latch leaves column 5 as
-                            // the previous call drew it. Otherwise the 90% latch alone chooses
-                            // between PASS and FAIL.
-                            if (!globalVar.bClassA200pctFailLatched && !globalVar.bClassACounterFailLatched)
+                            // On the final window, any of the 200%, counter or 90% latches shows
+                            // FAIL; with none set the row shows PASS.
+                            if (!globalVar.bClassA200pctFailLatched && !globalVar.bClassACounterFailLatched
+                                && !globalVar.bClassA90pctFailLatched)
                             {
-                                if (!globalVar.bClassA90pctFailLatched)
-                                {
-                                    dataGridViewHarm.Rows[j].Cells[5].Value = "PASS";
-                                    dataGridViewHarm.Rows[j].Cells[5].Style.BackColor = Color.Green;
-                                    dataGridViewHarm.Rows[j].Cells[5].Style.ForeColor = Color.White;
-                                    dataGridViewHarm.Rows[j].Cells[6].Style.ForeColor = Color.Black;
-                                    dataGridViewHarm.Rows[j].Cells[8].Style.ForeColor = Color.Black;
-                                    columnRow5.HeaderCell.Style.BackColor = Color.LightBlue;
-                                    columnRow5.HeaderCell.Style.ForeColor = Color.Black;
-                                }
-                                else
-                                {
-                                    dataGridViewHarm.Rows[j].Cells[5].Style.BackColor = Color.Red;
-                                    dataGridViewHarm.Rows[j].Cells[5].Style.ForeColor = Color.Yellow;
-                                    dataGridViewHarm.Rows[j].Cells[5].Value = "FAIL";
-                                    dataGridViewHarm.Rows[j].Cells[6].Style.ForeColor = Color.Red;
-                                    dataGridViewHarm.Rows[j].Cells[8].Style.ForeColor = Color.Red;
-                                    columnRow5.HeaderCell.Style.BackColor = Color.Red;
-                                    columnRow5.HeaderCell.Style.ForeColor = Color.Yellow;
-                                }
+                                dataGridViewHarm.Rows[j].Cells[5].Value = "PASS";
+                                dataGridViewHarm.Rows[j].Cells[5].Style.BackColor = Color.Green;
+                                dataGridViewHarm.Rows[j].Cells[5].Style.ForeColor = Color.White;
+                                dataGridViewHarm.Rows[j].Cells[6].Style.ForeColor = Color.Black;
+                                dataGridViewHarm.Rows[j].Cells[8].Style.ForeColor = Color.Black;
+                                columnRow5.HeaderCell.Style.BackColor = Color.LightBlue;
+                                columnRow5.HeaderCell.Style.ForeColor = Color.Black;
+                            }
+                            else
+                            {
+                                dataGridViewHarm.Rows[j].Cells[5].Style.BackColor = Color.Red;
+                                dataGridViewHarm.Rows[j].Cells[5].Style.ForeColor = Color.Yellow;
+                                dataGridViewHarm.Rows[j].Cells[5].Value = "FAIL";
+                                dataGridViewHarm.Rows[j].Cells[6].Style.ForeColor = Color.Red;
+                                dataGridViewHarm.Rows[j].Cells[8].Style.ForeColor = Color.Red;
+                                columnRow5.HeaderCell.Style.BackColor = Color.Red;
+                                columnRow5.HeaderCell.Style.ForeColor = Color.Yellow;
                             }
                         }
                         else

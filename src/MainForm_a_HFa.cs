@@ -62,9 +62,12 @@ namespace Hfa
                     {
                         // Header values sit at fixed row positions; field 1 of each tab-split row
                         // holds the value.
+                        // The rows start right after the header, whose bytes are counted here.
+                        globalVar.iFileStartPointer = 0;
                         for (int j = 0; j < 25; j++)  //Header information
                         {
                             strData = sr.ReadLine();
+                            globalVar.iFileStartPointer += sr.CurrentEncoding.GetByteCount(strData) + 2;
                             InfoFields = strData.Split('\t');
                             // This is re-evaluated on every header row, so the row 13, 19 and 20
                             // branches run only when that row itself lacks "Intentionally". After
@@ -191,9 +194,10 @@ namespace Hfa
                         // next line.
                         if (TabProgram.SelectedTab.Name == "TabHarmonic") SetHarmTestClassRbtn();
                         else SetFlkTestParamsRbtn();
-                        // Index 2 is the harmonics tab and 3 the flicker tab.
+                        // Index 2 is the harmonics tab; the flicker tab is chosen by page, as a
+                        // three-phase flicker replay has removed the harmonics tab.
                         if (globalVar.iHfaTestSelected == (int)globalVar.testType.harmA || globalVar.iHfaTestSelected == (int)globalVar.testType.harmB) TabProgram.SelectedIndex = 2;
-                        else TabProgram.SelectedIndex = 3;
+                        else TabProgram.SelectedTab = TabFlicker;
 
                         SetFlkDmaxLimitRbtn();
                         InitializeHarmChart();
@@ -205,7 +209,10 @@ namespace Hfa
 
                     // Records where this test window starts in the file, for replay navigation.
                     if (globalVar.iTestWindow >= 0) globalVar.dReplayWindowIndex[globalVar.iTestWindow] = globalVar.iFileStartPointer;
-                    fs.Seek(globalVar.iFileStartPointer, SeekOrigin.Current);
+                    // The pointer is an offset from the start of the file; what the reader had
+                    // buffered past the header is dropped.
+                    fs.Seek(globalVar.iFileStartPointer, SeekOrigin.Begin);
+                    sr.DiscardBufferedData();
                     for (int n = 0; n < readLines; n++)
                     {
                         if (!sr.EndOfStream)
@@ -266,14 +273,15 @@ namespace Hfa
                         else
                         {
                             // With no "Stop Time" row, the stop time is estimated as start time
-                            // plus test minutes, and 10 is added to the seconds. For example,
-                            // start 13:55:20 with dTestTime 10 gives 65 minutes, so "14:05:30".
+                            // plus test minutes, and 10 is added to the seconds, carried into the
+                            // minutes. For example, start 13:55:20 with dTestTime 10 gives 65
+                            // minutes, so "14:05:30"; start 13:55:55 gives "14:06:05".
                             if (globalVar.sStopTime == null)
                             {
                                 string[] Start = globalVar.sReplayStartTime.Split(':');
                                 int iStartHours = Convert.ToInt32(Start[0]);
-                                int iStartMinutes = Convert.ToInt32(Start[1]);
-                                int iStartSec = Convert.ToInt32(Start[2]) + 10;
+                                int iStartMinutes = Convert.ToInt32(Start[1]) + (Convert.ToInt32(Start[2]) + 10) / 60;
+                                int iStartSec = (Convert.ToInt32(Start[2]) + 10) % 60;
 
                                 int iModStopMinutes = (iStartMinutes + Convert.ToInt32(globalVar.dTestTime)) % 60;
                                 int iModStopHours = ((iStartMinutes + Convert.ToInt32(globalVar.dTestTime)) / 60 + iStartHours) % 24;
@@ -338,6 +346,8 @@ namespace Hfa
                 // Toggling visibility on each call makes the warning blink while Index stays -1.
                 if (toolStripStatusLabelHF.Visible) toolStripStatusLabelHF.Visible = false;
                 else toolStripStatusLabelHF.Visible = true;
+                // Nothing was acquired, so no half of the buffer is taken or saved.
+                return;
             }
 
             if (Index >= HALFBUFFSIZE)
@@ -670,6 +680,7 @@ namespace Hfa
 			}
 			frmBanner dlgBanner = new frmBanner();
 			dlgBanner.ShowDialog();
+			dlgBanner.Dispose();
 		}
 		/// <summary>
 		/// Switches the status text between window number and time remaining.

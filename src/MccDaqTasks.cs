@@ -150,7 +150,7 @@ namespace Hfa
         //Gets status of background operation
         public ErrorInfo GetStatus(out short status, out int count, out int index, MccDaq.FunctionType fType)
         {
-            daq.GetStatus(out status, out count, out index, fType);
+            mdei = daq.GetStatus(out status, out count, out index, fType);
 
             return mdei;
         }
@@ -158,7 +158,7 @@ namespace Hfa
         //Stop all operations being performed in the background by the UL.
         public ErrorInfo StopBackGroundTasks(MccDaq.FunctionType fType)
         {
-            daq.StopBackground(fType);
+            mdei = daq.StopBackground(fType);
 
             return mdei;
         }
@@ -166,7 +166,7 @@ namespace Hfa
         //Loads the output queue for paced analog operations
         public ErrorInfo LoadQueue(short[] array, Range[] rarray, int count)
         {
-            daq.ALoadQueue(array, rarray, count);
+            mdei = daq.ALoadQueue(array, rarray, count);
 
             return mdei;
         }
@@ -177,7 +177,7 @@ namespace Hfa
         {
             // rate is passed by ref so the library can return the rate it actually used. mhandle
             // must hold numofpoints samples.
-            daq.AInScan(lowchannel, highchannel, numofpoints, ref rate, range, mhandle, options);
+            mdei = daq.AInScan(lowchannel, highchannel, numofpoints, ref rate, range, mhandle, options);
 
             return mdei;
 

@@ -44,9 +44,9 @@ namespace Hfa
             String root = AppDomain.CurrentDomain.BaseDirectory;
             String fullFileName = "";
 
-            // A name containing a backslash is taken as a full path; anything else is resolved
-            // against the program folder.
-            if (file.Contains('\\'))
+            // A rooted name is taken as a full path; anything else is resolved against the
+            // program folder.
+            if (Path.IsPathRooted(file))
             {
                 fullFileName = file;
             }
@@ -61,28 +61,24 @@ namespace Hfa
             xmlFile = XmlReader.Create(fullFileName);
 
             int iterations = 0;
-            // If elementStart is absent the reader ends at EOF, the loop never runs and "" is
-            // returned.
-            xmlFile.ReadToFollowing(elementStart);
             try
             {
+                // If elementStart is absent the reader ends at EOF, the loop never runs and "" is
+                // returned.
+                xmlFile.ReadToFollowing(elementStart);
                 while (xmlFile.EOF == false)
                 {
                     iterations++;
-                    // An empty element is never read past here, so if the reader stops on one the
-                    // loop ends only through the 200 cap below.
-                    if (xmlFile.IsEmptyElement == false)
+                    // An empty element is read past like any other node.
+                    xmlFile.Read();
+                    // The loop keeps scanning after a match, so if the property appears more
+                    // than once the last occurrence wins.
+                    if (xmlFile.IsStartElement() && xmlFile.Name == property)
                     {
-                        xmlFile.Read();
-                        // The loop keeps scanning after a match, so if the property appears more
-                        // than once the last occurrence wins.
-                        if (xmlFile.IsStartElement() && xmlFile.Name == property)
-                        {
-                            xmlFile.ReadToFollowing(atribut);
-                            // Reading the content also moves the reader past the element, so the
-                            // next pass continues after it.
-                            val = xmlFile.ReadElementContentAsString();
-                        }
+                        xmlFile.ReadToFollowing(atribut);
+                        // Reading the content also moves the reader past the element, so the
+                        // next pass continues after it.
+                        val = xmlFile.ReadElementContentAsString();
                     }
                     // Caps the scan at 200 passes after elementStart, so a property further down
                     // than that is not found and the last value seen, or "", is returned.

@@ -41,55 +41,57 @@ namespace Hfa
                 }
             }
 
-            XmlTextReader reader = new XmlTextReader(path + fileName);
-            reader.XmlResolver = null;
-
-            reader.MoveToContent();
-
-            // If the root element name does not match, nothing is read and the arrays keep their
-            // previous values.
-            if (reader.NodeType == XmlNodeType.Element && reader.Name == nodeName)
+            using (XmlTextReader reader = new XmlTextReader(path + fileName))
             {
-                while (reader.Read())
-                {
-                    // Elements are skipped; each Text node is the next array entry, so file order
-                    // sets the index. Indentation comes as Whitespace nodes, not Text, and does
-                    // not shift it. The file must not hold more values than the arrays.
-                    if (reader.NodeType == XmlNodeType.Element)
-                    {
-                    }
-                    else if (reader.NodeType == XmlNodeType.Text)
-                    {
-                        if (reader.HasValue)
-                        {
-                            if (voltCurr == 0)
-                            {
-                                // Parsed with en-US culture so a decimal point reads the same on
-                                // any Windows locale.
-                                globalVar.dXmlVoltHarmLimits[i] = Convert.ToDouble(reader.Value, System.Globalization.CultureInfo.GetCultureInfo("en-us"));
+                reader.XmlResolver = null;
 
-                                if (i == 0)
+                reader.MoveToContent();
+
+                // If the root element name does not match, nothing is read and the arrays keep their
+                // previous values.
+                if (reader.NodeType == XmlNodeType.Element && reader.Name == nodeName)
+                {
+                    while (reader.Read())
+                    {
+                        // Elements are skipped; each Text node is the next array entry, so file order
+                        // sets the index. Indentation comes as Whitespace nodes, not Text, and does
+                        // not shift it. The file must not hold more values than the arrays.
+                        if (reader.NodeType == XmlNodeType.Element)
+                        {
+                        }
+                        else if (reader.NodeType == XmlNodeType.Text)
+                        {
+                            if (reader.HasValue)
+                            {
+                                if (voltCurr == 0)
                                 {
-                                    // Entry 0 stores the test voltage itself. The others are
-                                    // percent of it; for example, 0.4 at 230 V gives 0.92.
-                                    globalVar.dVoltHarmLimits[i] = (double)globalVar.dTestVolt;
+                                    // Parsed with en-US culture so a decimal point reads the same on
+                                    // any Windows locale.
+                                    globalVar.dXmlVoltHarmLimits[i] = Convert.ToDouble(reader.Value, System.Globalization.CultureInfo.GetCultureInfo("en-us"));
+
+                                    if (i == 0)
+                                    {
+                                        // Entry 0 stores the test voltage itself. The others are
+                                        // percent of it; for example, 0.4 at 230 V gives 0.92.
+                                        globalVar.dVoltHarmLimits[i] = (double)globalVar.dTestVolt;
+                                    }
+                                    else
+                                    {
+                                        globalVar.dVoltHarmLimits[i] = (double)((globalVar.dXmlVoltHarmLimits[i] * globalVar.dTestVolt) / 100.0);
+                                    }
                                 }
                                 else
                                 {
-                                    globalVar.dVoltHarmLimits[i] = (double)((globalVar.dXmlVoltHarmLimits[i] * globalVar.dTestVolt) / 100.0);
+                                    globalVar.dXmlCurrHarmLimits[i] = Convert.ToDouble(reader.Value, System.Globalization.CultureInfo.GetCultureInfo("en-us"));
+                                    // The margin factor is applied before the copy below, so both
+                                    // arrays hold the scaled limit.
+                                    globalVar.dXmlCurrHarmLimits[i] *= globalVar.dHarmTestMarginPct;
+
+                                    globalVar.dXmlCurrHarmJisLimits[i] = globalVar.dXmlCurrHarmLimits[i];
                                 }
-                            }
-                            else
-                            {
-                                globalVar.dXmlCurrHarmLimits[i] = Convert.ToDouble(reader.Value, System.Globalization.CultureInfo.GetCultureInfo("en-us"));
-                                // The margin factor is applied before the copy below, so both
-                                // arrays hold the scaled limit.
-                                globalVar.dXmlCurrHarmLimits[i] *= globalVar.dHarmTestMarginPct;
 
-                                globalVar.dXmlCurrHarmJisLimits[i] = globalVar.dXmlCurrHarmLimits[i];
+                                i++;
                             }
-
-                            i++;
                         }
                     }
                 }

@@ -54,15 +54,12 @@ namespace Hfa
             else
             {
                 sOem = globalVar.sReportOem;
-                // Each pass adds two spaces, but the number of passes is fixed by the starting
-                // length. A 30-character name therefore runs 10 passes and grows to 50 characters,
-                // not 40. The padding is written back into the global, so every later report finds
-                // it longer than 40 and the branch above cuts it to its first 40 characters. A
+                // Each pass adds two spaces to the header's copy, one pass per missing character,
+                // so a 30-character name gains 20 spaces; the global keeps the name as it is. A
                 // null sReportOem throws at the Length check above.
                 for(int i = globalVar.sReportOem.Length; i < 40; i++)
                 {
-                    globalVar.sReportOem += "  ";
-                    sOem = globalVar.sReportOem;
+                    sOem += "  ";
                 }
             }
 
@@ -74,12 +71,10 @@ namespace Hfa
             {
                 sOemCr = globalVar.sReportOemCr;
                 // This is the same padding as for the name, against 15. A 10-character notice runs
-                // 5 passes and gains 10 spaces, ending at 20 characters. Later calls then find the
-                // stored value longer than 15 and cut it to its first 15.
+                // 5 passes and gains 10 spaces.
                 for (int i = globalVar.sReportOemCr.Length; i < 15; i++)
                 {
-                    globalVar.sReportOemCr += "  ";
-                    sOemCr = globalVar.sReportOemCr;
+                    sOemCr += "  ";
                 }
             }
 
@@ -128,7 +123,8 @@ namespace Hfa
             string sVoltHarmPf;
             string sTestClass;
             string sLims = "";
-            // This is the divisor for every cell width, whatever number of columns a table has.
+            // This is the divisor for the cell widths of the six-column table; the nine-column
+            // tables divide by 9.
             int totalCells = 8;
             DocumentCore rtfdoc = new DocumentCore();
             // Serial is static on DocumentCore, so this assignment applies to every document the
@@ -323,7 +319,7 @@ namespace Hfa
 
             Space(rtfdoc);
             // Replays print the stored replay date. A live test prints today's date in the current
-            // culture's short format. The flicker report always prints today's date.
+            // culture's short format.
             if (globalVar.bSimMode == true)
                 rtfdoc.Content.End.Insert("Test Date:\t\t\t" + globalVar.sReplayDate, new CharacterFormat() { Size = 10, FontName = "Arial", Bold = true });
             else
@@ -483,10 +479,9 @@ namespace Hfa
                             else if (globalVar.iL25WattsThdHarmPf == 0 && globalVar.iHarmTestStandard == 0) // IEC
                             {
                                 Space(rtfdoc);
-                                // This line is coloured red although it is reached only on a
-                                // passing result.
+                                // This line is reached only on a passing result, so it is black.
                                 rtfdoc.Content.End.Insert("I-THD (%):\t\t\t" + globalVar.dCurrThd[phase].ToString("0.00") + "\t\t\tI-THD Limit (%):\t\t70.00",
-                                                new CharacterFormat() { Size = 10, FontName = "Arial", Bold = true, FontColor = Color.Red });
+                                                new CharacterFormat() { Size = 10, FontName = "Arial", Bold = true, FontColor = Color.Black });
                             }
                         }
                     }
@@ -552,10 +547,9 @@ namespace Hfa
                         // Create an instance of the TableCell class
                         TableCell tableCell = new TableCell(rtfdoc);
                         tableCell.CellFormat.Borders.SetBorders(MultipleBorderTypes.Outside, BorderStyle.Single, Color.Black, 2);
-                        // Each cell asks for 1/8 of the table width, while this table has 9 cells.
-                        // 155 mm is about 439.4 pt, so a cell is about 54.9 pt and nine of them
-                        // total about 494.3 pt, 9/8 of the preferred table width.
-                        tableCell.CellFormat.PreferredWidth = new TableWidth((totalWidth / totalCells), TableWidthUnit.Point);
+                        // Each of the 9 cells asks for 1/9 of the table width: 155 mm is about
+                        // 439.4 pt, so a cell is about 48.8 pt.
+                        tableCell.CellFormat.PreferredWidth = new TableWidth((totalWidth / 9), TableWidthUnit.Point);
 
                         // The header row keeps this shade. Data rows that are not skipped are
                         // recoloured at 504.
@@ -595,12 +589,11 @@ namespace Hfa
                         }
                         else
                         {
-                            // A `continue` here skips only the fill of this cell. The cell was
-                            // already added to the row above, so a hidden harmonic still produces
-                            // a full row of nine empty, unshaded cells. When the waveform check
-                            // failed (flag 1), only indices 1, 2, 4, 6, 8 and 10 are filled, which
-                            // are harmonics 2, 3, 5, 7, 9 and 11. This test is made before the
-                            // Class-D one, so it wins when both flags are 1.
+                            // A `continue` here skips the fill of this cell, so a hidden harmonic's
+                            // cells stay empty and its row is left out of the table below. When
+                            // the waveform check failed (flag 1), only indices 1, 2, 4, 6, 8 and 10
+                            // are filled, which are harmonics 2, 3, 5, 7, 9 and 11. This test is
+                            // made before the Class-D one, so it wins when both flags are 1.
                             if (globalVar.iL25WattsWaveformPf == 1) // Below do not include harms for Class-C Waveform Failed
                             {
                                 if (i == 3 || i == 5 || i == 7 || i == 9 || i > 10)
@@ -722,7 +715,8 @@ namespace Hfa
                         }
                         tableCell.Blocks.Add(tableCellParagraph);
                     }
-                    table1.Rows.Add(tableRow);
+                    // A row whose cells were all skipped above is left out.
+                    if (tableRow.Cells[0].Blocks.Count > 0) table1.Rows.Add(tableRow);
                 }
                 section.Blocks.Add(table1);
 
@@ -755,7 +749,7 @@ namespace Hfa
                             // Create an instance of the TableCell class
                             TableCell tableCell = new TableCell(rtfdoc);
                             tableCell.CellFormat.Borders.SetBorders(MultipleBorderTypes.Outside, BorderStyle.Single, Color.Black, 2);
-                            tableCell.CellFormat.PreferredWidth = new TableWidth((total150Width / totalCells), TableWidthUnit.Point);
+                            tableCell.CellFormat.PreferredWidth = new TableWidth((total150Width / 9), TableWidthUnit.Point);
 
                             if (i == 0)
                                 tableCell.CellFormat.BackgroundColor = new Color(0xADD8E6);
@@ -854,7 +848,7 @@ namespace Hfa
                             }
                             tableCell.Blocks.Add(tableCellParagraph);
                         }
-                        table150.Rows.Add(tableRow);
+                        if (tableRow.Cells[0].Blocks.Count > 0) table150.Rows.Add(tableRow);
                     }
 
                     section.Blocks.Add(table150);
@@ -883,7 +877,7 @@ namespace Hfa
                             // Create an instance of the TableCell class
                             TableCell tableCell = new TableCell(rtfdoc);
                             tableCell.CellFormat.Borders.SetBorders(MultipleBorderTypes.Outside, BorderStyle.Single, Color.Black, 2);
-                            tableCell.CellFormat.PreferredWidth = new TableWidth((total200Width / totalCells), TableWidthUnit.Point);
+                            tableCell.CellFormat.PreferredWidth = new TableWidth((total200Width / 9), TableWidthUnit.Point);
 
                             if (i == 0)
                                 tableCell.CellFormat.BackgroundColor = new Color(0xADD8E6);
@@ -977,7 +971,7 @@ namespace Hfa
                             }
                             tableCell.Blocks.Add(tableCellParagraph);
                         }
-                        table200.Rows.Add(tableRow);
+                        if (tableRow.Cells[0].Blocks.Count > 0) table200.Rows.Add(tableRow);
                     }
                     section.Blocks.Add(table200);
                 }
@@ -1160,8 +1154,8 @@ namespace Hfa
             }
 
             Space(rtfdoc);
-            // The date is always taken from the clock, even when replaying.
-            rtfdoc.Content.End.Insert("Test Date:\t\t\t" + String.Format("{0:d}", dt), new CharacterFormat() { Size = 10, FontName = "Arial", Bold = true });
+            // As in the harmonics report, replays print the stored replay date.
+            rtfdoc.Content.End.Insert("Test Date:\t\t\t" + (globalVar.bSimMode ? globalVar.sReplayDate : String.Format("{0:d}", dt)), new CharacterFormat() { Size = 10, FontName = "Arial", Bold = true });
             Space(rtfdoc);
             rtfdoc.Content.End.Insert("Start Time:\t\t\t" + globalVar.sStartTime, new CharacterFormat() { Size = 10, FontName = "Arial", Bold = true });
             Space(rtfdoc);
@@ -1435,11 +1429,10 @@ namespace Hfa
                             dTotal += Math.Abs(globalVar.dFlk24dmaxArrays[i, j]);
                         }
 
-                        // The readings are compared and summed by magnitude, but the lowest and
-                        // highest are subtracted with their sign. Example: twenty-two readings of
-                        // 2.0 plus one of 1.0 and one of 4.0 give a total of 49. Taking away 1.0 +
-                        // 4.0 leaves 44, and 44 / 22 = 2.0.
-                        dTotalWithoutHighandLow = dTotal - (globalVar.dFlk24dmaxMin[i] + globalVar.dFlk24dmaxMax[i]);
+                        // The readings are compared, summed and taken away by magnitude. Example:
+                        // twenty-two readings of 2.0 plus one of 1.0 and one of 4.0 give a total of
+                        // 49. Taking away 1.0 + 4.0 leaves 44, and 44 / 22 = 2.0.
+                        dTotalWithoutHighandLow = dTotal - (Math.Abs(globalVar.dFlk24dmaxMin[i]) + Math.Abs(globalVar.dFlk24dmaxMax[i]));
                         // The divisor is fixed at 22, which assumes exactly two of the 24 readings
                         // are dropped. The result is also stored back into the global
                         // dFlk24dmaxAve, so building this report changes that value.

@@ -32,6 +32,29 @@ namespace Hfa.Tests
         }
 
         [Fact]
+        public void FilterCoefficientsAreFoundFromAnotherWorkingDirectory()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                // As Start sets them for a 230 V, 50 Hz test on the external clock.
+                globalVar.iSamplingClock = 0;
+                globalVar.iDATAFREQ = 25600;
+                globalVar.dTestVolt = 230;
+                globalVar.dTestFreq = 50;
+                globalVar.a0 = 0;
+                System.IO.Directory.SetCurrentDirectory(System.IO.Path.GetTempPath());
+                Assert.Equal(0, Harness.Call(form, "LoadFlkCoeff"));
+                Assert.Equal(0.3685812484849519, globalVar.a0);
+            }
+            finally
+            {
+                System.IO.Directory.SetCurrentDirectory(Harness.Dir);
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
         public void TwentyFourSwitchingsGiveTheirDmaxAndLeaveTheWindowUsable()
         {
             MainForm form = Harness.Start();

@@ -44,6 +44,9 @@ namespace Hfa.Tests
                             foreach (string name in key.GetValueNames()) settings[section + "\\" + name] = key.GetValue(name).ToString();
             }
             Directory.SetCurrentDirectory(Dir);
+            // Mono's file dialogs remember the last folder they showed, here a backslash path that
+            // a later dialog cannot open; each test starts with the dialogs as a new user has them.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
             Dialogs.Clear();
             if (closer == null)
             {
@@ -227,10 +230,6 @@ namespace Hfa.Tests
                 "Test Information    :\t T:25.0;H:42.0;E:Synthetic EUT;F:;C:Customer;O:Operator;N:",
                 "CH0\tCH1\tCH2\tCH3\tCH4\tCH5\tCH6\tCH7\t",
             };
-            // The reader expects a 1024-byte header and 850 bytes of rows after it: the comment
-            // row is padded to that length, and the first 13 rows take 850 bytes.
-            int length = head.Sum(h => h.Length + 2);
-            head[23] += new string(' ', 1024 - length);
             using (FileStream fs = new FileStream(path, FileMode.Create))
             using (StreamWriter w = new StreamWriter(fs, new UTF8Encoding(false), 1 << 20))
             {
@@ -259,12 +258,10 @@ namespace Hfa.Tests
                             ch[vCol + 1] = i / 10.0;
                         }
                     }
-                    // Every row is 64 bytes (channel 7 is written short), row 12 is 82 bytes.
-                    string format = k == 12 ? "+0.000000;-0.000000" : "+0.0000;-0.0000";
                     StringBuilder row = new StringBuilder();
                     for (int c = 0; c < 8; c++)
                     {
-                        row.Append(c == 7 && k != 12 ? "0.000" : ch[c].ToString(format, en)).Append('\t');
+                        row.Append(ch[c].ToString("+0.0000;-0.0000", en)).Append('\t');
                     }
                     w.Write(row.Append("\r\n").ToString());
                 }

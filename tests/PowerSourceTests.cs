@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -151,10 +152,43 @@ namespace Hfa.Tests
                 Configure(form, resource);
                 Assert.Contains(Harness.Dialogs, d => d.StartsWith("Power Source Not Found: "));
                 Assert.Contains("Connection Failed", Harness.Get<ToolStripStatusLabel>(form, "toolStripStatusLabelConn").Text);
+
+                // Nor is a resource that cannot be opened, here one with no name.
+                Configure(form, "");
+                Assert.Equal(2, Harness.Dialogs.Count(d => d.StartsWith("Power Source Not Found: ")));
+                Assert.Contains("Connection Failed", Harness.Get<ToolStripStatusLabel>(form, "toolStripStatusLabelConn").Text);
             }
             finally
             {
                 Environment.SetEnvironmentVariable("HFA_VISA_SILENT", null);
+                Stop(form);
+            }
+        }
+
+        [Fact]
+        public void RangeReplyIsReadWithItsDecimalPointInAnyCulture()
+        {
+            const string resource = "GPIB0::10::INSTR";
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            MainForm form = Harness.Start();
+            try
+            {
+                Harness.Get<TabControl>(form, "TabProgram").SelectedIndex = 0;
+                Harness.Get<RadioButton>(form, "rBtnPowerSource2").PerformClick();
+                Configure(form, resource);
+                // The source is on its 150 V range, which a 230 V test is over.
+                new DotNetApi().WriteData("VOLT:RANG 150.0");
+                Harness.Get<TextBox>(form, "txtTestVolt").Text = "230";
+                Harness.Get<TextBox>(form, "txtTestFreq").Text = "50";
+                Harness.Click(form, "openToolStripMenuItem");
+                System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("de-DE");
+                Harness.Click(form, "btnStartProgram");
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Contains(Harness.Dialogs, d => d.StartsWith("Changing Output Range"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 Stop(form);
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -8,12 +9,15 @@ namespace Hfa.Tests
 {
     public class ReplayHarmonicsTests
     {
-        /// <summary>A 230 V supply and a current of 1 A fundamental with the given 3rd and 5th.</summary>
+        /// <summary>
+        /// A 230 V supply and a current of 1 A fundamental with the given 3rd and 5th; the 5th
+        /// lags by 45 degrees, so its FFT phase is -135 degrees.
+        /// </summary>
         static string ClassAFile(string name, double i3, double i5)
         {
             return Harness.WriteReplayFile(name, 0, 0, 1, 0.1,
                 (p, k) => Harness.Sine(230, 1, k),
-                (p, k) => Harness.Sine(1.0, 1, k) + Harness.Sine(i3, 3, k) + Harness.Sine(i5, 5, k));
+                (p, k) => Harness.Sine(1.0, 1, k) + Harness.Sine(i3, 3, k) + Math.Sqrt(2) * i5 * Math.Sin(2 * Math.PI * 5 * k / 512.0 - Math.PI / 4));
         }
 
         static double GridValue(MainForm form, int order, int column)
@@ -46,10 +50,106 @@ namespace Hfa.Tests
             MainForm form = Harness.Start();
             try
             {
-                // The class A limit of the 3rd harmonic is 2.30 A.
+                // The class A limit of the 3rd harmonic is 2.30 A. Without interharmonics the
+                // harmonics' phases are taken from their FFT bins.
+                Harness.Get<CheckBox>(form, "checkBoxInterHarms").Checked = false;
                 Harness.Replay(form, ClassAFile("ClassAFail", 2.6, 0.3), 120);
                 Assert.Equal(2.6, GridValue(form, 3, 1), 2);
+                // -135 degrees shows as 225 in 0..360.
+                Assert.InRange(double.Parse(Harness.Get<TextBox>(form, "txtH5Phase").Text, CultureInfo.CurrentCulture), 224.5, 225.5);
                 Assert.Contains(Harness.Dialogs, d => d.StartsWith("Test Result") && d.Contains("FAIL"));
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void ClassABurstOverTwiceItsLimitFailsItsRow()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                // 0.2 min after 10 s of pre-test: the 3rd harmonic is 0.3 A, then 12 A for the
+                // last 1.2 s. Its average stays under the 2.30 A limit; its filtered maximum goes
+                // over twice that limit.
+                Harness.Replay(form, Harness.WriteReplayFile("ClassABurst", 0, 0, 1, 0.2,
+                    (p, k) => Harness.Sine(230, 1, k),
+                    (p, k) => Harness.Sine(1.0, 1, k) + Harness.Sine(k < 25600 * 22 - 30720 ? 0.3 : 12, 3, k)), 120);
+                Assert.InRange(GridValue(form, 3, 3), 0, 100);
+                Assert.InRange(GridValue(form, 3, 8), 100, 1000);
+                DataGridView grid = Harness.Get<DataGridView>(form, "dataGridViewHarm");
+                Assert.Equal("FAIL", grid.Rows[2].Cells[5].Value);
+                Assert.Contains(Harness.Dialogs, d => d.StartsWith("Test Result") && d.Contains("FAIL"));
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void JisClassCUnder35WattsRunsAt30Watts()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                // A 30 W lamp for 0.6 min: 180 test windows, more than the 150 that a power out
+                // of the class's range may last before the test is aborted.
+                SettingsTests.ClickRadio(form, "rbtnHarmJis");
+                SettingsTests.ClickRadio(form, "rBtnClassCJis");
+                SettingsTests.ClickRadio(form, "rBtnSubClassCJisLess35W");
+                Harness.Replay(form, Harness.WriteReplayFile("JisClassC30W", 1, 6, 1, 0.6,
+                    (p, k) => Harness.Sine(230, 1, k), (p, k) => Harness.Sine(30.0 / 230, 1, k)), 300);
+                Assert.DoesNotContain(Harness.Dialogs, d => d.StartsWith("Invalid Test"));
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void ReplayReadsItsRowsInOrderAfterTheHeader()
+        {
+            MainForm form = Harness.Start();
+            try
+            {
+                // Channel 0 numbers the rows: row k holds (k mod 10000) / 10000.
+                Harness.FileToOpen = Harness.WriteReplayFile("RowNumbers", 0, 0, 1, 0.1,
+                    (p, k) => k % 10000 / 100.0, (p, k) => Harness.Sine(1.0, 1, k));
+                Harness.Click(form, "replayTestToolStripMenuItem");
+                // As Start leaves them for the first read.
+                globalVar.iFileStartPointer = 850;
+                globalVar.iReadRawDataHeader = 0;
+                for (int block = 0; block < 2; block++)
+                {
+                    Harness.Call(form, "ReadLines", (long)block * 25600, 25600);
+                    for (int n = 0; n < 25600; n++)
+                    {
+                        Assert.Equal((block * 25600 + n) % 10000 / 10000.0, globalVar.dOneSecDataSimVolt[0, n], 4);
+                    }
+                }
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void CorruptZipIsRefusedAndTheWindowStaysUsable()
+        {
+            string zip = Path.Combine(Harness.Dir, "Corrupt.zip");
+            File.WriteAllText(zip, "not a zip archive");
+            MainForm form = Harness.Start();
+            try
+            {
+                Harness.FileToOpen = zip;
+                Harness.Click(form, "replayTestToolStripMenuItem");
+                Assert.Contains(Harness.Dialogs, d => d.StartsWith("Replay File Error"));
+                Assert.True(form.Enabled);
             }
             finally
             {

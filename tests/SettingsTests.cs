@@ -36,6 +36,44 @@ namespace Hfa.Tests
         }
 
         [Fact]
+        public void NumberBoxWithNoNumberIsKeptButNotSaved()
+        {
+            string[] names = { "txtTestFreq", "txtTestTime", "txtTestVolt" };
+            MainForm form = Harness.Start();
+            try
+            {
+                foreach (string name in names)
+                {
+                    TextBox box = Harness.Get<TextBox>(form, name);
+                    box.Text = "";
+                    Harness.Call(form, name + "_KeyDown", box, new KeyEventArgs(System.Windows.Forms.Keys.Return));
+                    Assert.Equal("", box.Text);
+                }
+                Harness.Stop(form, true);
+
+                // The next start shows the numbers saved before.
+                form = Harness.Start();
+                foreach (string name in names)
+                {
+                    Assert.NotEqual("", Harness.Get<TextBox>(form, name).Text);
+                }
+            }
+            finally
+            {
+                Harness.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void SettingsFileIsReadPastAnEmptyElement()
+        {
+            System.IO.File.WriteAllText(Harness.Dir + "EmptyElement.xml",
+                "<Impedance>\r\n  <EuropeanLimit1P/>\r\n  <JapaneseLimit1P>\r\n    <Resistance>0.24</Resistance>\r\n  </JapaneseLimit1P>\r\n</Impedance>\r\n");
+            object io = Activator.CreateInstance(typeof(MainForm).Assembly.GetType("Hfa.programIoTasks"), true);
+            Assert.Equal("0.24", Harness.Call(io, "ReadValueFromXML", "Impedance", "JapaneseLimit1P", "Resistance", "EmptyElement.xml"));
+        }
+
+        [Fact]
         public void ChineseCaptionsAndStartStillStarts()
         {
             MainForm form = Harness.Start();
