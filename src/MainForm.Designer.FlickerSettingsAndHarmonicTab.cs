@@ -51,20 +51,20 @@ namespace Hfa
             txtJisRatedIfund.Text = "1.002";
             txtJisRatedIfund.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // label12
+            // lblJisRatedIfundUnit
             // 
-            label12.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            lblJisRatedIfundUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            label12.AutoSize = true;
-            label12.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            label12.Location = new System.Drawing.Point(53, 47);
-            label12.Margin = new System.Windows.Forms.Padding(3);
-            label12.Name = "label12";
-            label12.Size = new System.Drawing.Size(22, 16);
-            label12.TabIndex = 11;
-            label12.Text = "A";
-            label12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            lblJisRatedIfundUnit.AutoSize = true;
+            lblJisRatedIfundUnit.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblJisRatedIfundUnit.Location = new System.Drawing.Point(53, 47);
+            lblJisRatedIfundUnit.Margin = new System.Windows.Forms.Padding(3);
+            lblJisRatedIfundUnit.Name = "lblJisRatedIfundUnit";
+            lblJisRatedIfundUnit.Size = new System.Drawing.Size(22, 16);
+            lblJisRatedIfundUnit.TabIndex = 11;
+            lblJisRatedIfundUnit.Text = "A";
+            lblJisRatedIfundUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // txtJisRatedPf
             // 
@@ -109,20 +109,20 @@ namespace Hfa
             txtJisDimmerCurr.Text = "1.023";
             txtJisDimmerCurr.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // label9
+            // lblJisDimmerUnit
             // 
-            label9.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            lblJisDimmerUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            label9.AutoSize = true;
-            label9.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            label9.Location = new System.Drawing.Point(133, 69);
-            label9.Margin = new System.Windows.Forms.Padding(3);
-            label9.Name = "label9";
-            label9.Size = new System.Drawing.Size(16, 16);
-            label9.TabIndex = 15;
-            label9.Text = "A";
-            label9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            lblJisDimmerUnit.AutoSize = true;
+            lblJisDimmerUnit.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lblJisDimmerUnit.Location = new System.Drawing.Point(133, 69);
+            lblJisDimmerUnit.Margin = new System.Windows.Forms.Padding(3);
+            lblJisDimmerUnit.Name = "lblJisDimmerUnit";
+            lblJisDimmerUnit.Size = new System.Drawing.Size(16, 16);
+            lblJisDimmerUnit.TabIndex = 15;
+            lblJisDimmerUnit.Text = "A";
+            lblJisDimmerUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // groupBoxJisClassD
             // 
@@ -149,7 +149,7 @@ namespace Hfa
             this.tableLayoutPanelJisClassD.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
             this.tableLayoutPanelJisClassD.Controls.Add(this.rBtnSubClassDJisMeasured, 0, 0);
             this.tableLayoutPanelJisClassD.Controls.Add(this.txtJisRatedPower, 0, 2);
-            this.tableLayoutPanelJisClassD.Controls.Add(this.label13, 1, 2);
+            this.tableLayoutPanelJisClassD.Controls.Add(this.lblJisRatedPowerUnit, 1, 2);
             this.tableLayoutPanelJisClassD.Controls.Add(this.rBtnSubClassDJisRated, 0, 1);
             this.tableLayoutPanelJisClassD.Location = new System.Drawing.Point(6, 14);
             this.tableLayoutPanelJisClassD.Name = "tableLayoutPanelJisClassD";
@@ -192,19 +192,19 @@ namespace Hfa
             this.txtJisRatedPower.Text = "525";
             this.txtJisRatedPower.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // label13
+            // lblJisRatedPowerUnit
             // 
-            this.label13.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.lblJisRatedPowerUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.label13.AutoSize = true;
-            this.label13.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label13.Location = new System.Drawing.Point(103, 50);
-            this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(45, 30);
-            this.label13.TabIndex = 9;
-            this.label13.Text = "Watt";
-            this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblJisRatedPowerUnit.AutoSize = true;
+            this.lblJisRatedPowerUnit.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblJisRatedPowerUnit.Location = new System.Drawing.Point(103, 50);
+            this.lblJisRatedPowerUnit.Name = "lblJisRatedPowerUnit";
+            this.lblJisRatedPowerUnit.Size = new System.Drawing.Size(45, 30);
+            this.lblJisRatedPowerUnit.TabIndex = 9;
+            this.lblJisRatedPowerUnit.Text = "Watt";
+            this.lblJisRatedPowerUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // rBtnSubClassDJisRated
             // 
@@ -420,35 +420,35 @@ namespace Hfa
             this.rBtnFlk24Dmax.UseVisualStyleBackColor = true;
             this.rBtnFlk24Dmax.CheckedChanged += new EventHandler(this.rBtnFlkParamsSet);
             // 
-            // label2
+            // lblTemperature
             // 
-            this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.lblTemperature.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.label2.AutoSize = true;
-            this.tableLayoutPanelTC.SetColumnSpan(this.label2, 2);
-            this.label2.ForeColor = System.Drawing.Color.White;
-            this.label2.Location = new System.Drawing.Point(470, 425);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(98, 30);
-            this.label2.TabIndex = 3;
-            this.label2.Text = "Temp (°C) :";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblTemperature.AutoSize = true;
+            this.tableLayoutPanelTC.SetColumnSpan(this.lblTemperature, 2);
+            this.lblTemperature.ForeColor = System.Drawing.Color.White;
+            this.lblTemperature.Location = new System.Drawing.Point(470, 425);
+            this.lblTemperature.Name = "lblTemperature";
+            this.lblTemperature.Size = new System.Drawing.Size(98, 30);
+            this.lblTemperature.TabIndex = 3;
+            this.lblTemperature.Text = "Temp (°C) :";
+            this.lblTemperature.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label4
+            // lblHumidity
             // 
-            this.label4.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.lblHumidity.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.label4.AutoSize = true;
-            this.tableLayoutPanelTC.SetColumnSpan(this.label4, 2);
-            this.label4.ForeColor = System.Drawing.Color.White;
-            this.label4.Location = new System.Drawing.Point(626, 425);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(98, 30);
-            this.label4.TabIndex = 4;
-            this.label4.Text = "Hum. (% RH) :";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblHumidity.AutoSize = true;
+            this.tableLayoutPanelTC.SetColumnSpan(this.lblHumidity, 2);
+            this.lblHumidity.ForeColor = System.Drawing.Color.White;
+            this.lblHumidity.Location = new System.Drawing.Point(626, 425);
+            this.lblHumidity.Name = "lblHumidity";
+            this.lblHumidity.Size = new System.Drawing.Size(98, 30);
+            this.lblHumidity.TabIndex = 4;
+            this.lblHumidity.Text = "Hum. (% RH) :";
+            this.lblHumidity.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txtCustomer
             // 

@@ -199,9 +199,9 @@ namespace Hfa
             this.tableLayoutPanelFlkImp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 19.78022F));
             this.tableLayoutPanelFlkImp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 21.97802F));
             this.tableLayoutPanelFlkImp.Controls.Add(this.groupBoxImpRegion, 0, 0);
-            this.tableLayoutPanelFlkImp.Controls.Add(this.label30, 4, 1);
+            this.tableLayoutPanelFlkImp.Controls.Add(this.lblImpThreePhase, 4, 1);
             this.tableLayoutPanelFlkImp.Controls.Add(this.groupBoxImpSelections, 2, 0);
-            this.tableLayoutPanelFlkImp.Controls.Add(this.label28, 3, 1);
+            this.tableLayoutPanelFlkImp.Controls.Add(this.lblImpSinglePhase, 3, 1);
             this.tableLayoutPanelFlkImp.Controls.Add(this.txtSinglePhsL, 3, 3);
             this.tableLayoutPanelFlkImp.Controls.Add(this.txtThreePhsL, 4, 3);
             this.tableLayoutPanelFlkImp.Controls.Add(this.lblImpL, 2, 3);
@@ -287,16 +287,16 @@ namespace Hfa
             this.rBtnFlkImpRegion2.UseVisualStyleBackColor = true;
             this.rBtnFlkImpRegion2.CheckedChanged += new System.EventHandler(this.rbtnSelectRegionImpUsed);
             /*
-            * label30
+            * lblImpThreePhase
             */
-            this.label30.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(287, 106);
-            this.label30.Name = "label30";
-            this.label30.Size = new System.Drawing.Size(75, 38);
-            this.label30.TabIndex = 3;
-            this.label30.Text = @"Three Phase";
-            this.label30.TextAlign = ContentAlignment.MiddleCenter;
+            this.lblImpThreePhase.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.lblImpThreePhase.AutoSize = true;
+            this.lblImpThreePhase.Location = new System.Drawing.Point(287, 106);
+            this.lblImpThreePhase.Name = "lblImpThreePhase";
+            this.lblImpThreePhase.Size = new System.Drawing.Size(75, 38);
+            this.lblImpThreePhase.TabIndex = 3;
+            this.lblImpThreePhase.Text = @"Three Phase";
+            this.lblImpThreePhase.TextAlign = ContentAlignment.MiddleCenter;
             /* 
              *  groupBoxImpSelections
              */
@@ -371,16 +371,16 @@ namespace Hfa
             this.rBtnVirtualImp.UseVisualStyleBackColor = true;
             this.rBtnVirtualImp.CheckedChanged += new System.EventHandler(this.rbtnSelectImpUsed);
             /*
-             * label28
+             * lblImpSinglePhase
             */
-            this.label28.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(215, 106);
-            this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(66, 38);
-            this.label28.TabIndex = 1;
-            this.label28.Text = @"Single Phase";
-            this.label28.TextAlign = ContentAlignment.MiddleCenter;
+            this.lblImpSinglePhase.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.lblImpSinglePhase.AutoSize = true;
+            this.lblImpSinglePhase.Location = new System.Drawing.Point(215, 106);
+            this.lblImpSinglePhase.Name = "lblImpSinglePhase";
+            this.lblImpSinglePhase.Size = new System.Drawing.Size(66, 38);
+            this.lblImpSinglePhase.TabIndex = 1;
+            this.lblImpSinglePhase.Text = @"Single Phase";
+            this.lblImpSinglePhase.TextAlign = ContentAlignment.MiddleCenter;
             /*
              * txtSinglePhsL 
              */

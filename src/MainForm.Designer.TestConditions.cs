@@ -48,8 +48,8 @@ namespace Hfa
            this.tableLayoutPanelTC.Controls.Add(this.grpBoxTestSettings, 0, 1);
            this.tableLayoutPanelTC.Controls.Add(this.grpBoxHarmJis, 10, 2);
            this.tableLayoutPanelTC.Controls.Add(this.grpBoxFlickIec, 5, 2);
-           this.tableLayoutPanelTC.Controls.Add(this.label2, 9, 3);
-           this.tableLayoutPanelTC.Controls.Add(this.label4, 12, 3);
+           this.tableLayoutPanelTC.Controls.Add(this.lblTemperature, 9, 3);
+           this.tableLayoutPanelTC.Controls.Add(this.lblHumidity, 12, 3);
            this.tableLayoutPanelTC.Controls.Add(this.txtCustomer, 2, 5);
            this.tableLayoutPanelTC.Controls.Add(this.txtEquipment, 2, 4);
            this.tableLayoutPanelTC.Controls.Add(this.txtHumidity, 14, 3);
@@ -327,7 +327,7 @@ namespace Hfa
            this.tableLayoutPanelIecClassC.Controls.Add(this.txtRatedPf, 2, 2);
            this.tableLayoutPanelIecClassC.Controls.Add(this.txtDimmerCurr, 2, 3);
            this.tableLayoutPanelIecClassC.Controls.Add(this.rbtnSubClassCDimmer, 0, 3);
-           this.tableLayoutPanelIecClassC.Controls.Add(this.label10, 1, 2);
+           this.tableLayoutPanelIecClassC.Controls.Add(this.lblRatedIfundUnit, 1, 2);
            this.tableLayoutPanelIecClassC.Controls.Add(this.lblDimmerUnit, 3, 3);
            this.tableLayoutPanelIecClassC.Controls.Add(this.rbtnSubClassCLess25W, 0, 4);
            this.tableLayoutPanelIecClassC.Location = new System.Drawing.Point(6, 12);
@@ -432,20 +432,20 @@ namespace Hfa
            this.rbtnSubClassCDimmer.UseVisualStyleBackColor = true;
            this.rbtnSubClassCDimmer.CheckedChanged += new System.EventHandler(this.HarmonicsRadioBtn_CheckedChanged);
            // 
-           // label10
+           // lblRatedIfundUnit
            // 
-           this.label10.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+           this.lblRatedIfundUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-           this.label10.AutoSize = true;
-           this.label10.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-           this.label10.Location = new System.Drawing.Point(54, 47);
-           this.label10.Margin = new System.Windows.Forms.Padding(3);
-           this.label10.Name = "label10";
-           this.label10.Size = new System.Drawing.Size(19, 16);
-           this.label10.TabIndex = 10;
-           this.label10.Text = "A";
-           this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+           this.lblRatedIfundUnit.AutoSize = true;
+           this.lblRatedIfundUnit.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+           this.lblRatedIfundUnit.Location = new System.Drawing.Point(54, 47);
+           this.lblRatedIfundUnit.Margin = new System.Windows.Forms.Padding(3);
+           this.lblRatedIfundUnit.Name = "lblRatedIfundUnit";
+           this.lblRatedIfundUnit.Size = new System.Drawing.Size(19, 16);
+           this.lblRatedIfundUnit.TabIndex = 10;
+           this.lblRatedIfundUnit.Text = "A";
+           this.lblRatedIfundUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
            // 
            // lblDimmerUnit
            // 
@@ -507,7 +507,7 @@ namespace Hfa
            this.tableLayoutPanelIecClassD.Controls.Add(this.lblVsdUnit, 1, 4);
            this.tableLayoutPanelIecClassD.Controls.Add(this.rbtnSubClassDVSD, 0, 3);
            this.tableLayoutPanelIecClassD.Controls.Add(this.txtRatedPower, 0, 2);
-           this.tableLayoutPanelIecClassD.Controls.Add(this.label7, 1, 2);
+           this.tableLayoutPanelIecClassD.Controls.Add(this.lblRatedPowerUnit, 1, 2);
            this.tableLayoutPanelIecClassD.Location = new System.Drawing.Point(6, 11);
            this.tableLayoutPanelIecClassD.Name = "tableLayoutPanelIecClassD";
            this.tableLayoutPanelIecClassD.RowCount = 5;
@@ -609,19 +609,19 @@ namespace Hfa
            this.txtRatedPower.Text = "525";
            this.txtRatedPower.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
            // 
-           // label7
+           // lblRatedPowerUnit
            // 
-           this.label7.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+           this.lblRatedPowerUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                        | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-           this.label7.AutoSize = true;
-           this.label7.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-           this.label7.Location = new System.Drawing.Point(78, 46);
-           this.label7.Name = "label7";
-           this.label7.Size = new System.Drawing.Size(70, 23);
-           this.label7.TabIndex = 5;
-           this.label7.Text = "Watt";
-           this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+           this.lblRatedPowerUnit.AutoSize = true;
+           this.lblRatedPowerUnit.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+           this.lblRatedPowerUnit.Location = new System.Drawing.Point(78, 46);
+           this.lblRatedPowerUnit.Name = "lblRatedPowerUnit";
+           this.lblRatedPowerUnit.Size = new System.Drawing.Size(70, 23);
+           this.lblRatedPowerUnit.TabIndex = 5;
+           this.lblRatedPowerUnit.Text = "Watt";
+           this.lblRatedPowerUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
            // 
            // grpBoxTestSettings
            // 
@@ -872,11 +872,11 @@ namespace Hfa
            this.tableLayoutPanelJisClassC.Controls.Add(this.rBtnSubClassCJisMeasured, 0, 0);
            this.tableLayoutPanelJisClassC.Controls.Add(this.rBtnSubClassCJisRated, 0, 1);
            this.tableLayoutPanelJisClassC.Controls.Add(this.txtJisRatedIfund, 0, 2);
-           this.tableLayoutPanelJisClassC.Controls.Add(this.label12, 1, 2);
+           this.tableLayoutPanelJisClassC.Controls.Add(this.lblJisRatedIfundUnit, 1, 2);
            this.tableLayoutPanelJisClassC.Controls.Add(this.txtJisRatedPf, 2, 2);
            this.tableLayoutPanelJisClassC.Controls.Add(this.rBtnSubClassCJisDimmer, 0, 3);
            this.tableLayoutPanelJisClassC.Controls.Add(this.txtJisDimmerCurr, 2, 3);
-           this.tableLayoutPanelJisClassC.Controls.Add(this.label9, 3, 3);
+           this.tableLayoutPanelJisClassC.Controls.Add(this.lblJisDimmerUnit, 3, 3);
            this.tableLayoutPanelJisClassC.Location = new System.Drawing.Point(6, 15);
            this.tableLayoutPanelJisClassC.Name = "tableLayoutPanelJisClassC";
            this.tableLayoutPanelJisClassC.RowCount = 5;
