@@ -18,8 +18,8 @@ namespace Hfa
         public void EvaluateCurrHarms(int phase)
         {
             var i = 0;
-            var iIfund = 0.0;
-            var iFactorSquared = 0.0;
+            var limitScale = 0.0;
+            var powerFactor = 0.0;
             var pohcTotalVal = 0.0;//clsA
             double clsBvoltNorm = 230;
             hFunction = new harmFunc();
@@ -31,11 +31,11 @@ namespace Hfa
                 hFunction.ReadHarmLimits(1);
 
                 //Dynamic limit Classification evaluation
-                if (globalVar.iHfaTestSelected == 1 && globalVar.dTestVolt < 220 && (globalVar.iTestClassJisLimitsSelected == 0 || globalVar.iTestClassJisLimitsSelected == 2 || globalVar.iTestClassJisLimitsSelected == 7 || globalVar.iTestClassJisLimitsSelected == 8))
+                if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm && globalVar.dTestVolt < 220 && (globalVar.iTestClassJisLimitsSelected == 0 || globalVar.iTestClassJisLimitsSelected == 2 || globalVar.iTestClassJisLimitsSelected == 7 || globalVar.iTestClassJisLimitsSelected == 8))
                 {
                     // Scales by 230 / Vrms. For example, Vrms = 100 multiplies every limit by 2.3.
                     // A Vrms of 0 makes the limits Infinity.
-                    if (globalVar.iTestPhase == 1)
+                    if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                         for (i = 0; i < 40; i++)//Voltage normalize the limits           
                             globalVar.dXmlCurrHarmLimits[i] = globalVar.dXmlCurrHarmLimits[i] * (clsBvoltNorm / globalVar.dVoltRms[phase]);
                     else
@@ -47,9 +47,9 @@ namespace Hfa
             // Unlike the block above, this one is not limited to window 1. It rebuilds each limit
             // from the JIS base table on every call, so the power term is not compounded. Index 0
             // keeps whatever value dXmlCurrHarmLimits already holds.
-            if (globalVar.iHfaTestSelected == 1 && globalVar.dTestVolt < 220 && globalVar.iTestClassJisLimitsSelected == 1)
+            if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm && globalVar.dTestVolt < 220 && globalVar.iTestClassJisLimitsSelected == 1)
             {
-                if (globalVar.iTestPhase == 1) // class_A dynamic limits adjusted for power greater 600
+                if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE) // class_A dynamic limits adjusted for power greater 600
                 {
                     if (globalVar.dRealPower[phase] >= 600)
                     {
@@ -180,24 +180,24 @@ namespace Hfa
                 globalVar.dMinPower[phase] = globalVar.dRealPower[phase];
             }
 
-            hFunction.GetHarmFactors(globalVar.iTestClassLimitsSelected, phase, globalVar.dFilteredCurrHarm, out iIfund, out iFactorSquared);
+            hFunction.GetHarmFactors(globalVar.iTestClassLimitsSelected, phase, globalVar.dFilteredCurrHarm, out limitScale, out powerFactor);
             for (i = 0; i < 40; i++)
             {
-                // dXmlCurrHarmLimits holds per-index factors that are multiplied by iIfund from
+                // dXmlCurrHarmLimits holds per-index factors that are multiplied by limitScale from
                 // GetHarmFactors to give this phase's limits.
-                globalVar.dCurrHarmLimits[phase, i] = globalVar.dXmlCurrHarmLimits[i] * iIfund;
+                globalVar.dCurrHarmLimits[phase, i] = globalVar.dXmlCurrHarmLimits[i] * limitScale;
 
             }
 
             if (globalVar.iTestClassLimitsSelected == 2 || globalVar.iTestClassLimitsSelected == 4 || globalVar.iTestClassLimitsSelected == 5 || globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC)
             {
                 // Only index 2 is changed. For these class selections it is multiplied further by
-                // iFactorSquared.
+                // powerFactor.
                 for (i = 0; i < 40; i++)
                 {
                     if (i == 2)
                     {
-                        globalVar.dCurrHarmLimits[phase, i] *= iFactorSquared;
+                        globalVar.dCurrHarmLimits[phase, i] *= powerFactor;
                     }
                 }
             }
@@ -217,7 +217,7 @@ namespace Hfa
             }
 
             //Class-C Limits
-            if (globalVar.iHfaTestSelected == 0)
+            if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm)
             {
                 if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC)
                 {
@@ -277,7 +277,7 @@ namespace Hfa
                     }
                 }
             }
-            else if (globalVar.iHfaTestSelected == 1 && globalVar.iTestClassJisLimitsSelected == (int)ClassType.ClsC)
+            else if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm && globalVar.iTestClassJisLimitsSelected == (int)ClassType.ClsC)
             {
                 // JIS Class-C branch. It uses the same counters and latches as the branch above.
                 if (globalVar.dRealPower[phase] < 5)
@@ -475,14 +475,14 @@ namespace Hfa
                 if (globalVar.dPctOfLimitsMax[phase, i] > 100)
                 {
                     globalVar.iMaxPfFlag[phase, i] = 1;
-                    if (globalVar.iTestClassLimitsSelected == 0)
+                    if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                     {
                         // This counts harmonics over the limit, so a single call can add several.
                         globalVar.iClassAPfCounter[phase]++;
                     }
                     globalVar.b150pctFailLatched[phase] = true;
                 }
-                else if (globalVar.iTestClassLimitsSelected == 0)
+                else if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                 {
                     globalVar.iMaxPfFlag[phase, i] = 0;
                 }
@@ -579,7 +579,7 @@ namespace Hfa
                     }
                 }
 
-                if (globalVar.iHarmTestStandard == 0)
+                if (globalVar.iHarmTestStandard == (int)globalVar.TestStandardHarmonic.TestStandard61000)
                 {
                     // This flag is only set here and is not cleared by this method.
                     if (globalVar.dCurrThd[phase] > 70)

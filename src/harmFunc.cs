@@ -73,11 +73,11 @@ namespace Hfa
                                     {
                                         // Entry 0 stores the test voltage itself. The others are
                                         // percent of it; for example, 0.4 at 230 V gives 0.92.
-                                        globalVar.dVoltHarmLimits[i] = (double)globalVar.dTestVolt;
+                                        globalVar.dVoltHarmLimits[i] = globalVar.dTestVolt;
                                     }
                                     else
                                     {
-                                        globalVar.dVoltHarmLimits[i] = (double)((globalVar.dXmlVoltHarmLimits[i] * globalVar.dTestVolt) / 100.0);
+                                        globalVar.dVoltHarmLimits[i] = (globalVar.dXmlVoltHarmLimits[i] * globalVar.dTestVolt) / 100.0;
                                     }
                                 }
                                 else
@@ -98,7 +98,7 @@ namespace Hfa
             }
 
             //Calculate cumulative POHC limit for a Class A product
-            if (globalVar.iTestClassLimitsSelected == 0)
+            if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
             {
                 // Even indexes 20..38, ten entries, are combined as root-sum-square. The square
                 // root is refreshed every pass, so the stored value covers all ten once the loop
@@ -209,18 +209,18 @@ namespace Hfa
             return peak;
         }
 
-        public int GetHarmFactors(int testClass, int phase, double[,] data, out double hft1, out double hft2)
+        public int GetHarmFactors(int testClass, int phase, double[,] data, out double limitScale, out double powerFactor)
         {
-            //hft1 = fundamental current/Rated power or KVA; hft2 = fundamental power factor/not used
-            hft1 = 1.0;
-            hft2 = 1.0;
+            //limitScale = fundamental current/Rated power or KVA; powerFactor = fundamental power factor/not used
+            limitScale = 1.0;
+            powerFactor = 1.0;
             if (testClass == 0)       //Class A - fundamental rms current (Ifund)
             {
-                hft1 = 1.0;
+                limitScale = 1.0;
             }
             else if (testClass == 1)  //Class B - fundamental rms current (Ifund(1)) and power factor ((Pf(1)))
             {
-                hft1 = 1.0;
+                limitScale = 1.0;
             }
             else if ((testClass == 2) || (testClass == 4) || (testClass == 5))  //Class C - fundamental current (Ifund) and power factor ((Pf(1)))
             {
@@ -228,24 +228,24 @@ namespace Hfa
                 {
                     if (globalVar.bReplayPauseFlag)
                     {
-                        hft1 = globalVar.dPeakIfundRply[phase];
-                        hft2 = globalVar.dPeakPowerFactorRply[phase];
+                        limitScale = globalVar.dPeakIfundRply[phase];
+                        powerFactor = globalVar.dPeakPowerFactorRply[phase];
                     }
                     else
                     {
-                        hft1 = globalVar.dPeakIfund[phase];
-                        hft2 = globalVar.dPeakPowerFactor[phase];
+                        limitScale = globalVar.dPeakIfund[phase];
+                        powerFactor = globalVar.dPeakPowerFactor[phase];
                     }
                 }
                 else  //test is on-going
                 {
                     // The bands are open at both ends. A value exactly at 90% or 110% matches no
-                    // branch, so hft1 and hft2 stay 1.0 and iMeasRatedUsed keeps its previous
+                    // branch, so limitScale and powerFactor stay 1.0 and iMeasRatedUsed keeps its previous
                     // value.
                     if ((globalVar.dFilteredCurrHarm[phase, 0] > (globalVar.dRatedIfund * 0.9)) && (globalVar.dFilteredCurrHarm[phase, 0] < (globalVar.dRatedIfund * 1.1)))
                     {
-                        hft1 = globalVar.dRatedIfund;
-                        hft2 = globalVar.dRatedPf;
+                        limitScale = globalVar.dRatedIfund;
+                        powerFactor = globalVar.dRatedPf;
 
                         globalVar.iMeasRatedUsed[phase] = 1;
                     }
@@ -253,13 +253,13 @@ namespace Hfa
                     {
                         if (globalVar.bReplayPauseFlag)
                         {
-                            hft1 = globalVar.dPeakIfundRply[phase];
-                            hft2 = globalVar.dPeakPowerFactorRply[phase];
+                            limitScale = globalVar.dPeakIfundRply[phase];
+                            powerFactor = globalVar.dPeakPowerFactorRply[phase];
                         }
                         else
                         {
-                            hft1 = globalVar.dPeakIfund[phase];
-                            hft2 = globalVar.dPeakPowerFactor[phase];
+                            limitScale = globalVar.dPeakIfund[phase];
+                            powerFactor = globalVar.dPeakPowerFactor[phase];
                         }
 
                         globalVar.iMeasRatedUsed[phase] = 0;
@@ -268,13 +268,13 @@ namespace Hfa
                     {
                         if (globalVar.bReplayPauseFlag)
                         {
-                            hft1 = globalVar.dPeakIfundRply[phase];
-                            hft2 = globalVar.dPeakPowerFactorRply[phase];
+                            limitScale = globalVar.dPeakIfundRply[phase];
+                            powerFactor = globalVar.dPeakPowerFactorRply[phase];
                         }
                         else
                         {
-                            hft1 = globalVar.dPeakIfund[phase];
-                            hft2 = globalVar.dPeakPowerFactor[phase];
+                            limitScale = globalVar.dPeakIfund[phase];
+                            powerFactor = globalVar.dPeakPowerFactor[phase];
                         }
 
                         globalVar.iMeasRatedUsed[phase] = 0;
@@ -290,23 +290,23 @@ namespace Hfa
                     if ((testClass == 6) && (globalVar.iL25WattsClassDPf == 1))  //Class D, Option 2 and iL25WattsClassDPf = 1
                     {
                         //Use first harmonics rms current
-                        hft1 = globalVar.dFilteredCurrHarm[phase, 0];
+                        limitScale = globalVar.dFilteredCurrHarm[phase, 0];
                     }
                     else
                     {
                         if (globalVar.bReplayPauseFlag)
                         {
-                            hft1 = globalVar.dPeakPowerRply[phase];
+                            limitScale = globalVar.dPeakPowerRply[phase];
                         }
                         else
                         {
-                            hft1 = globalVar.dPeakPower[phase];
+                            limitScale = globalVar.dPeakPower[phase];
                         }
                     }
                 }
                 else if (testClass == 8)  // Class D, using rated values
                 {
-                    hft1 = globalVar.dRatedPower;
+                    limitScale = globalVar.dRatedPower;
                 }
                 else
                 {
@@ -315,18 +315,18 @@ namespace Hfa
                     // match no branch, as in Class C.
                     if ((globalVar.dRealPower[phase] > (globalVar.dRatedPower * 0.9)) && (globalVar.dRealPower[phase] < (globalVar.dRatedPower * 1.1)))
                     {
-                        hft1 = globalVar.dRatedPower;
+                        limitScale = globalVar.dRatedPower;
                         globalVar.iMeasRatedUsed[phase] = 1;
                     }
                     else if (globalVar.dRealPower[phase] < (globalVar.dRatedPower * 0.9))
                     {
                         if (globalVar.bReplayPauseFlag)
                         {
-                            hft1 = globalVar.dPeakPowerRply[phase];
+                            limitScale = globalVar.dPeakPowerRply[phase];
                         }
                         else
                         {
-                            hft1 = globalVar.dPeakPower[phase];
+                            limitScale = globalVar.dPeakPower[phase];
                         }
 
                         globalVar.iMeasRatedUsed[phase] = 0;
@@ -335,11 +335,11 @@ namespace Hfa
                     {
                         if (globalVar.bReplayPauseFlag)
                         {
-                            hft1 = globalVar.dPeakPowerRply[phase];
+                            limitScale = globalVar.dPeakPowerRply[phase];
                         }
                         else
                         {
-                            hft1 = globalVar.dPeakPower[phase];
+                            limitScale = globalVar.dPeakPower[phase];
                         }
 
                         globalVar.iMeasRatedUsed[phase] = 0;
@@ -347,7 +347,7 @@ namespace Hfa
                 }
             }
 
-            // Always returns 0; results go out only through hft1 and hft2. For Class D, hft2 stays
+            // Always returns 0; results go out only through limitScale and powerFactor. For Class D, powerFactor stays
             // 1.0.
             return (0);
         }

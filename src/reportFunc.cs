@@ -187,7 +187,7 @@ namespace Hfa
             {
                 // This branch is reached only when all three entries of bOverAllCurrHarmPass are
                 // true, independent of totalPhase.
-                if (globalVar.iTestClassLimitsSelected == 0)
+                if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                 {
                     // The "POHC Allowable" wording is used only when no phase latched a 150%
                     // failure and bClassAPohcFailFlag is false. Every other Class A pass prints
@@ -202,7 +202,7 @@ namespace Hfa
                     else
                         pf = "PASS";
                 }
-                else if (globalVar.iTestClassLimitsSelected == 3)
+                else if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsD)
                 {
                     // For Class D, the under-75 W check is made before the over-600 W one, and
                     // either replaces the PASS text. The range text then prints in brown (see
@@ -214,7 +214,7 @@ namespace Hfa
                     else
                         pf = "PASS";
                 }
-                else if (globalVar.iTestClassLimitsSelected == 6 || globalVar.iTestClassJisLimitsSelected == 6)
+                else if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC || globalVar.iTestClassJisLimitsSelected == (int)ClassType.ClsC)
                 {
                     // For Class C, the power-range messages come first. Then the first sub-check
                     // whose flag is 0 names the pass reason. If none is 0, pf keeps its starting
@@ -225,10 +225,10 @@ namespace Hfa
                     {
                         // Only iHfaTestSelected 0 and 1 set a text here. Any other value leaves pf
                         // as "PASS" although the over-range latch is set.
-                        if (globalVar.iHfaTestSelected == 0)
+                        if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm)
                             pf = "Maximum power for Class-D is 25 Watt";
 
-                        if (globalVar.iHfaTestSelected == 1)
+                        if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
                             pf = "Maximum power for Class-D is 35 Watt";
                     }
                     else if (globalVar.iL25WattsClassDPf == 0)
@@ -255,7 +255,7 @@ namespace Hfa
             }
             else
             {
-                if (globalVar.iTestClassLimitsSelected == 0)
+                if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                 {
                     // Class A reasons are checked in this order: 90% average, 200% window, the
                     // 150% time counter, POHC, and otherwise the 100% average. The counter text
@@ -273,7 +273,7 @@ namespace Hfa
                     else
                         pf = "FAIL - 100% average";
                 }
-                else if (globalVar.iTestClassLimitsSelected == 6)
+                else if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC)
                 {
                     // These are the same Class-C checks as in the pass branch, but a flag of 1
                     // names the failed check.
@@ -281,10 +281,10 @@ namespace Hfa
                         pf = "Minimum power for Class-C is 5 Watt";
                     else if (globalVar.bClassCMoreThan25wLatched[0] == true || globalVar.bClassCMoreThan25wLatched[1] == true || globalVar.bClassCMoreThan25wLatched[2] == true)
                     {
-                        if (globalVar.iHfaTestSelected == 0)
+                        if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm)
                             pf = "Maximum power for Class-D is 25 Watt";
 
-                        if (globalVar.iHfaTestSelected == 1)
+                        if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
                             pf = "Maximum power for Class-D is 35 Watt";
                     }
                     else if (globalVar.iL25WattsClassDPf == 1)
@@ -294,7 +294,7 @@ namespace Hfa
                     else if (globalVar.iL25WattsThdHarmPf == 1)
                         pf = "FAIL - THD limits";
                 }
-                else if (globalVar.iTestClassLimitsSelected == 3)
+                else if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsD)
                 {
                     if (globalVar.bClassDLessThan75wLatched[0] == true || globalVar.bClassDLessThan75wLatched[1] == true || globalVar.bClassDLessThan75wLatched[2] == true)
                         pf = "Minimum power for Class-D is 75 Watt";
@@ -416,7 +416,7 @@ namespace Hfa
 
                 // The POHC line appears only for Class A with a non-zero POHC limit. A value above
                 // the limit prints in red.
-                if (globalVar.iTestClassLimitsSelected == 0 && globalVar.dHarmClassAPohcLimit != 0) // class-A
+                if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA && globalVar.dHarmClassAPohcLimit != 0) // class-A
                 {
                     if (globalVar.dHarmClassAPohc[phase] > globalVar.dHarmClassAPohcLimit)
                         rtfdoc.Content.End.Insert("POHC (A):\t\t\t" + globalVar.dHarmClassAPohc[phase].ToString("0.000") + "\t\t\tPOHC Limit (A):\t\t" + globalVar.dHarmClassAPohcLimit.ToString("0.000"),
@@ -452,7 +452,7 @@ namespace Hfa
 
                 // Class-C detail lines. Their limits of 65°, 86 %, 61 % and 70 % are fixed text,
                 // not values read from settings.
-                if (globalVar.iTestClassLimitsSelected == 6)
+                if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC)
                 {
                     if (globalVar.bOverAllCurrHarmPass[0] == true && globalVar.bOverAllCurrHarmPass[1] == true && globalVar.bOverAllCurrHarmPass[2] == true)
                     {
@@ -476,7 +476,7 @@ namespace Hfa
                                 rtfdoc.Content.End.Insert("5th Harm (%) :\t\t\t" + globalVar.dFifthHarm.ToString("0.00") + "\t\t\t5th Harm Limit (%):\t\t61.00",
                                                 new CharacterFormat() { Size = 10, FontName = "Arial", Bold = true, FontColor = Color.Black });
                             }
-                            else if (globalVar.iL25WattsThdHarmPf == 0 && globalVar.iHarmTestStandard == 0) // IEC
+                            else if (globalVar.iL25WattsThdHarmPf == 0 && globalVar.iHarmTestStandard == (int)globalVar.TestStandardHarmonic.TestStandard61000) // IEC
                             {
                                 Space(rtfdoc);
                                 // This line is reached only on a passing result, so it is black.
@@ -529,12 +529,12 @@ namespace Hfa
                 section.Content.End.Insert(new SpecialCharacter(rtfdoc, SpecialCharacterType.ColumnBreak).Content);
                 rtfdoc.Content.End.Insert("\nCurrent Harmonics (values at the end of test)", new CharacterFormat() { FontName = "Arial", Size = 10, UnderlineStyle = UnderlineType.Single, Bold = true });
 
-                Table table1 = new Table(rtfdoc);
+                Table tableCurrHarm = new Table(rtfdoc);
                 // 155 mm converts to about 439.4 pt. All harmonic and source tables use this same
                 // width.
                 double totalWidth = LengthUnitConverter.Convert(155, LengthUnit.Millimeter, LengthUnit.Point);
-                table1.TableFormat.PreferredWidth = new TableWidth(totalWidth, TableWidthUnit.Point);
-                table1.TableFormat.Alignment = HorizontalAlignment.Left;
+                tableCurrHarm.TableFormat.PreferredWidth = new TableWidth(totalWidth, TableWidthUnit.Point);
+                tableCurrHarm.TableFormat.Alignment = HorizontalAlignment.Left;
 
                 // Row 0 is the header, so data rows run over indices 1–39 and show harmonics 2–40.
                 // Index 0 holds the fundamental (see I_fund above) and has no row.
@@ -552,7 +552,7 @@ namespace Hfa
                         tableCell.CellFormat.PreferredWidth = new TableWidth((totalWidth / 9), TableWidthUnit.Point);
 
                         // The header row keeps this shade. Data rows that are not skipped are
-                        // recoloured at 504.
+                        // recoloured.
                         if (i == 0)
                             tableCell.CellFormat.BackgroundColor = new Color(0xADD8E6);
 
@@ -640,7 +640,7 @@ namespace Hfa
                                     tableCell.CellFormat.BackgroundColor = new Color(0x008000);
                                     tableCellParagraph.Content.Start.Insert(string.Format("{0}", "PASS"), new CharacterFormat() { FontName = "Arial", Size = 10, Bold = true, FontColor = Color.White });
                                 }
-                                else if (globalVar.iTestClassLimitsSelected == 0)
+                                else if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                                 {
                                     // Only Class A can print "HIGH". This happens from harmonic 21
                                     // up (index 20 and above) when bUsedPohcToPass is set, and it
@@ -697,7 +697,7 @@ namespace Hfa
                                 {
                                     // The doubled value comes from dXmlCurrHarmLimits, which has
                                     // one row shared by all phases.
-                                    if (globalVar.iTestClassLimitsSelected == 0)
+                                    if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                                         tableCellParagraph.Content.Start.Insert(string.Format("{0}", (globalVar.dXmlCurrHarmLimits[i] * 2).ToString("0.0000")), new CharacterFormat() { FontName = "Arial", Size = 10, Bold = true, FontColor = Color.Black });
                                     else
                                         tableCellParagraph.Content.Start.Insert(string.Format("{0}", (globalVar.dCurrHarmLimits[phase, i] * 1.5).ToString("0.0000")), new CharacterFormat() { FontName = "Arial", Size = 10, Bold = true, FontColor = Color.Black });
@@ -716,9 +716,9 @@ namespace Hfa
                         tableCell.Blocks.Add(tableCellParagraph);
                     }
                     // A row whose cells were all skipped above is left out.
-                    if (tableRow.Cells[0].Blocks.Count > 0) table1.Rows.Add(tableRow);
+                    if (tableRow.Cells[0].Blocks.Count > 0) tableCurrHarm.Rows.Add(tableRow);
                 }
-                section.Blocks.Add(table1);
+                section.Blocks.Add(tableCurrHarm);
 
                 ////////////// START - Harmonic table for 150%
                 if (globalVar.s150pctFailedData[phase, 241] == "true")
@@ -1078,8 +1078,7 @@ namespace Hfa
                 {
                     // The relative path is appended directly to BaseDirectory, which normally ends
                     // with a separator. CreateReport has made the Test Reports\RTF\Harmonics folder.
-                    string mydocpath = AppDomain.CurrentDomain.BaseDirectory;
-                    rtfdoc.Save(mydocpath + @"Test Reports\RTF\Harmonics\Latest-Harm.rtf", SaveOptions.RtfDefault);
+                    rtfdoc.Save(AppDomain.CurrentDomain.BaseDirectory + @"Test Reports\RTF\Harmonics\Latest-Harm.rtf", SaveOptions.RtfDefault);
                 }
                 return 0;
             }
@@ -1134,7 +1133,7 @@ namespace Hfa
             {
                 // The clause-specific wording applies only when test parameter set 3 runs under
                 // the precommercial selection (2). Every other case prints PASS or FAIL.
-                if (globalVar.iFlkTestParams == 3 && globalVar.iHfaTestSelected == 2) // HFaPreCommercial
+                if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Inrush && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk) // HFaPreCommercial
                     pf = "EUT meets IEC 61000-3-3 per Clause 6.1";
                 else
                     pf = "PASS";
@@ -1145,7 +1144,7 @@ namespace Hfa
             {
                 // This is the precommercial failure wording for the same parameter set 3 and
                 // selection 2 as above.
-                if (globalVar.iFlkTestParams == 3 && globalVar.iHfaTestSelected == 2) // HFaPreCommercial
+                if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Inrush && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk) // HFaPreCommercial
                     pf = "EUT fails simplified inrush-riple current test";
                 else
                     pf = "FAIL";
@@ -1181,7 +1180,7 @@ namespace Hfa
             for (int i = 0; i < totalPhase; i++)
             {
                 // The phase heading is left out for the Dmax parameter set (4).
-                if (globalVar.iFlkTestParams != 4) // Not Dmax
+                if (globalVar.iFlkTestParams != (int)globalVar.FlkTestSelect.Flk7dmaxOnly) // Not Dmax
                 {
                     if (i == 0)
                         rtfdoc.Content.End.Insert("Phase A", new CharacterFormat() { Size = 11, FontName = "Arial", Bold = true, UnderlineStyle = UnderlineType.Single, FontColor = Color.Blue });
@@ -1221,7 +1220,7 @@ namespace Hfa
                 // iDmaxTestLimit × margin. The limit printed beside both values comes from
                 // iFlk24dmaxLimits. This test is skipped for iFlkTestParams 3, so those tests
                 // always take the plain branch.
-                if (Math.Abs(globalVar.dFlkDmaxHiValue[i]) > (globalVar.iDmaxTestLimit * globalVar.dFlkTestMarginPct) && globalVar.iFlkTestParams != 3) 
+                if (Math.Abs(globalVar.dFlkDmaxHiValue[i]) > (globalVar.iDmaxTestLimit * globalVar.dFlkTestMarginPct) && globalVar.iFlkTestParams != (int)globalVar.FlkTestSelect.Inrush) 
                 {
                     rtfdoc.Content.End.Insert("dmax (%):\t\t\t", new CharacterFormat() { Size = 10, FontName = "Arial", Bold = true });
                     rtfdoc.Content.End.Insert(globalVar.dFlkDmaxValue[i].ToString("0.000") + " (" + (globalVar.iFlk24dmaxLimits * globalVar.dFlkTestMarginPct).ToString("0.000") + ")\t\t",
@@ -1240,7 +1239,7 @@ namespace Hfa
 
                 Space(rtfdoc); 
 
-                if (globalVar.iFlkTestParams == 3 && globalVar.iHfaTestSelected == 2) // HFaPreCommercial
+                if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Inrush && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk) // HFaPreCommercial
                 {
                     // The precommercial latches and values are single globals, not per phase, so
                     // every phase prints the same figures. The 1.5 A and 20.0 A limits are fixed
@@ -1383,9 +1382,9 @@ namespace Hfa
                         rtfdoc.Content.End.Insert(globalVar.dInstPlt[i].ToString("0.000") + " (" + (0.65 * globalVar.dFlkTestMarginPct).ToString("0.000") + ")",
                             new CharacterFormat() { Size = 10, FontName = "Arial", Bold = true });
                     }
-                    // The Dmax summary appears only in this non-precommercial branch, and 1009 has
+                    // The Dmax summary appears only in this non-precommercial branch, and the check above has
                     // already left out the phase heading for it.
-                    if (globalVar.iFlkTestParams == 4) // Dmax
+                    if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Flk7dmaxOnly) // Dmax
                     {
                         ///// Dmax - Ave
                         Space(rtfdoc);
@@ -1494,7 +1493,7 @@ namespace Hfa
                         // This uses iTestPhase, not totalPhase. For three-phase tests a column
                         // break follows phases A and B only, so phase C's charts end the document.
                         // Other tests get three line breaks instead.
-                        if (globalVar.iTestPhase == 3)
+                        if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE)
                         {
                             if(i < 2)
                                 section.Content.End.Insert(new SpecialCharacter(rtfdoc, SpecialCharacterType.ColumnBreak).Content);
@@ -1525,8 +1524,7 @@ namespace Hfa
 
                 if (globalVar.bSimMode == false)
                 {
-                    string mydocpath = AppDomain.CurrentDomain.BaseDirectory;
-                    rtfdoc.Save(mydocpath + @"Test Reports\RTF\Flicker\Latest-Flk.rtf", SaveOptions.RtfDefault);
+                    rtfdoc.Save(AppDomain.CurrentDomain.BaseDirectory + @"Test Reports\RTF\Flicker\Latest-Flk.rtf", SaveOptions.RtfDefault);
                 }
 
                 return (0);
