@@ -11,7 +11,7 @@ namespace Hfa
         /// left here. Inside ExecTasks it is the sub-window index 0..4, and setting it to 6 ends
         /// the loop early.
         /// </summary>
-        private int toggle;
+        private int subWindow;
         /// <summary>
         /// Replaced with a new instance on every ExecTasks call, every ReplayOneWindowTasks call
         /// and every impedance selection.
@@ -84,12 +84,12 @@ namespace Hfa
             // at the end of this method.
             if (globalVar.bNewData)
             {
-                // Single phase: the block is analysed as five sub-windows (toggle 0..4), each with
+                // Single phase: the block is analysed as five sub-windows (subWindow 0..4), each with
                 // harmonic plotting (flag 1). The whole block is then parsed again at sub-window 0
                 // for flicker.
-                if (globalVar.iTestPhase == 1)
+                if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                 {
-                    for (toggle = 0; toggle < 5; toggle++)
+                    for (subWindow = 0; subWindow < 5; subWindow++)
                     {
                         // The window counter advances on every sub-window, so one single-phase
                         // block counts as five windows.
@@ -103,17 +103,17 @@ namespace Hfa
                             toolStripProgressBarTest.Value = globalVar.iTestWindow;
                         }
 
-                        ParseAquiredData(ushortArray, phase, currChanLow, currChanStart, currChanHigh, currChanRef, toggle);
+                        ParseAquiredData(ushortArray, phase, currChanLow, currChanStart, currChanHigh, currChanRef, subWindow);
                         PerformHarmTasks(phase, 1);
                         // The peak current is cleared after each sub-window so the next one starts
                         // from zero.
                         globalVar.dPeakCurr[phase] = 0;
 
-                        // A simulated abort sets toggle to 6; after the loop increment it fails
+                        // A simulated abort sets subWindow to 6; after the loop increment it fails
                         // the < 5 test. The flicker pass below still runs.
                         if (globalVar.bSimMode && globalVar.bTestAborted)
                         {
-                            toggle = 6;
+                            subWindow = 6;
                         }
                     }
                     ParseAquiredData(ushortArray, phase, currChanLow, currChanStart, currChanHigh, currChanRef, 0);
@@ -122,10 +122,10 @@ namespace Hfa
 
                 else
                 {
-                    if (globalVar.iHfaTestSelected == 0 || globalVar.iHfaTestSelected == 1)     //0--Class A ; 1--Class Aj
+                    if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm || globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)     //0--Class A ; 1--Class Aj
                     {
                         // Harmonic tests: five sub-windows per block for each phase.
-                        for (toggle = 0; toggle < 5; toggle++)
+                        for (subWindow = 0; subWindow < 5; subWindow++)
                         {
                             if (phase == 0)
                             {
@@ -134,15 +134,15 @@ namespace Hfa
                                 globalVar.iTestWindow++;
                             }
 
-                            ParseAquiredData(ushortArray, phase, currChanLow, currChanStart, currChanHigh, currChanRef, toggle);
+                            ParseAquiredData(ushortArray, phase, currChanLow, currChanStart, currChanHigh, currChanRef, subWindow);
                             // On sub-window 4 the counter is incremented and then cleared in the
                             // next test, so it always leaves this loop at 0. Plot flag 1 goes to
                             // PerformHarmTasks only on the last sub-window.
-                            if (toggle == 4)
+                            if (subWindow == 4)
                             {
                                 globalVar.iReadyToPlotCounts++;
                             }
-                            if (toggle == 4)
+                            if (subWindow == 4)
                             {
                                 globalVar.iReadyToPlotCounts = 0;
                                 PerformHarmTasks(phase, 1);
@@ -166,7 +166,7 @@ namespace Hfa
 
                             if (globalVar.bSimMode && globalVar.bTestAborted)
                             {
-                                toggle = 6;
+                                subWindow = 6;
                             }
                         }
                         // Shows the phase chosen for display, which need not be the phase just
@@ -215,11 +215,6 @@ namespace Hfa
                 if (globalVar.iTestWindow == globalVar.iTotalTestWindows)
                 {
                     //
-                    //  Compute duration
-                    //
-                    DateTime stopTime = DateTime.Now;
-
-                    //
                     //  Enable reply button
                     //
                     globalVar.bReplayTestCompleted = true;
@@ -231,7 +226,7 @@ namespace Hfa
                         // In hardware mode with three phases, this completion code runs once per
                         // phase call. StopProgram and the Class D check run only on phase 2, while
                         // the Class C checks run on every phase.
-                        if (globalVar.iTestPhase == 3)
+                        if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE)
                         {
                             // The acquisition timer stops before any warning box below, so no
                             // tick runs this block again while a box is open; StopProgram follows
@@ -245,7 +240,7 @@ namespace Hfa
 
                                 // The Class D latches of every phase are read here, and each
                                 // phase out of range gets its message.
-                                if (globalVar.iTestClassLimitsSelected == 3)
+                                if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsD)
                                 {
                                     for (int p = 0; p < 3; p++)
                                     {
@@ -271,7 +266,7 @@ namespace Hfa
 
                             // Class C power check for limit selection 6 on test type 0. Because it
                             // runs per phase, up to three warnings can appear.
-                            if ((globalVar.iTestClassLimitsSelected == 6 && globalVar.iHfaTestSelected == 0))
+                            if ((globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm))
                             {
                                 if ((globalVar.bClassCMoreThan25wLatched[phase] || globalVar.bClassCLessThan5wLatched[phase] ))
                                 {
@@ -292,7 +287,7 @@ namespace Hfa
                             }
                             // The same latch flags are checked for the Jis limit selection on test
                             // type 1, with that selection's own message text.
-                            if ((globalVar.iTestClassJisLimitsSelected == 6 && globalVar.iHfaTestSelected == 1))
+                            if ((globalVar.iTestClassJisLimitsSelected == (int)ClassType.ClsC && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm))
                             {
                                 if ((globalVar.bClassCMoreThan25wLatched[phase] || globalVar.bClassCLessThan5wLatched[phase]))
                                 {
@@ -319,7 +314,7 @@ namespace Hfa
                             StopProgram();
 
 
-                            if (globalVar.iTestClassLimitsSelected == 3)
+                            if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsD)
                             {
                                 if (globalVar.bClassDMoreThan600wLatched[phase] || globalVar.bClassDLessThan75wLatched[phase])
                                 {
@@ -341,7 +336,7 @@ namespace Hfa
 
                             // As on the three-phase path, each Class C check belongs to its
                             // test type.
-                            if (globalVar.iTestClassLimitsSelected == 6 && globalVar.iHfaTestSelected == 0)
+                            if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm)
                             {
                                 if ((globalVar.bClassCMoreThan25wLatched[phase] || globalVar.bClassCLessThan5wLatched[phase]))
                                 {
@@ -359,7 +354,7 @@ namespace Hfa
                                         MessageBoxIcon.Warning);
                                 }
                             }
-                            if (globalVar.iTestClassJisLimitsSelected == 6 && globalVar.iHfaTestSelected == 1)
+                            if (globalVar.iTestClassJisLimitsSelected == (int)ClassType.ClsC && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
                             {
                                 if ((globalVar.bClassCMoreThan25wLatched[phase] || globalVar.bClassCLessThan5wLatched[phase]))
                                 {
@@ -393,9 +388,9 @@ namespace Hfa
                     // Class A path: limit 0 for test type 0, or Jis limit 0 or 1 for test type 1.
                     // The Class A latches are not per phase, so one latch fails every phase that
                     // reaches here.
-                    if ((globalVar.iHfaTestSelected == 0 && globalVar.iTestClassLimitsSelected == 0 )
-                        || ((globalVar.iHfaTestSelected == 1 && globalVar.iTestClassJisLimitsSelected == 0) 
-                             || (globalVar.iHfaTestSelected == 1 && globalVar.iTestClassJisLimitsSelected == 1)))
+                    if ((globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm && globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA )
+                        || ((globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm && globalVar.iTestClassJisLimitsSelected == 0) 
+                             || (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm && globalVar.iTestClassJisLimitsSelected == 1)))
                     
                     {
                         if (globalVar.bClassA90pctFailLatched)
@@ -441,7 +436,7 @@ namespace Hfa
                             }
                         
                     }
-                    else if (globalVar.iTestClassLimitsSelected ==6)
+                    else if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC)
                     {
                         // Limit selection 6 fails the phase only when all three flags equal 1. If
                         // the Class D flag is not 1, the pass flag stays true from above.
@@ -498,7 +493,7 @@ namespace Hfa
                  
                     // Harmonic tests base the sound on the current harmonic result alone; the
                     // voltage result is not used.
-                    if (globalVar.iHfaTestSelected == 0 || globalVar.iHfaTestSelected == 1)
+                    if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm || globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
                     {
                         if (globalVar.bOverAllCurrHarmPass[phase] == true)
                         {
@@ -509,12 +504,12 @@ namespace Hfa
                             PlayAudio(globalVar.sTestFailWave);
                         }
                     }
-                    else if (globalVar.iHfaTestSelected == 2)
+                    else if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)
                     {
                         // Single-phase flicker fails on that phase's latch, a current-variation
                         // latch, or a peak-over-20A latch. Three-phase flicker reads only the
                         // three result latches.
-                        if (globalVar.iTestPhase==1)
+                        if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                         {
                             if (globalVar.iFlkTestResultLatched[phase] == 1)
                             {
@@ -536,7 +531,7 @@ namespace Hfa
                                 globalVar.bOverAllFlkPass = true;
                             }
                         }
-                        else if (globalVar.iTestPhase == 3)
+                        else if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE)
                         {
                             if (globalVar.iFlkTestResultLatched[0] == 0 &&
                                 globalVar.iFlkTestResultLatched[1] == 0 &&
@@ -567,7 +562,7 @@ namespace Hfa
                    
                     // Three-phase runs show the banner only on phase 2, so one banner appears per
                     // completion. The banner is modal.
-                    if (globalVar.iTestPhase == 3)
+                    if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE)
                     {
                         if (phase == 2)
                         {
@@ -594,7 +589,7 @@ namespace Hfa
                     // Hardware mode clears the flag after the single phase, or after phase 2 in
                     // three-phase runs. Phases 0 and 1 therefore still see the same block in that
                     // tick. Simulation mode leaves the flag set here.
-                    if (globalVar.iTestPhase == 1)
+                    if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                     {
                         globalVar.bNewData = false;
                     }

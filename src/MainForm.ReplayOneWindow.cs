@@ -27,7 +27,7 @@ namespace Hfa
 
             if (globalVar.bNewData)
             {
-                if (globalVar.iTestPhase == 1)
+                if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                 {
                     // The progress bar uses the caller's window count; the final count is never
                     // written.
@@ -51,12 +51,12 @@ namespace Hfa
 
                 else
                 {
-                    if (globalVar.iHfaTestSelected == 0 || globalVar.iHfaTestSelected == 1)
+                    if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm || globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
                     {
                         ParseAquiredData(ushortArray, phase, currChanLow, currChanStart, currChanHigh, currChanRef, window);
-                        // toggle is the value ExecTasks last left, not window. Plot flag 1 is sent
+                        // subWindow is the value ExecTasks last left, not window. Plot flag 1 is sent
                         // only when the shared counter reaches exactly 15, which also resets it.
-                        if (toggle == 4)
+                        if (subWindow == 4)
                         {
                             globalVar.iReadyToPlotCounts++;
                         }
@@ -119,18 +119,13 @@ namespace Hfa
                 if (globalVar.iTestWindow == globalVar.iTotalTestWindows)
                 {
                     //
-                    //  Compute duration
-                    //
-                    DateTime stopTime = DateTime.Now;
-
-                    //
                     //  Enable reply button
                     //
                     globalVar.bReplayTestCompleted = true;
                     //
                     //  Stop test
                     //
-                    if (globalVar.iTestPhase == 1 || phase == 2 )
+                    if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE || phase == 2 )
                     {
                         // The whole evaluation runs only for a single phase, or for phase 2 of a
                         // three-phase replay. StopProgram is skipped in simulation mode.
@@ -149,7 +144,7 @@ namespace Hfa
 
                         // Class A evaluation here keys only on limit selection 0. It does not look
                         // at the test type or the Jis selection.
-                        if (globalVar.iTestClassLimitsSelected == 0)
+                        if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                         {
                             if (globalVar.bClassA90pctFailLatched)
                             {
@@ -190,7 +185,7 @@ namespace Hfa
                                 }
                             }
                         }
-                        else if (globalVar.iTestClassLimitsSelected == 6)
+                        else if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC)
                         {
                             // The phase fails only when all three flags equal 1.
                             if (globalVar.iL25WattsClassDPf == 1)
@@ -241,7 +236,7 @@ namespace Hfa
                         }
 
                         // Single-phase flicker reads only this phase's result latch.
-                        if (globalVar.iTestPhase == 1)
+                        if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                         {
                             if (globalVar.iFlkTestResultLatched[phase] == 1)
                             {
@@ -257,9 +252,9 @@ namespace Hfa
                             }
                         }
 
-                        if (globalVar.iHfaTestSelected == 0 || globalVar.iHfaTestSelected == 1)
+                        if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm || globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
                         {
-                            if (globalVar.iTestClassLimitsSelected == 3)
+                            if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsD)
                             {
                                 // The latches of all three phases are checked, and the message
                                 // names the first phase out of range.
@@ -285,7 +280,7 @@ namespace Hfa
                                 }
                             }
 
-                            if (globalVar.iTestClassLimitsSelected == 6 && globalVar.iHfaTestSelected == 0)
+                            if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm)
                             {
                                 // Any phase's Class C latch triggers the warning for test type 0
                                 // with limit 6.
@@ -311,7 +306,7 @@ namespace Hfa
 
                                 }
                             }
-                            else if (globalVar.iTestClassJisLimitsSelected == 6 && globalVar.iHfaTestSelected == 1)
+                            else if (globalVar.iTestClassJisLimitsSelected == 6 && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
                             {
                                 // The Jis case is reached only when the test type 0 condition
                                 // above is false.
@@ -338,11 +333,11 @@ namespace Hfa
                                 }
                             }
                         }
-                        else if (globalVar.iHfaTestSelected == 2)
+                        else if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)
                         {
                             // Three-phase flicker passes only when all three latches are 0. No
                             // sound or banner is produced on this path.
-                            if (globalVar.iTestPhase == 3)
+                            if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE)
                             {
                                 if (globalVar.iFlkTestResultLatched[0] == 0 &&
                                     globalVar.iFlkTestResultLatched[1] == 0 &&
