@@ -73,7 +73,7 @@ namespace Hfa
             // Flicker from current: the EUT sees the source voltage less the drop its current
             // makes across the virtual impedance. ParseAquiredData builds that drop only in single
             // phase, and for flicker tests only when flicker by current is chosen.
-            bool bByCurrent = globalVar.iTestPhase == 1 &&
+            bool bByCurrent = globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE &&
                 (globalVar.bFlickerByCurrent || globalVar.iHfaTestSelected != (int)globalVar.testType.flkB);
 
             double[] volt = new double[n];
@@ -263,7 +263,7 @@ namespace Hfa
 
             // Three-phase flicker runs no harmonic analysis, so the voltage harmonics for V-THD
             // and the flicker grid are taken here from the block's first window.
-            if (globalVar.iTestPhase != 1)
+            if (globalVar.iTestPhase != (int)globalVar.PHASE.SINGLE)
             {
                 double[] dataIn = new double[globalVar.iThmsDataPoints];
                 for (int j = 0; j < globalVar.iThmsDataPoints; j++)
@@ -289,7 +289,7 @@ namespace Hfa
                 DrawFlkDisplay();
             }
 
-            if (globalVar.iTestPhase != 1 && phase == 0)
+            if (globalVar.iTestPhase != (int)globalVar.PHASE.SINGLE && phase == 0)
             {
                 ShowFlkStatus();
             }

@@ -15,8 +15,8 @@ namespace Hfa
         public void UpdateCurrHarmGridOneWindow(int phase) // Evaluating harmonic window
         {
             double harmonicRatio = 0;
-            double pf = 0; double peakComponent = 0;
-            bool result = false; bool avgBool = false; double displayMax = 0;
+            double pf = 0; double pohcTotalVal = 0;
+            bool anyMaxFlagged = false; bool anyAveFlagged = false; double displayMax = 0;
             hFunction = new harmFunc();
             var col4 = dataGridViewHarm.Columns[4];
             var col5 = dataGridViewHarm.Columns[5];
@@ -130,9 +130,9 @@ namespace Hfa
             { globalVar.d100PctCurrHarmLimits[x] = globalVar.dCurrHarmLimits[phase, x]; }
 
             globalVar.bClassA90pctFailLatched = false;
-            if (globalVar.iHfaTestSelected == 0)
+            if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm)
             {
-                if (globalVar.iTestClassLimitsSelected == 6)
+                if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC)
                 {
                     // Each call below 5 W counts up for that phase. One in-range call resets the
                     // count, so only more than 150 calls in a row abort the test.
@@ -186,7 +186,7 @@ namespace Hfa
                     }
                 }
             }
-            else if (globalVar.iHfaTestSelected == 1 && globalVar.iTestClassJisLimitsSelected == 6)
+            else if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm && globalVar.iTestClassJisLimitsSelected == (int)ClassType.ClsC)
             {
                 if (globalVar.dRealPower[phase] < 5)
                 {
@@ -234,7 +234,7 @@ namespace Hfa
                 }
             }
 
-            if (globalVar.iTestClassLimitsSelected == 3)
+            if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsD)
             {
                 // Unlike class C, the count can latch before 2.5 s of test time without aborting.
                 // The count keeps rising, so the abort fires on the first call after 2.5 s.
@@ -312,12 +312,12 @@ namespace Hfa
                 else if (globalVar.iL25WattsClassDPf == 1)
                 { if (x == 0 || x == 1 || x == 3 || x > 4) { continue; } }
 
-                if (globalVar.iTestClassLimitsSelected == 0)
+                if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                 {
-                    // peakComponent is local, so the sum starts from zero on each call. Example:
+                    // pohcTotalVal is local, so the sum starts from zero on each call. Example:
                     // 0.1 and 0.2 give sqrt(0.05) = 0.2236.
-                    if (x > 19 && x % 2 == 0) { peakComponent += globalVar.runningAveHarm[phase, x] * globalVar.runningAveHarm[phase, x]; } // sum of odd-only harmonic components
-                    if (x == 39) { globalVar.dHarmClassAPohc[phase] = Math.Sqrt(peakComponent); } // sum of odd-only harmonic components
+                    if (x > 19 && x % 2 == 0) { pohcTotalVal += globalVar.runningAveHarm[phase, x] * globalVar.runningAveHarm[phase, x]; } // sum of odd-only harmonic components
+                    if (x == 39) { globalVar.dHarmClassAPohc[phase] = Math.Sqrt(pohcTotalVal); } // sum of odd-only harmonic components
                 }
 
                 if (globalVar.dPctOfLimitsAve[phase, x] > 100)
@@ -332,7 +332,7 @@ namespace Hfa
                 if (globalVar.dPctOfLimitsMax[phase, x] > 100)
                 {
                     globalVar.iMaxPfFlag[phase, x] = 1;
-                    if (globalVar.iTestClassLimitsSelected == 0)
+                    if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                     {
                         // The count goes up once per entry over 150% in each window, not once per
                         // window.
@@ -341,7 +341,7 @@ namespace Hfa
                     }
                     globalVar.b150pctFailLatched[phase] = true;
                 }
-                else if (globalVar.iTestClassLimitsSelected == 0)
+                else if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                 {
                     globalVar.iMaxPfFlag[phase, x] = 0;
                 }
@@ -349,7 +349,7 @@ namespace Hfa
                 // if it passed on its own.
                 if (globalVar.iMaxPfFlag[phase, x] == 1 || globalVar.iClassAPfCounter[phase] > 0)
                 {
-                    if (globalVar.iTestClassLimitsSelected == 0)
+                    if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                     {
                         // The average is rechecked against 90% of the unscaled table. Example:
                         // table 1.08 gives a limit of 0.972.
@@ -436,7 +436,7 @@ namespace Hfa
                     }
                     // Once set, this stops later passing rows in the same call from turning the
                     // header back to blue.
-                    result = true;
+                    anyMaxFlagged = true;
                 }
                 else
                 {
@@ -445,7 +445,7 @@ namespace Hfa
                     dataGridViewHarm.Rows[x].Cells[5].Style.ForeColor = System.Drawing.Color.White;
                     dataGridViewHarm.Rows[x].Cells[6].Style.ForeColor = System.Drawing.Color.Black;
                     dataGridViewHarm.Rows[x].Cells[8].Style.ForeColor = System.Drawing.Color.Black;
-                    if (!result) { col5.HeaderCell.Style.BackColor = System.Drawing.Color.LightBlue; col5.HeaderCell.Style.ForeColor = System.Drawing.Color.Black; }
+                    if (!anyMaxFlagged) { col5.HeaderCell.Style.BackColor = System.Drawing.Color.LightBlue; col5.HeaderCell.Style.ForeColor = System.Drawing.Color.Black; }
                 }
 
                 if (globalVar.iClassAPfCounter[phase] == 0)
@@ -462,7 +462,7 @@ namespace Hfa
                 // classes show FAIL at once.
                 if (globalVar.iAvePfFlag[phase, x] == 1)
                 {
-                    if (globalVar.iTestClassLimitsSelected == 0)
+                    if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                     {
                         if (globalVar.iTestWindow == globalVar.iTotalTestWindows)
                         {
@@ -496,7 +496,7 @@ namespace Hfa
                         col4.HeaderCell.Style.ForeColor = System.Drawing.Color.Yellow;
                     }
                     // Keeps the average column header red for later passing rows in this call.
-                    avgBool = true;
+                    anyAveFlagged = true;
                 }
                 else
                 {
@@ -505,7 +505,7 @@ namespace Hfa
                     dataGridViewHarm.Rows[x].Cells[4].Style.ForeColor = System.Drawing.Color.White;
                     dataGridViewHarm.Rows[x].Cells[1].Style.ForeColor = System.Drawing.Color.Black;
                     dataGridViewHarm.Rows[x].Cells[3].Style.ForeColor = System.Drawing.Color.Black;
-                    if (!avgBool)
+                    if (!anyAveFlagged)
                     { col4.HeaderCell.Style.BackColor = System.Drawing.Color.LightBlue; col4.HeaderCell.Style.ForeColor = System.Drawing.Color.Black; }
                 }
             }
@@ -553,7 +553,7 @@ namespace Hfa
                 globalVar.b150pctFailParseReport = true;
             }
 
-            if (globalVar.iTestClassLimitsSelected == 6)
+            if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsC)
             {
                 if (globalVar.b100pctFailed || globalVar.b150pctFailLatched[phase])
                 {

@@ -168,7 +168,7 @@ namespace Hfa
                 // this branch on the next call unless the counter is nonzero.
                 if (globalVar.iMaxPfFlag[phase,j] == 1 || globalVar.iClassAPfCounter[phase] > 0)
                 {
-                    if (globalVar.iTestClassLimitsSelected == 0)
+                    if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                     {
                         //Class A - Ave
                         globalVar.dCurrHarmLimits[phase,j] = globalVar.dXmlCurrHarmLimits[j] * 0.9;
@@ -327,7 +327,7 @@ namespace Hfa
                 {
                     // Class A shows HIGH during the test and FAIL only on the final window; other
                     // classes show FAIL at once.
-                    if (globalVar.iTestClassLimitsSelected == 0)
+                    if (globalVar.iTestClassLimitsSelected == (int)ClassType.ClsA)
                     {
                         if (globalVar.iTestWindow == globalVar.iTotalTestWindows)
                         {
@@ -389,43 +389,43 @@ namespace Hfa
         /// </summary>
         private void EvaluateLessThan25WWaveform(int phase)
         {
-            double counter1, counter2;
+            double upCrossIndex, downCrossIndex;
             double dataPointsAtFindingDegreeShift;
-            double zeroCrossRising, zeroCrossFalling, zeroCrossCurrent = 0;
-            double zeroCrossCurrentPositive = 0, zeroCrossCurrentNegative = 0;
-            double zeroCrossCurrentPast = 0, zeroCrossCurrentPeak = 0, degreeShift;
-            int intZeroCrossCurrentCounter = 0;
+            double voltSum, nextVoltSum, currPeakAngle = 0;
+            double startSample = 0, stopSample = 0;
+            double currPeakIndex = 0, zeroCrossCurrentPeak = 0, degreeShift;
+            int lastCrossing = 0;
             int currIndex;
             
-            counter1 = 0;
-            counter2 = 0;
+            upCrossIndex = 0;
+            downCrossIndex = 0;
    
             // Stopping six short keeps i + 5 inside the record.
             for (int i = 0; i < globalVar.iThmsDataPoints - 6; i++)
             {
                 // A five-sample running sum of voltage is used instead of raw samples, so one
-                // noisy sample near zero cannot register as a crossing. zeroCrossRising covers
-                // samples i to i+4 and zeroCrossFalling the same window shifted by one, i+1 to
+                // noisy sample near zero cannot register as a crossing. voltSum covers
+                // samples i to i+4 and nextVoltSum the same window shifted by one, i+1 to
                 // i+5.
-                zeroCrossRising = globalVar.dVoltData[phase, i] + globalVar.dVoltData[phase, i + 1] + globalVar.dVoltData[phase, i + 2] + globalVar.dVoltData[phase, i + 3] + globalVar.dVoltData[phase, i + 4];
-                zeroCrossFalling = zeroCrossRising - globalVar.dVoltData[phase, i] + globalVar.dVoltData[phase, i + 5];
+                voltSum = globalVar.dVoltData[phase, i] + globalVar.dVoltData[phase, i + 1] + globalVar.dVoltData[phase, i + 2] + globalVar.dVoltData[phase, i + 3] + globalVar.dVoltData[phase, i + 4];
+                nextVoltSum = voltSum - globalVar.dVoltData[phase, i] + globalVar.dVoltData[phase, i + 5];
 
                 // The sum going from zero or below to above zero marks an upward voltage crossing.
                 // It is placed at i + 2, the centre of the first window.
-                if (zeroCrossFalling > 0 && zeroCrossRising <= 0)
+                if (nextVoltSum > 0 && voltSum <= 0)
                 {
                     // State 2 means the last crossing was downward. An upward crossing is measured
                     // only when it follows a downward one; the first crossing of the record only
                     // records its position.
-                    if (intZeroCrossCurrentCounter == 2)
+                    if (lastCrossing == 2)
                     {
-                        counter1 = i + 2;
+                        upCrossIndex = i + 2;
                         if (globalVar.dTestFreq == 50)
                         {
                             // At 50 Hz the record is treated as 10 cycles, at 60 Hz as 12. So
                             // iThmsDataPoints / cycles / 2 is samples per half-cycle, and 180 over
                             // that is degrees per sample. Only exactly 50 or 60 is handled; any
-                            // other dTestFreq leaves zeroCrossCurrent and the sampling indices
+                            // other dTestFreq leaves currPeakAngle and the sampling indices
                             // below at their previous values, which start at 0.
                             degreeShift = 180.0 / (globalVar.iThmsDataPoints / 10.0 / 2.0);
                             // This is the angle from the previous downward crossing to the largest
@@ -433,19 +433,19 @@ namespace Hfa
                             // 200 samples per half-cycle, or 0.9 degrees per sample, so a peak 80
                             // samples after the crossing gives 72 degrees, above the 65-degree
                             // limit.
-                            zeroCrossCurrent = (zeroCrossCurrentPast - counter2) * degreeShift;
+                            currPeakAngle = (currPeakIndex - downCrossIndex) * degreeShift;
                         }
                         else if (globalVar.dTestFreq == 60)
                         {
                             degreeShift = 180.0 / (globalVar.iThmsDataPoints / 12.0 / 2.0);
-                            zeroCrossCurrent = (zeroCrossCurrentPast - counter2) * degreeShift;
+                            currPeakAngle = (currPeakIndex - downCrossIndex) * degreeShift;
                         }
 
                         // dMaxCurrDegree keeps the largest magnitude over all half-cycles, with
                         // its sign. Neither it nor iPhaseAnglePf is reset in this method.
-                        if (Math.Abs(zeroCrossCurrent) > Math.Abs(globalVar.dMaxCurrDegree))
+                        if (Math.Abs(currPeakAngle) > Math.Abs(globalVar.dMaxCurrDegree))
                         {
-                            globalVar.dMaxCurrDegree = zeroCrossCurrent;
+                            globalVar.dMaxCurrDegree = currPeakAngle;
 
 
                             if (Math.Abs(globalVar.dMaxCurrDegree) > 65)
@@ -462,14 +462,14 @@ namespace Hfa
                             // it. With 200 samples per half-cycle these offsets are 66.67, which
                             // Convert.ToInt32 rounds to 67, and 100.
                             dataPointsAtFindingDegreeShift = 0.3333333333333333 * (globalVar.iThmsDataPoints / 10.0 / 2.0);
-                            zeroCrossCurrentPositive = counter2 + dataPointsAtFindingDegreeShift;
+                            startSample = downCrossIndex + dataPointsAtFindingDegreeShift;
                         }
                         else if (globalVar.dTestFreq == 60)
                         {
                             dataPointsAtFindingDegreeShift = 0.3333333333333333 * (globalVar.iThmsDataPoints / 12.0 / 2.0);
-                            zeroCrossCurrentPositive = counter2 + dataPointsAtFindingDegreeShift;
+                            startSample = downCrossIndex + dataPointsAtFindingDegreeShift;
                         }
-                        currIndex = Convert.ToInt32(zeroCrossCurrentPositive);
+                        currIndex = Convert.ToInt32(startSample);
                         globalVar.dStartCurrFlow = globalVar.dCurrData[phase, currIndex];
 
                         // The flag is set only when the sample is within both bounds: at most
@@ -484,14 +484,14 @@ namespace Hfa
                         if (globalVar.dTestFreq == 50)
                         {
                             dataPointsAtFindingDegreeShift = 0.5 * (globalVar.iThmsDataPoints / 10.0 / 2.0);
-                            zeroCrossCurrentNegative = counter2 + dataPointsAtFindingDegreeShift;
+                            stopSample = downCrossIndex + dataPointsAtFindingDegreeShift;
                         }
                         else if (globalVar.dTestFreq == 60)
                         {
                             dataPointsAtFindingDegreeShift = 0.5 * (globalVar.iThmsDataPoints / 12.0 / 2.0);
-                            zeroCrossCurrentNegative = counter2 + dataPointsAtFindingDegreeShift;
+                            stopSample = downCrossIndex + dataPointsAtFindingDegreeShift;
                         }
-                        currIndex = Convert.ToInt32(zeroCrossCurrentNegative);
+                        currIndex = Convert.ToInt32(stopSample);
                         globalVar.dStopCurrFlow = globalVar.dCurrData[phase, currIndex];
 
                         if (!(Math.Abs(globalVar.dStopCurrFlow) > 0.005) && !(Math.Abs(globalVar.dStopCurrFlow) > 0.05 * Math.Abs(globalVar.dPeakCurr[0])))
@@ -524,39 +524,39 @@ namespace Hfa
 					
                     else
                     {
-                    counter1 = i + 2;
+                    upCrossIndex = i + 2;
                     }
             
-                    // The peak is reset so that zeroCrossCurrentPast tracks the peak of the
+                    // The peak is reset so that currPeakIndex tracks the peak of the
                     // half-cycle now starting.
-                    intZeroCrossCurrentCounter = 1;
+                    lastCrossing = 1;
                     zeroCrossCurrentPeak = 0;
 
 
                 }
-                else if (zeroCrossFalling <= 0 && zeroCrossRising > 0)
+                else if (nextVoltSum <= 0 && voltSum > 0)
                 {   
                     // This mirrors the upward case: a downward crossing is measured only after an
-                    // upward one, against counter1, and the start and stop indices count from that
+                    // upward one, against upCrossIndex, and the start and stop indices count from that
                     // upward crossing.
-                    if(intZeroCrossCurrentCounter == 1)
+                    if(lastCrossing == 1)
                     {
-                        counter2 = i + 2;
+                        downCrossIndex = i + 2;
                         if (globalVar.dTestFreq == 50)
                         {
                             degreeShift = 180.0 / (globalVar.iThmsDataPoints / 10.0 / 2.0);
-                            zeroCrossCurrent = (zeroCrossCurrentPast - counter1) * degreeShift;
+                            currPeakAngle = (currPeakIndex - upCrossIndex) * degreeShift;
 
                         }
                         else if (globalVar.dTestFreq == 60)
                         {
                             degreeShift = 180.0 / (globalVar.iThmsDataPoints / 12.0 / 2.0);
-                            zeroCrossCurrent = (zeroCrossCurrentPast - counter1) * degreeShift;
+                            currPeakAngle = (currPeakIndex - upCrossIndex) * degreeShift;
                         }
 
-                        if (Math.Abs(zeroCrossCurrent) > Math.Abs(globalVar.dMaxCurrDegree))
+                        if (Math.Abs(currPeakAngle) > Math.Abs(globalVar.dMaxCurrDegree))
                         {
-                            globalVar.dMaxCurrDegree = zeroCrossCurrent;
+                            globalVar.dMaxCurrDegree = currPeakAngle;
 
                             if (Math.Abs(globalVar.dMaxCurrDegree) > 65)
                             {
@@ -568,14 +568,14 @@ namespace Hfa
                         if (globalVar.dTestFreq == 50)
                         {
                             dataPointsAtFindingDegreeShift = 0.3333333333333333 * (globalVar.iThmsDataPoints / 10.0 / 2.0);
-                            zeroCrossCurrentPositive = counter1 + dataPointsAtFindingDegreeShift;
+                            startSample = upCrossIndex + dataPointsAtFindingDegreeShift;
                         }
                         else if (globalVar.dTestFreq == 60)
                         {
                             dataPointsAtFindingDegreeShift = 0.3333333333333333 * (globalVar.iThmsDataPoints / 12.0 / 2.0);
-                            zeroCrossCurrentPositive = counter1 + dataPointsAtFindingDegreeShift;
+                            startSample = upCrossIndex + dataPointsAtFindingDegreeShift;
                         }
-                        currIndex = Convert.ToInt32(zeroCrossCurrentPositive);
+                        currIndex = Convert.ToInt32(startSample);
                         globalVar.dStartCurrFlow = globalVar.dCurrData[phase, currIndex];
                         
                         if (!(Math.Abs(globalVar.dStartCurrFlow) > 0.005) && !(Math.Abs(globalVar.dStartCurrFlow) > 0.05 * Math.Abs(globalVar.dPeakCurr[0])))
@@ -586,14 +586,14 @@ namespace Hfa
                         if (globalVar.dTestFreq == 50)
                         {
                             dataPointsAtFindingDegreeShift = 0.5 * (globalVar.iThmsDataPoints / 10.0 / 2.0);
-                            zeroCrossCurrentNegative = counter1 + dataPointsAtFindingDegreeShift;
+                            stopSample = upCrossIndex + dataPointsAtFindingDegreeShift;
                         }
                         else if (globalVar.dTestFreq == 60)
                         {
                             dataPointsAtFindingDegreeShift = 0.5 * (globalVar.iThmsDataPoints / 12.0 / 2.0);
-                            zeroCrossCurrentNegative = counter1 + dataPointsAtFindingDegreeShift;
+                            stopSample = upCrossIndex + dataPointsAtFindingDegreeShift;
                         }
-                        currIndex = Convert.ToInt32(zeroCrossCurrentNegative);
+                        currIndex = Convert.ToInt32(stopSample);
                         globalVar.dStopCurrFlow = globalVar.dCurrData[phase, currIndex];
 
                         if (!(Math.Abs(globalVar.dStopCurrFlow) > 0.005) && !(Math.Abs(globalVar.dStopCurrFlow) > 0.05 * Math.Abs(globalVar.dPeakCurr[0])))
@@ -622,25 +622,25 @@ namespace Hfa
                     }
                     else
                     {
-                        counter2 = i + 2;
+                        downCrossIndex = i + 2;
                     }
                     
 
-                    intZeroCrossCurrentCounter = 2;
+                    lastCrossing = 2;
                     zeroCrossCurrentPeak = 0;
 
                 }
 
                 else
                 {
-                    currIndex = Convert.ToInt32(zeroCrossCurrentNegative);
+                    currIndex = Convert.ToInt32(stopSample);
                     globalVar.dStopCurrFlow = globalVar.dCurrData[phase, i];
                     // Between crossings, track the largest |current| and its index. The crossing
-                    // branches read that index as zeroCrossCurrentPast.
+                    // branches read that index as currPeakIndex.
                     if (Math.Abs(globalVar.dCurrData[phase, i]) > zeroCrossCurrentPeak)
                     {
                         zeroCrossCurrentPeak = Math.Abs(globalVar.dCurrData[phase, i]);  
-                        zeroCrossCurrentPast = i;
+                        currPeakIndex = i;
                     }
                 }
             }
@@ -679,7 +679,7 @@ namespace Hfa
         /// </summary>
         public void UpdateVoltHarmGrid(int phase)
         {
-            double voltHarm, voltHarmPct, voltHarmPctPct =0;
+            double voltHarm, voltHarmPct, voltHarmPctOfFund =0;
             hFunction = new harmFunc();
 
             if (phase > 2)
@@ -712,7 +712,7 @@ namespace Hfa
                 // Percent of the fundamental: 6.0 against 120 gives 5%. With a zero fundamental
                 // the value from the previous row is kept, 0 at first.
                 if (globalVar.dPeakVoltHarm[phase,0] > 0)
-                    voltHarmPctPct = globalVar.dPeakVoltHarm[phase, j] / globalVar.dPeakVoltHarm[phase, 0] * 100;
+                    voltHarmPctOfFund = globalVar.dPeakVoltHarm[phase, j] / globalVar.dPeakVoltHarm[phase, 0] * 100;
 
 
                 if (TabCurrVoltChart.SelectedTab.Name == "TabChartVolt")
@@ -721,7 +721,7 @@ namespace Hfa
                     dataGridViewHarm.Rows[j].Cells[1].Value = voltHarm.ToString("0.0000");
                     dataGridViewHarm.Rows[j].Cells[2].Value = globalVar.dVoltHarmLimits[j].ToString("0.0000");
                     dataGridViewHarm.Rows[j].Cells[3].Value = voltHarmPct.ToString("0.0");
-                    dataGridViewHarm.Rows[j].Cells[4].Value = voltHarmPctPct.ToString("0.000");
+                    dataGridViewHarm.Rows[j].Cells[4].Value = voltHarmPctOfFund.ToString("0.000");
                     dataGridViewHarm.Rows[j].Cells[4].Style.BackColor = Color.LightCyan;
                     dataGridViewHarm.Rows[j].Cells[4].Style.ForeColor = Color.Black;
                 }
