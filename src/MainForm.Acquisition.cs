@@ -110,7 +110,7 @@ namespace Hfa
                                 // when row 13 updates the phase buttons.
                                 if (globalVar.iCurrChanelLow == 3)  // means that it was tested in single phase mode
                                 {
-                                    globalVar.iTestPhase = 1;
+                                    globalVar.iTestPhase = (int)globalVar.PHASE.SINGLE;
                                     rBtnThreePhase.Checked = false;
                                     rBtnSinglePhase.Checked = true;
                                     globalVar.iModuleType = 1;
@@ -124,7 +124,7 @@ namespace Hfa
                             {
                                 if (j == 13)
                                 {
-                                    if (globalVar.iTestPhase == 1)
+                                    if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                                     {
                                         rBtnThreePhase.Checked = false;
                                         rBtnSinglePhase.Checked = true;
@@ -138,11 +138,11 @@ namespace Hfa
                                     {
                                         // In three-phase mode the tab for the test type not being
                                         // replayed is removed.
-                                        if (globalVar.iTestPhase == 3) TabProgram.Controls.Remove(TabFlicker);
+                                        if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE) TabProgram.Controls.Remove(TabFlicker);
                                     }
                                     else
                                     {
-                                        if (globalVar.iTestPhase == 3) TabProgram.Controls.Remove(TabHarmonic);
+                                        if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE) TabProgram.Controls.Remove(TabHarmonic);
                                     }
                                 }
                                 else if (j == 19)
@@ -196,7 +196,7 @@ namespace Hfa
                         else SetFlkTestParamsRbtn();
                         // Index 2 is the harmonics tab; the flicker tab is chosen by page, as a
                         // three-phase flicker replay has removed the harmonics tab.
-                        if (globalVar.iHfaTestSelected == (int)globalVar.testType.harmA || globalVar.iHfaTestSelected == (int)globalVar.testType.harmB) TabProgram.SelectedIndex = 2;
+                        if (globalVar.iHfaTestSelected == (int)globalVar.testType.harmA || globalVar.iHfaTestSelected == (int)globalVar.testType.harmB) TabProgram.SelectedIndex = (int)globalVar.TestTab.Harmonic;
                         else TabProgram.SelectedTab = TabFlicker;
 
                         SetFlkDmaxLimitRbtn();
@@ -244,7 +244,7 @@ namespace Hfa
                                 // iCurrChanelHigh currents A, 3 volt B, 4 current B, 5 volt C, 6
                                 // current C. A short or blank field leaves the earlier value at
                                 // index n in place.
-                                if (globalVar.iTestPhase == 3)
+                                if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE)
                                 {
                                     if (iLength > 1 && Datafields[0] != "") globalVar.dOneSecDataSimVolt[0, n] = Convert.ToDouble(Datafields[0], CultureInfo.GetCultureInfo("en-us").NumberFormat);
                                     if (iLength > 2 && Datafields[globalVar.iCurrChanelLow] != "") globalVar.dOneSecDataSimIlow[0, n] = Convert.ToDouble(Datafields[globalVar.iCurrChanelLow], CultureInfo.GetCultureInfo("en-us").NumberFormat);
@@ -287,7 +287,6 @@ namespace Hfa
                                 int iModStopHours = ((iStartMinutes + Convert.ToInt32(globalVar.dTestTime)) / 60 + iStartHours) % 24;
 
                                 globalVar.sStopTime = string.Format("{0}:{1}:{2}", iModStopHours.ToString(), iModStopMinutes.ToString("D2"), iStartSec.ToString("D2"));
-                                globalVar.sStopTime = globalVar.sStopTime;
                             }
                             globalVar.bNewData = false;
                             sr.Close();
@@ -388,8 +387,8 @@ namespace Hfa
             float offSetCurrent = 0F;
             int dataPointer;
             int n1;
-            int s2;
-            float dummy = 0F;
+            int sampleIndex;
+            float sampleSum = 0F;
 
             SeriesAttributes voltSeries = ViChart.Series[1];
             SeriesAttributes fbcVoltSeries = FlkViCharts.Series[1];
@@ -402,20 +401,20 @@ namespace Hfa
                 #region voltageData
                 int channel = voltChannel;
                 n1 = 0;
-                s2 = channel;
+                sampleIndex = channel;
                 // The loop runs iDATAFREQ times. Samples are read from index channel with a stride
                 // of 8, so channel 2 reads 2, 10, 18 and so on.
                 for (int k = channel * globalVar.iDATAFREQ; k < channel * globalVar.iDATAFREQ + globalVar.iDATAFREQ; k++)
                 {
-                    hMccDT.ConvertToEngUnits(MccDaq.Range.Bip5Volts, datArray[s2], out offSetVoltage);
+                    hMccDT.ConvertToEngUnits(MccDaq.Range.Bip5Volts, datArray[sampleIndex], out offSetVoltage);
                     globalVar.dOneSecDataV[phase, n1] = offSetVoltage;
                     // In calibration mode the mean of this second's raw samples becomes the
                     // phase's DC offset.
-                    if (globalVar.bCalModeEnabled) dummy += offSetVoltage;
-                    s2 += 8;
+                    if (globalVar.bCalModeEnabled) sampleSum += offSetVoltage;
+                    sampleIndex += 8;
                     n1++;
                 }
-                if (globalVar.bCalModeEnabled) globalVar.dVoltDcOffset[phase] = dummy / n1;
+                if (globalVar.bCalModeEnabled) globalVar.dVoltDcOffset[phase] = sampleSum / n1;
                 #endregion voltageData
             }
             else
@@ -425,10 +424,10 @@ namespace Hfa
                 {
                     globalVar.dOneSecDataV[phase, n1] = globalVar.dOneSecDataSimVolt[phase, n1];
                     offSetVoltage = (float)globalVar.dOneSecDataSimVolt[phase, n1];
-                    if (globalVar.bCalModeEnabled) dummy += offSetVoltage;
+                    if (globalVar.bCalModeEnabled) sampleSum += offSetVoltage;
                     n1++;
                 }
-                if (globalVar.bCalModeEnabled) globalVar.dVoltDcOffset[phase] = dummy / n1;
+                if (globalVar.bCalModeEnabled) globalVar.dVoltDcOffset[phase] = sampleSum / n1;
             }
 
             n1 = 0;
@@ -448,18 +447,18 @@ namespace Hfa
             }
 
             #region currentLowData
-            dummy = 0F;
+            sampleSum = 0F;
             if (!globalVar.bSimMode)
             {
                 int channel = currChannel1;
                 n1 = 0;
-                s2 = channel;
+                sampleIndex = channel;
                 for (int k = channel * globalVar.iDATAFREQ; k < channel * globalVar.iDATAFREQ + globalVar.iDATAFREQ; k++)
                 {
-                    hMccDT.ConvertToEngUnits(MccDaq.Range.Bip5Volts, datArray[s2], out offSetCurrent);
+                    hMccDT.ConvertToEngUnits(MccDaq.Range.Bip5Volts, datArray[sampleIndex], out offSetCurrent);
                     globalVar.dImgOfOneSecDataI[phase, n1] = offSetCurrent;
-                    if (globalVar.bCalModeEnabled) dummy += offSetCurrent;
-                    s2 += 8;
+                    if (globalVar.bCalModeEnabled) sampleSum += offSetCurrent;
+                    sampleIndex += 8;
                     // The peak is taken from the raw readings before offset and scaling, and it
                     // carries over between calls because it is not reset here. Only a sample above
                     // the stored peak's magnitude replaces it.
@@ -470,7 +469,7 @@ namespace Hfa
                     }
                     n1++;
                 }
-                if (globalVar.bCalModeEnabled) globalVar.dCurrLDcOffset[phase] = dummy / n1;
+                if (globalVar.bCalModeEnabled) globalVar.dCurrLDcOffset[phase] = sampleSum / n1;
             }
             else
             {
@@ -484,7 +483,7 @@ namespace Hfa
                         else globalVar.dImgOfOneSecDataI[phase, n1] = globalVar.dOneSecDataSimIhigh[phase, n1];
                     }
                     offSetCurrent = (float)globalVar.dImgOfOneSecDataI[phase, n1];
-                    if (globalVar.bCalModeEnabled) dummy += offSetCurrent;
+                    if (globalVar.bCalModeEnabled) sampleSum += offSetCurrent;
                     if (Math.Abs(globalVar.dPeakCurr[phase]) < globalVar.dImgOfOneSecDataI[phase, n1])
                     {
                         globalVar.dPeakCurr[phase] = globalVar.dImgOfOneSecDataI[phase, n1];
@@ -492,7 +491,7 @@ namespace Hfa
                     }
                     n1++;
                 }
-                if (globalVar.bCalModeEnabled) globalVar.dCurrLDcOffset[phase] = dummy / n1;
+                if (globalVar.bCalModeEnabled) globalVar.dCurrLDcOffset[phase] = sampleSum / n1;
             }
 
             // A channel number outside 1 to 4 leaves dCurrConstFactor at the value from the
@@ -539,21 +538,21 @@ namespace Hfa
             #region currentHighData
             if (globalVar.iUsedOtherCurrChannel == 1)
             {
-                dummy = 0F;
+                sampleSum = 0F;
                 if (!globalVar.bSimMode)
                 {
                     int channel = currChannel2;
                     n1 = 0;
-                    s2 = channel;
+                    sampleIndex = channel;
                     for (int k = channel * globalVar.iDATAFREQ; k < channel * globalVar.iDATAFREQ + globalVar.iDATAFREQ; k++)
                     {
-                        hMccDT.ConvertToEngUnits(MccDaq.Range.Bip5Volts, datArray[s2], out offSetCurrent);
+                        hMccDT.ConvertToEngUnits(MccDaq.Range.Bip5Volts, datArray[sampleIndex], out offSetCurrent);
                         globalVar.dOneSecDataI[phase, n1] = offSetCurrent;
-                        if (globalVar.bCalModeEnabled) dummy += offSetCurrent;
-                        s2 += 8;
+                        if (globalVar.bCalModeEnabled) sampleSum += offSetCurrent;
+                        sampleIndex += 8;
                         n1++;
                     }
-                    if (globalVar.bCalModeEnabled) globalVar.dCurrHDcOffset[phase] = dummy / n1;
+                    if (globalVar.bCalModeEnabled) globalVar.dCurrHDcOffset[phase] = sampleSum / n1;
                 }
                 else
                 {
@@ -564,10 +563,10 @@ namespace Hfa
                         offSetCurrent = (float)globalVar.dOneSecDataI[phase, n1];
                         // This sum runs even outside calibration mode, but it is stored only in
                         // calibration mode.
-                        dummy += offSetCurrent;
+                        sampleSum += offSetCurrent;
                         n1++;
                     }
-                    if (globalVar.bCalModeEnabled) globalVar.dCurrHDcOffset[phase] = dummy / n1;
+                    if (globalVar.bCalModeEnabled) globalVar.dCurrHDcOffset[phase] = sampleSum / n1;
                 }
 
                 if (globalVar.iModuleType == 1)
@@ -621,7 +620,7 @@ namespace Hfa
             #region  IZdataSetup
             // The I·Z voltage for flicker is built only in single phase, and for flkB only when
             // flicker by current is chosen.
-            if (globalVar.iTestPhase == 1)											//single phase
+            if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)											//single phase
             {
                 if (globalVar.bFlickerByCurrent || globalVar.iHfaTestSelected != (int)globalVar.testType.flkB)
                 {
@@ -696,7 +695,7 @@ namespace Hfa
 		{
 			double[] spec;
 			double[] dataIn = new double[globalVar.iThmsDataPoints];
-			double numberMinutes;
+			double totalWindows;
 			double decMinutes;
 			double minutesLeft;
 
@@ -718,8 +717,6 @@ namespace Hfa
 			if (globalVar.bInterHarmonicChecked) GetInterHarmonics(phase, spec, 1);
 			else GetHarmonics(phase, spec, 1);
 
-			DateTime dNow5 = DateTime.Now;
-
 			// Windows of 1 and above are test windows; 0 and below are pre-test windows.
 			if (globalVar.iTestWindow >= 1)
 			{
@@ -732,7 +729,7 @@ namespace Hfa
 				{
 					if (globalVar.iTestWindow > 0)
 					{
-						DisplayMeasData((int)globalVar.iDisplayedPhase - 1);
+						DisplayMeasData(globalVar.iDisplayedPhase - 1);
 					}
 					if (globalVar.bReplayPauseFlag)
 					{
@@ -776,8 +773,8 @@ namespace Hfa
 						// This reduces to iTestWindow / 300 minutes elapsed. For example,
 						// dTestTime 10 at window 1500 shows 5.00 minutes left. A dTestTime of 0
 						// gives NaN.
-						numberMinutes = globalVar.dTestTime * 300.0;
-						decMinutes = globalVar.dTestTime * globalVar.iTestWindow / numberMinutes;
+						totalWindows = globalVar.dTestTime * 300.0;
+						decMinutes = globalVar.dTestTime * globalVar.iTestWindow / totalWindows;
 						minutesLeft = globalVar.dTestTime - decMinutes;
 						toolStripStatusLabelHF.Text = "  Time remaining " + minutesLeft.ToString("0.00") + " minute(s)";
 					}

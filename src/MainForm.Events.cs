@@ -48,7 +48,7 @@ namespace Hfa
         {
             // One block is five windows, or one for three-phase flicker. Block b starts at the
             // file offset recorded in dReplayWindowIndex[b] and holds windows b + 1 to b + n.
-            int windowsPerBlock = (globalVar.iTestPhase == 3 && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk) ? 1 : 5;
+            int windowsPerBlock = (globalVar.iTestPhase == (int)globalVar.PHASE.THREE && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk) ? 1 : 5;
             // Before the first test window has run there is no window to show.
             int window = Math.Min(globalVar.iReplayPauseWindowNumber, Math.Max(1, globalVar.iTestWindow + step));
             if (window < 1) return;

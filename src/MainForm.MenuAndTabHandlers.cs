@@ -191,7 +191,7 @@ namespace Hfa
             {
                 // With more than one phase, only the report for the selected test gets a path. 2
                 // means flicker only; every other value means harmonics.
-                if (globalVar.iHfaTestSelected == 2)    // Flicker test only.
+                if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)    // Flicker test only.
                 {
                     globalVar.sFlkTrPathFile = strPath + "Test Reports\\RTF\\Flicker\\" + globalVar.sFlkTestFile + ".rtf";
                 }
@@ -226,7 +226,7 @@ namespace Hfa
             }
 
             // Phases B and C use the same draw-then-export order, with the suffixes _B_ and _C_.
-            if (globalVar.iTestPhase == 3)
+            if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE)
             {
                 globalVar.sTrPathTopImg[1] = strPath + strHarmPath + globalVar.sHarmTestFile + "_B_hs.png";
                 globalVar.sTrPathBottomImg[1] = strPath + strHarmPath + globalVar.sHarmTestFile + "_B_vi.png";
@@ -266,12 +266,12 @@ namespace Hfa
             }
 
             // The report choice follows iTestPhase, while the file paths above follow totalPhase.
-            if (globalVar.iTestPhase == 1)      // 1 phase test
+            if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)      // 1 phase test
             {
                 iRepHarm1PhFlag = rFunction.GenerateHarmReport(totalPhase);
                 iRepFlk1PhFlag = rFunction.GenerateFlkReport(totalPhase);
             }
-            else if (globalVar.iHfaTestSelected == 2)   // flicker test only
+            else if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)   // flicker test only
             {
                 iRepFlk1PhFlag = rFunction.GenerateFlkReport(totalPhase);
             }
@@ -284,7 +284,7 @@ namespace Hfa
             // enough to show the message. Any nonzero result shows nothing.
             if (iRepHarm1PhFlag == 0 && iRepFlk1PhFlag == 0)
             {
-                if (globalVar.iTestPhase == 1)
+                if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                 {
                     // Replay reports carry the "R" prefix here too.
                     MessageBox.Show("Test report " + (globalVar.bSimMode ? "R" : "") + globalVar.sHarmTestFile + ".rtf and \n" +
@@ -293,7 +293,7 @@ namespace Hfa
                 }
                 else
                 {
-                    if (globalVar.iHfaTestSelected == 2)  // Flicker test only
+                    if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)  // Flicker test only
                     {
                         if (globalVar.bSimMode)
                         {
@@ -335,7 +335,7 @@ namespace Hfa
             // depending on the selected test. After that it starts in the remembered folder.
             if (globalVar.sViewReportFilePath == null)
             {
-                if (globalVar.iHfaTestSelected == 2)    // Flicker only
+                if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)    // Flicker only
                 {
                     openfileDialogRtfReport.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + @"Test Reports\RTF\Flicker\";
                 }
@@ -378,7 +378,7 @@ namespace Hfa
             btnStopProgram.Font = new System.Drawing.Font("Arial", 10, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
 
             // The inrush peak field is shown only for flicker-only tests with parameter set 3.
-            if ((globalVar.iFlkTestParams == 3)&&(globalVar.iHfaTestSelected == 2))
+            if ((globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Inrush)&&(globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk))
             {
                 lblFlkMeasInRushPeak.Visible = true;
                 txtFlkMeasInRushPeak.Visible = true;
@@ -390,7 +390,7 @@ namespace Hfa
             }
 
             // Dmax and inrush options are available only for single-phase tests.
-            if (globalVar.iTestPhase == 3)
+            if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE)
             {
                 rBtnFlk24Dmax.Enabled = false;
                 grpBoxDmaxLimits.Enabled = false;
@@ -555,40 +555,38 @@ namespace Hfa
         private void replayTestToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string sWaveFile;
-            string sWaveFileWithExt;
+            string sWaveFileNoExt;
 
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            OpenFileDialog openReplayFileDlg = new OpenFileDialog();
             // The configuration files are found relative to the working directory, so the dialog
             // must leave it as it was.
-            openFileDialog1.RestoreDirectory = true;
+            openReplayFileDlg.RestoreDirectory = true;
 
             // The preferred saved format comes first in the filter and is the default. 0 means
             // ASCII, any other value means zip.
-            if (globalVar.iSavedFileFormat == 0)
+            if (globalVar.iSavedFileFormat == (int)globalVar.FileFormatSave.Raw)
             {
-                openFileDialog1.Filter = "ASCII File (*.Asc)|*.Asc|Zipped File (*.zip)|*.zip";
+                openReplayFileDlg.Filter = "ASCII File (*.Asc)|*.Asc|Zipped File (*.zip)|*.zip";
             }
             else
             {
-                openFileDialog1.Filter = "Zipped File (*.zip)|*.zip|ASCII File (*.Asc)|*.Asc";
+                openReplayFileDlg.Filter = "Zipped File (*.zip)|*.zip|ASCII File (*.Asc)|*.Asc";
             }
             
 
             if (globalVar.sReplayFilePath == null)
             {
-                 openFileDialog1.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "ZippedData\\";
+                 openReplayFileDlg.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "ZippedData\\";
             }
             else
             {
-                openFileDialog1.InitialDirectory = globalVar.sReplayFilePath;
+                openReplayFileDlg.InitialDirectory = globalVar.sReplayFilePath;
             }
 
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            if (openReplayFileDlg.ShowDialog() == DialogResult.OK)
             {
                 // The file name is the last part of the full path.
-                string[] pathArray = openFileDialog1.FileName.Split('\\');
-
-                sWaveFile = pathArray.Last();
+                sWaveFile = openReplayFileDlg.FileName.Split('\\').Last();
 
                 this.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -597,19 +595,19 @@ namespace Hfa
                 // is treated as a zip archive.
                 if (sWaveFile.IndexOf(".asc", StringComparison.OrdinalIgnoreCase) > -1)
                 {
-                    globalVar.sReplayFilePath = Path.GetDirectoryName(openFileDialog1.FileName);
-                    globalVar.sReplayFilePathFname = openFileDialog1.FileName;
+                    globalVar.sReplayFilePath = Path.GetDirectoryName(openReplayFileDlg.FileName);
+                    globalVar.sReplayFilePathFname = openReplayFileDlg.FileName;
                 }
                 else
                 {
-                    globalVar.sReplayFilePathZipFname = openFileDialog1.FileName;
-                    globalVar.sReplayFilePath = Path.GetDirectoryName(openFileDialog1.FileName);
+                    globalVar.sReplayFilePathZipFname = openReplayFileDlg.FileName;
+                    globalVar.sReplayFilePath = Path.GetDirectoryName(openReplayFileDlg.FileName);
 
                     // The archive is expected to hold an .Asc file named like the zip, in the same
                     // folder. For example, C:\Data\T1.zip gives C:\Data\T1.Asc.
-                    sWaveFileWithExt = Path.GetFileNameWithoutExtension(openFileDialog1.FileName);
+                    sWaveFileNoExt = Path.GetFileNameWithoutExtension(openReplayFileDlg.FileName);
 
-                    globalVar.sReplayFilePathFname = globalVar.sReplayFilePath + "\\" + sWaveFileWithExt + ".Asc";
+                    globalVar.sReplayFilePathFname = globalVar.sReplayFilePath + "\\" + sWaveFileNoExt + ".Asc";
 
                     // ZipFile.ExtractToDirectory throws if a target file already exists, so the
                     // earlier extraction is removed first. File.Delete does nothing when the file
@@ -744,7 +742,7 @@ namespace Hfa
 
                             // Command 0 is sent as the identification query. Success is judged
                             // only by the reply not being the text "null".
-                            string responseData = vApiCall.QueryData(globalVar.sCustomCommands[0]);
+                            string responseData = vApiCall.QueryData(globalVar.sCustomCommands[(int)initDevice.Commands.ID]);
 
                             if (responseData != "null")
                             {
@@ -833,7 +831,7 @@ namespace Hfa
 
                 vApiCall.OpenConnection(globalVar.sRsrcName);
 
-                string responseData = vApiCall.QueryData(globalVar.sCustomCommands[0]);
+                string responseData = vApiCall.QueryData(globalVar.sCustomCommands[(int)initDevice.Commands.ID]);
 
     
                 if (responseData != "null")
@@ -874,17 +872,17 @@ namespace Hfa
             switch ((sender as RadioButton).TabIndex)
             {
                 case 0: // Sigle phase being tested
-                    globalVar.iTestPhase = 1;   // Set to 1.
+                    globalVar.iTestPhase = (int)globalVar.PHASE.SINGLE;   // Set to 1.
                     groupBoxPhaseConfig.Enabled = false;
                     // Flicker by current is switched on only for single phase with test selection
                     // 0. Other selections keep the previous value.
-                    if (globalVar.iHfaTestSelected == 0)
+                    if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm)
                     {
                         globalVar.bFlickerByCurrent = true;
                     }
                     break;
                 case 1: // Three phase being tested
-                    globalVar.iTestPhase = 3;
+                    globalVar.iTestPhase = (int)globalVar.PHASE.THREE;
                     groupBoxPhaseConfig.Enabled = true;
                     globalVar.bFlickerByCurrent = false;
                     break;
@@ -967,20 +965,20 @@ namespace Hfa
             SaveSettingsToRegistry();
 
             // An empty command 7 means the impedance cannot be switched, so nothing is sent.
-            if ((rBtnProgImp.Checked) && (globalVar.sCustomCommands[7] != "") )
+            if ((rBtnProgImp.Checked) && (globalVar.sCustomCommands[(int)initDevice.Commands.ImpedanceState] != "") )
             {
                 if (globalVar.bSourceControlFlag)
                 {
                     // Turns the programmable impedance off before the connection closes. Each
                     // command is followed by the configured delay.
-                    String strCommandInput = globalVar.sCustomCommands[7] + " " + globalVar.sImpStateOff;
+                    String strCommandInput = globalVar.sCustomCommands[(int)initDevice.Commands.ImpedanceState] + " " + globalVar.sImpStateOff;
                     vApiCall.WriteData(strCommandInput);
                     Thread.Sleep(globalVar.iCommandDelays);
 
                     if (globalVar.iDebugEnable == 1)
                     {
                         // Command 12 is queried only when debugging is enabled.
-                        strCommandInput = globalVar.sCustomCommands[12];
+                        strCommandInput = globalVar.sCustomCommands[(int)initDevice.Commands.ERR];
                         string responseData = vApiCall.QueryData(strCommandInput);
                         Thread.Sleep(globalVar.iCommandDelays);
                     }

@@ -28,10 +28,10 @@ namespace Hfa
         public void ProgramSource()
         {
             string sSourceCommand = "";
-            string sCurrLim = "1";
+            string sQueryReply = "1";
             string sOutpMode = "SINGLE";
             string sRange = "1";
-            string[] sRangeParts = new string[20];
+            string[] sPhaseCmdParts = new string[20];
 
             // A new VISA wrapper is created on every call. Nothing is sent when rBtnPowerSource0
             // is checked.
@@ -66,21 +66,21 @@ namespace Hfa
                     {
                         // When the phase command holds a space, only its first token is queried.
                         // For example, "A B" is queried as "A?".
-                        sRangeParts = globalVar.sCustomCommands[(int)initDevice.Commands.OutputPhase].Split(' ');
+                        sPhaseCmdParts = globalVar.sCustomCommands[(int)initDevice.Commands.OutputPhase].Split(' ');
                         if (globalVar.sCustomCommands[(int)initDevice.Commands.OutputPhase].IndexOf(" ") > -1)
                         {
                             //Using split phase in phase part of the output command.
-                            sSourceCommand = sRangeParts[0] + "?";
+                            sSourceCommand = sPhaseCmdParts[0] + "?";
                         }
                         else
                         {
                             sSourceCommand = globalVar.sCustomCommands[(int)initDevice.Commands.OutputPhase] + "?";
                         }
-                        // sCurrLim is reused here to hold the phase reply. The reply is compared
+                        // sQueryReply holds the phase reply here. The reply is compared
                         // as text, so it must equal the phase number's string form for the mode
                         // change to be skipped.
-                        sCurrLim = vApiCall.QueryData(sSourceCommand);
-                        if (globalVar.iTestPhase.ToString() != sCurrLim)
+                        sQueryReply = vApiCall.QueryData(sSourceCommand);
+                        if (globalVar.iTestPhase.ToString() != sQueryReply)
                         {
                             // sOutpMode only feeds the confirmation text. The value written to the
                             // source is always iTestPhase.
@@ -130,10 +130,10 @@ namespace Hfa
                     if (globalVar.sCustomCommands[(int)initDevice.Commands.OutputRange] != "")
                     {
                         sSourceCommand = globalVar.sCustomCommands[(int)initDevice.Commands.OutputRange] + "?"; //Get the current range value.
-                        // sCurrLim now holds the present range. The reply is parsed with the
+                        // sQueryReply now holds the present range. The reply is parsed with the
                         // en-US culture, as the source sends a '.' decimal point, and a reply that
                         // is not a number throws.
-                        sCurrLim = vApiCall.QueryData(sSourceCommand);
+                        sQueryReply = vApiCall.QueryData(sSourceCommand);
 
                         if (globalVar.iSourceControlFlag == (int)globalVar.SOURCE.TERASOURCE
                             || globalVar.iSourceControlFlag == (int)globalVar.SOURCE.NORMAL)
@@ -141,7 +141,7 @@ namespace Hfa
                             // The range is raised only when the test voltage exceeds the present
                             // range. For example, a 230 V test on a 150 range switches to "300.0".
                             // The range is never lowered here.
-                            if (globalVar.dTestVolt > Double.Parse(sCurrLim, CultureInfo.GetCultureInfo("en-us")))
+                            if (globalVar.dTestVolt > Double.Parse(sQueryReply, CultureInfo.GetCultureInfo("en-us")))
                             {
                                 // Declining the prompt leaves the range unchanged. The voltage
                                 // below is still written.
@@ -176,7 +176,7 @@ namespace Hfa
                         {
                             // Other source types get the range value "1" written directly, with no
                             // prompt and without turning the output off.
-                            if (globalVar.dTestVolt > Double.Parse(sCurrLim, CultureInfo.GetCultureInfo("en-us")))
+                            if (globalVar.dTestVolt > Double.Parse(sQueryReply, CultureInfo.GetCultureInfo("en-us")))
                             {
                                 sRange = "1";
                                 sSourceCommand = globalVar.sCustomCommands[(int)initDevice.Commands.OutputRange] + " " + sRange;
@@ -489,11 +489,11 @@ namespace Hfa
             DataGridViewColumn dgrvColumn;
 
             // Header colors are restored because a test run may recolor these two column headers.
-            dgrvColumn = (DataGridViewColumn)dataGridViewHarm.Columns[(int)globalVar.HarmDataColumn.AVGPF];
+            dgrvColumn = dataGridViewHarm.Columns[(int)globalVar.HarmDataColumn.AVGPF];
             dgrvColumn.HeaderCell.Style.BackColor = Color.LightBlue;
             dgrvColumn.HeaderCell.Style.ForeColor = Color.Black;
 
-            dgrvColumn = (DataGridViewColumn)dataGridViewHarm.Columns[(int)globalVar.HarmDataColumn.MAXPF];
+            dgrvColumn = dataGridViewHarm.Columns[(int)globalVar.HarmDataColumn.MAXPF];
             dgrvColumn.HeaderCell.Style.BackColor = Color.LightBlue;
             dgrvColumn.HeaderCell.Style.ForeColor = Color.Black;
         }
@@ -622,7 +622,7 @@ namespace Hfa
 
 
             //Write message in status bar.
-            string sPrevFusMessage = toolStripStatusLabelHF.Text;
+            string sPrevStatusMessage = toolStripStatusLabelHF.Text;
             toolStripStatusLabelHF.Text = "Generating zip file, please wait...";
             toolStripStatusLabelHF.ForeColor = Color.Red;
             statusStripHF.Refresh();
@@ -641,7 +641,7 @@ namespace Hfa
             File.Delete(globalVar.sRawDataFileAsc);
 
             //Restore message.
-            toolStripStatusLabelHF.Text = sPrevFusMessage;
+            toolStripStatusLabelHF.Text = sPrevStatusMessage;
             toolStripStatusLabelHF.ForeColor = Color.Blue;
             statusStripHF.Refresh();
         }

@@ -87,7 +87,7 @@ namespace Hfa
                     grpBoxHarmJis.Enabled = false;
                     grpBoxFlickIec.Enabled = false;
 
-                    globalVar.iHfaTestSelected = 0;  // Harmonics
+                    globalVar.iHfaTestSelected = (int)globalVar.HfaTestType.Harm;  // Harmonics
 
                     grpBoxHarmIec.BackColor = System.Drawing.Color.MediumSeaGreen;
                     grpBoxHarmJis.BackColor = System.Drawing.Color.Transparent;
@@ -152,7 +152,7 @@ namespace Hfa
                     grpBoxHarmJis.Enabled = false;
                     grpBoxFlickIec.Enabled = true;
 
-                    globalVar.iHfaTestSelected = 2;  // Flickers
+                    globalVar.iHfaTestSelected = (int)globalVar.HfaTestType.Flk;  // Flickers
 
                     rbtnFlickIec.ForeColor = System.Drawing.Color.OrangeRed; 
                     rbtnHarmIec.ForeColor = System.Drawing.Color.Transparent;
@@ -192,23 +192,23 @@ namespace Hfa
                     // handler picks a case by TabIndex, so each button's TabIndex has to equal the
                     // value tested here, or the stored choice changes. A value outside 0 to 4
                     // replays nothing.
-                    if(globalVar.iFlkTestParams == 0)
+                    if(globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.AllParams)
                     {
                         rBtnFlkParamsSet(rBtnFlkAllParams, EventArgs.Empty);
                     }
-                    else if(globalVar.iFlkTestParams == 1)
+                    else if(globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.PstDcDmaxTmax)
                     {
                         rBtnFlkParamsSet(rBtnFlkPstDcDmaxTmax, EventArgs.Empty);
                     }
-                    else if (globalVar.iFlkTestParams == 2)
+                    else if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.DcDmax)
                     {
                         rBtnFlkParamsSet(rBtnFlkDcDmax, EventArgs.Empty);
                     }
-                    else if (globalVar.iFlkTestParams == 3)
+                    else if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Inrush)
                     {
                         rBtnFlkParamsSet(rBtnFlkInrush, EventArgs.Empty);
                     }
-                    else if (globalVar.iFlkTestParams == 4)
+                    else if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Flk7dmaxOnly)
                     {
                         rBtnFlkParamsSet(rBtnFlk24Dmax, EventArgs.Empty);
                     }
@@ -224,7 +224,7 @@ namespace Hfa
                     grpBoxHarmJis.Enabled = true;
                     grpBoxFlickIec.Enabled = false;
 
-                    globalVar.iHfaTestSelected = 1;  // Harmonics
+                    globalVar.iHfaTestSelected = (int)globalVar.HfaTestType.JiscHarm;  // Harmonics
 
                     grpBoxHarmJis.BackColor = System.Drawing.Color.MediumSeaGreen;
                     grpBoxHarmIec.BackColor = System.Drawing.Color.Transparent;
@@ -282,7 +282,7 @@ namespace Hfa
 
             }
             //Auto Flk test clause
-             if (globalVar.iTestPhase == 3)
+             if (globalVar.iTestPhase == (int)globalVar.PHASE.THREE)
             {
                 // This runs after every selection, even an unknown tab. In test phase 3, the 24 x
                 // dmax, dmax limit and inrush choices stay disabled whichever test is shown.
@@ -298,7 +298,7 @@ namespace Hfa
 
             }
              // Inrush measurement requirement setter
-            if(globalVar.iFlkTestParams == 3 && globalVar.iHfaTestSelected == 2)
+            if(globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Inrush && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)
             {
                 // Inrush peak fields appear only for flicker with parameter set 3. This check
                 // reads iHfaTestSelected after the switch above has updated it.
@@ -340,7 +340,7 @@ namespace Hfa
             switch ((sender as RadioButton).TabIndex)
             {
                 case 0:
-                     globalVar.iFlkTestParams = 0; // All parameters
+                     globalVar.iFlkTestParams = (int)globalVar.FlkTestSelect.AllParams; // All parameters
                      lblFlkMeasInstPst.Visible = true;
                      txtFlkMeasInstPst.Visible = true;
                      lblFlkMeasPstNum.Visible = true;
@@ -352,7 +352,7 @@ namespace Hfa
                      toolStripStatusLabelTestClass.Text = "  (All Parameters)  ";
                     break;
                 case 1:
-                     globalVar.iFlkTestParams = 1; // Pst, dc, dmax, Tmax
+                     globalVar.iFlkTestParams = (int)globalVar.FlkTestSelect.PstDcDmaxTmax; // Pst, dc, dmax, Tmax
                      lblFlkMeasInstPst.Visible = true;
                      txtFlkMeasInstPst.Visible = true;
                      lblFlkMeasPstNum.Visible = true;
@@ -362,7 +362,7 @@ namespace Hfa
                      toolStripStatusLabelTestClass.Text = "  (Pst - dc - dmax - Tmax)  ";
                     break;
                 case 2:
-                     globalVar.iFlkTestParams = 2; // dc, dmax, Tmax
+                     globalVar.iFlkTestParams = (int)globalVar.FlkTestSelect.DcDmax; // dc, dmax, Tmax
                      lblFlkMeasInstPst.Visible = false;
                      txtFlkMeasInstPst.Visible = false;
                      lblFlkMeasPstNum.Visible = false;
@@ -374,11 +374,11 @@ namespace Hfa
                 case 3:
                      // Sets 3 and 4 leave the Pst and Plt fields as the previous set left them.
                      // The inrush peak fields are set below.
-                     globalVar.iFlkTestParams = 3; // Inrush, Ripple
+                     globalVar.iFlkTestParams = (int)globalVar.FlkTestSelect.Inrush; // Inrush, Ripple
                      toolStripStatusLabelTestClass.Text = "  (Inrush < 20A A & Ripple test)  ";
                     break;
                 case 4:
-                     globalVar.iFlkTestParams = 4; // 24 x dmax
+                     globalVar.iFlkTestParams = (int)globalVar.FlkTestSelect.Flk7dmaxOnly; // 24 x dmax
                      toolStripStatusLabelTestClass.Text = "  (24 x dmax)  ";
                     break;
                 
@@ -387,7 +387,7 @@ namespace Hfa
             }
             // As in rbtnTestSettings, the inrush peak fields show only for a flicker test with
             // parameter set 3.
-            bool bInrush = globalVar.iFlkTestParams == 3 && globalVar.iHfaTestSelected == 2;
+            bool bInrush = globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Inrush && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk;
             lblFlkMeasInRushPeak.Visible = bInrush;
             txtFlkMeasInRushPeak.Visible = bInrush;
         }
@@ -414,7 +414,7 @@ namespace Hfa
                     btnPwrSrcOff.Enabled = false;
 
                     toolStripStatusInf.Text = "No Power Source";
-                    globalVar.iSourceControlFlag = 0;
+                    globalVar.iSourceControlFlag = (int)globalVar.AcSourceControl.None;
                     break;
 
                 case 1:
@@ -704,18 +704,18 @@ namespace Hfa
             calibraionForm calDlg = new calibraionForm();
 
             // switch over to the tab of the selected test
-            if ((globalVar.iHfaTestSelected == 0) || (globalVar.iHfaTestSelected == 1))
+            if ((globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm) || (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm))
             {
                 // The tab is switched before the dialog opens. Harmonics, IEC or JIS, uses tab 2.
                 // Flicker uses tab 3 in test phase 1 and tab 2 otherwise, and any other test code
                 // keeps the current tab.
-                TabProgram.SelectedIndex = 2;
+                TabProgram.SelectedIndex = (int)globalVar.TestTab.Harmonic;
             }
-            else if (globalVar.iHfaTestSelected == 2)
+            else if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)
             {
-                if (globalVar.iTestPhase == 1)
+                if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                 {
-                    TabProgram.SelectedIndex = 3;
+                    TabProgram.SelectedIndex = (int)globalVar.TestTab.Flicker;
                 }
                 else
                 {
