@@ -442,13 +442,13 @@ namespace Hfa
             // Test phase 1, and any other test phase without selection 2, starts the window at
             // -50. Only selection 2 outside test phase 1 starts at -10. iTestPhase and
             // iHfaTestSelected must be set before this call.
-            if (globalVar.iTestPhase == 1)
+            if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
             {
                 globalVar.iTestWindow = -50;
             }
             else
             {
-                if (globalVar.iHfaTestSelected == 2)
+                if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)
                 {
                     globalVar.iTestWindow = -10;
                 }

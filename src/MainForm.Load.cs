@@ -92,13 +92,13 @@ namespace Hfa
                 if (globalVar.sDIObits[4] == "1")
                 {
                     rBtnThreePhase.Enabled = true;
-                    globalVar.iTestPhase = 3;
+                    globalVar.iTestPhase = (int)globalVar.PHASE.THREE;
                     globalVar.iModuleType = 3;
                 }
                 else
                 {
                     rBtnThreePhase.Enabled = false;  //single phase
-                    globalVar.iTestPhase = 1;
+                    globalVar.iTestPhase = (int)globalVar.PHASE.SINGLE;
                     globalVar.iModuleType = 1;
                 }
                 //get dio bit for PAC or standard module i.e. 1 = standard; otherwise PAC
@@ -165,7 +165,7 @@ namespace Hfa
             // clock and the selected test, so this call has to stay ahead of them.
             GetSettingsFromRegistry();  //_______ get harmonic settings ______
 
-            if (globalVar.iSavedFileFormat == 0)    // raw file
+            if (globalVar.iSavedFileFormat == (int)globalVar.FileFormatSave.Raw)    // raw file
             {
                 rbtnRawFile.Checked = true;
             }
@@ -185,7 +185,7 @@ namespace Hfa
                              
             // get harm test standard
             globalVar.iHarmTestStandard = int.Parse(RegClass.registryCall.GetSetting("HFASETTINGS", "sHarmTestStandard", "0"));
-            if (globalVar.iHarmTestStandard == 0)  //Ed5.0
+            if (globalVar.iHarmTestStandard == (int)globalVar.TestStandardHarmonic.TestStandard61000)  //Ed5.0
             {
                 iEC6100032Ed50ToolStripMenuItem.Checked = true;
             }
@@ -194,7 +194,7 @@ namespace Hfa
                 iEC6100032Ed32ToolStripMenuItem.Checked = true;
             }
             // enable VSD and Dimmer radio button
-            if (globalVar.iHarmTestStandard == 0)
+            if (globalVar.iHarmTestStandard == (int)globalVar.TestStandardHarmonic.TestStandard61000)
             {
                 rbtnSubClassCDimmer.Visible = true;
                 txtDimmerCurr.Visible = true;
@@ -214,7 +214,7 @@ namespace Hfa
             }
             // get flicker test standard
             globalVar.iFlkTestStandard = int.Parse(RegClass.registryCall.GetSetting("HFASETTINGS", "sFlkTestStandard", "0"));
-            if (globalVar.iFlkTestStandard == 0) //Ed3.1
+            if (globalVar.iFlkTestStandard == (int)globalVar.TestStandardFlicker.Test61000) //Ed3.1
             {
                 iEC6100033Ed31ToolStripMenuItem.Checked = true;
             }
@@ -223,7 +223,7 @@ namespace Hfa
                 iEC6100033Ed12ToolStripMenuItem.Checked = true;
             }
             //get sampling clock
-            if (globalVar.iSamplingClock == 0)
+            if (globalVar.iSamplingClock == (int)globalVar.SamplingRateSpeed.Fast)
             {
                 rbtnSclockExt.Checked = true;
             }
@@ -243,7 +243,7 @@ namespace Hfa
             }
 
             // set up single phase or three phase selection            
-            if (globalVar.iTestPhase == 1)  //singlephase
+            if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)  //singlephase
             {
                 rBtnThreePhase.Checked = false;
                 rBtnSinglePhase.Checked = true;
@@ -266,7 +266,7 @@ namespace Hfa
             }
 
             // initilize harminc or flicker tab panel            
-            if (globalVar.iHfaTestSelected == 0)
+            if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm)
             {
                 rbtnHarmIec.Checked = true;
                 grpBoxHarmIec.Enabled = true;
@@ -280,7 +280,7 @@ namespace Hfa
                 grpBoxFlickIec.BackColor = Color.Gray;  //flicker hfa test
                 rBtnProgImp.Text = "Bypass";
             }
-            else if (globalVar.iHfaTestSelected == 1)
+            else if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
             {
                 rbtnHarmJis.Checked = true;
                 grpBoxHarmIec.Enabled = false;
@@ -294,7 +294,7 @@ namespace Hfa
                 grpBoxFlickIec.BackColor = Color.Gray;  //flicker hfa test
                 rBtnProgImp.Text = "Bypass";
             }
-            else if (globalVar.iHfaTestSelected == 2)
+            else if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)
             {
                 rbtnFlickIec.Checked = true;
                 grpBoxHarmIec.Enabled = false;
@@ -307,15 +307,15 @@ namespace Hfa
                 grpBoxFlickIec.BackColor = Color.Gray;
 
                 // set flicker dmax limit
-                if (globalVar.iFlk24dmaxLimits == 4)
+                if (globalVar.iFlk24dmaxLimits == (int)globalVar.FlkDmaxTestLimit.Dmax4Pst650ms)
                 {
                     rBtnFlkDmax4pct.Checked = true;
                 }
-                else if (globalVar.iFlk24dmaxLimits == 6)
+                else if (globalVar.iFlk24dmaxLimits == (int)globalVar.FlkDmaxTestLimit.Dmax6Pst120ms)
                 {
                     rBtnFlkDmax6pct.Checked = true;
                 }
-                else if (globalVar.iFlk24dmaxLimits == 7)
+                else if (globalVar.iFlk24dmaxLimits == (int)globalVar.FlkDmaxTestLimit.Dmax7Pst65ms)
                 {
                     rBtnFlkDmax7pct.Checked = true;
                 }
@@ -325,7 +325,7 @@ namespace Hfa
             }
             // Both harmonic selections, 0 and 1, restore the class through SetHarmTestClassRbtn.
             // Every other value, including out-of-range ones, goes to the flicker parameters.
-            if (globalVar.iHfaTestSelected == 0 || globalVar.iHfaTestSelected == 1)
+            if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm || globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
             {
                 SetHarmTestClassRbtn();
             }
@@ -442,7 +442,7 @@ namespace Hfa
         // _______
         private void SetSamplingClockRbtn()
         {
-            if (globalVar.iSamplingClock == 0)
+            if (globalVar.iSamplingClock == (int)globalVar.SamplingRateSpeed.Fast)
             {
                 rbtnSclockInt.Checked = false;
                 rbtnSclockExt.Checked = true;
@@ -457,15 +457,15 @@ namespace Hfa
         // _______
         private void SetFlkDmaxLimitRbtn()
         {
-            if (globalVar.iDmaxTestLimit == 4)
+            if (globalVar.iDmaxTestLimit == (int)globalVar.FlkDmaxTestLimit.Dmax4Pst650ms)
             {
                 rBtnFlkDmax4pct.Checked = true;
             }
-            else if (globalVar.iDmaxTestLimit == 6)
+            else if (globalVar.iDmaxTestLimit == (int)globalVar.FlkDmaxTestLimit.Dmax6Pst120ms)
             {
                 rBtnFlkDmax6pct.Checked = true;
             }
-            else if (globalVar.iDmaxTestLimit == 7)
+            else if (globalVar.iDmaxTestLimit == (int)globalVar.FlkDmaxTestLimit.Dmax7Pst65ms)
             {
                 rBtnFlkDmax7pct.Checked = true;
             }
@@ -474,7 +474,7 @@ namespace Hfa
         // _______
         private void SetFlkTestParamsRbtn()
         {
-            if (globalVar.iFlkTestParams == 0)
+            if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.AllParams)
             {
                 rBtnFlkAllParams.Checked = true;
                 // Setting Checked to the value it already has raises no CheckedChanged event, so
@@ -482,22 +482,22 @@ namespace Hfa
                 // always applied for the stored selection.
                 rBtnFlkParamsSet(rBtnFlkAllParams, EventArgs.Empty);
             }
-            else if (globalVar.iFlkTestParams == 1)
+            else if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.PstDcDmaxTmax)
             {
                 rBtnFlkPstDcDmaxTmax.Checked = true;
                 rBtnFlkParamsSet(rBtnFlkPstDcDmaxTmax, EventArgs.Empty);
             }
-            else if (globalVar.iFlkTestParams == 2)
+            else if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.DcDmax)
             {
                 rBtnFlkDcDmax.Checked = true;
                 rBtnFlkParamsSet(rBtnFlkDcDmax, EventArgs.Empty);
             }
-            else if (globalVar.iFlkTestParams == 3)
+            else if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Inrush)
             {
                 rBtnFlkInrush.Checked = true;
                 rBtnFlkParamsSet(rBtnFlkInrush, EventArgs.Empty);
             }
-            else if (globalVar.iFlkTestParams == 4)
+            else if (globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Flk7dmaxOnly)
             {
                 rBtnFlk24Dmax.Checked = true;
                 rBtnFlkParamsSet(rBtnFlk24Dmax, EventArgs.Empty);
@@ -698,7 +698,7 @@ namespace Hfa
             // A sampling clock of 0 is the external clock, matching rbtnSclockExt in
             // MainForm_Load. It selects the SR25600 or SR30720 files, and any other value selects
             // the SR25000 files.
-            if (globalVar.iSamplingClock == 0)
+            if (globalVar.iSamplingClock == (int)globalVar.SamplingRateSpeed.Fast)
             {
                 // A test voltage strictly between 90 and 130 selects the 120 V file. Every other
                 // voltage, including 90 and 130 themselves, selects the 230 V file.

@@ -206,8 +206,8 @@ namespace Hfa
             txtFlkMeasCurrRms.Text = globalVar.dCurrRms[phase].ToString("0.000");
             // The inrush peak is shown only for flicker test parameter 3 with test selection 2.
             // Otherwise the box keeps its previous text.
-            if ((globalVar.iFlkTestParams == 3) 
-                && (globalVar.iHfaTestSelected == 2))
+            if ((globalVar.iFlkTestParams == (int)globalVar.FlkTestSelect.Inrush) 
+                && (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk))
                 txtFlkMeasInRushPeak.Text = globalVar.dInRushPeak.ToString("0.000");
             txtFlkMeasCurrPeak.Text = globalVar.dCurrPeakHold[phase].ToString("0.000");
             txtFlkMeasVoltRms.Text = globalVar.dFlkSsRmsDisplay[phase].ToString("0.00");
@@ -366,7 +366,7 @@ namespace Hfa
 
                 // All eight channels, 0 to 7, are queued with the Range enum's zero value.
                 for (short i = 0; i < 8; i++)
-                    ChanArray[i] = (short)i;
+                    ChanArray[i] = i;
                 for (short i = 0; i < 8; i++)
                     RangeArray[i] = 0;
 
@@ -376,7 +376,7 @@ namespace Hfa
                 // A clock setting of 0 uses the external trigger and external clock. Any other
                 // value paces the scan internally at iDataFreq. Both modes run continuously in the
                 // background.
-                if (globalVar.iSamplingClock == 0)
+                if (globalVar.iSamplingClock == (int)globalVar.SamplingRateSpeed.Fast)
                     Options = ScanOptions.ExtTrigger | ScanOptions.BlockIo | ScanOptions.ExtClock | ScanOptions.Continuous | ScanOptions.Background;
                 else
                     Options = ScanOptions.BlockIo | ScanOptions.Continuous | ScanOptions.Background;
@@ -411,17 +411,17 @@ namespace Hfa
             else
             {
                 // real mode
-                if ((globalVar.iHfaTestSelected == 0)
-                    || (globalVar.iHfaTestSelected == 1))
+                if ((globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm)
+                    || (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm))
                 {
-                    if (globalVar.iTestPhase == 1)
+                    if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                     tmrAInScan.Interval = 900;
                     else
                     tmrAInScan.Interval = 700;
                 }
                 else
                 {
-                    if (globalVar.iTestPhase == 1)
+                    if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                     tmrAInScan.Interval = 1000;
                     else
                     tmrAInScan.Interval = 900;
@@ -432,7 +432,7 @@ namespace Hfa
 
             // In both cases Plt uses 12 times as many windows as Pst (3000 × 12 = 36000, 600 × 12
             // = 7200), so Plt spans 12 consecutive Pst periods.
-            if (globalVar.iTestPhase == 1)
+            if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
             {
                 globalVar.iPstNoOfWindows = 3000;
                 globalVar.iPltNoOfWindows = 36000;
@@ -456,9 +456,9 @@ namespace Hfa
             // Loads the header rows of the replay file into the test settings and sets the form
             // controls to match.
             string strBuffer = "";
-            string[] sSimName = new string[10];
-            string[] sSimArray = new string[30];
-            string[] sSimArray2 = new string[30];
+            string[] sHeaderFields = new string[10];
+            string[] sDocInfoNameValue = new string[30];
+            string[] sDocInfoFields = new string[30];
             bool IsParsable = false;
 
             // FileShare.ReadWrite lets the file open while another handle has it open for writing.
@@ -473,7 +473,7 @@ namespace Hfa
                     strBuffer = rReader.ReadLine();
 
                     // split each line based on Tab delimiter.
-                    sSimName = strBuffer.Split('\t');
+                    sHeaderFields = strBuffer.Split('\t');
 
                     // The first switch handles rows 0 to 12 whatever this flag is. A row
                     // containing "Intentionally" only skips the handling of rows 13 and later.
@@ -485,30 +485,30 @@ namespace Hfa
                     switch (i)
                     {
                         case 0: // Date&Time
-                            lblDateTimeNow.Text = sSimName[1];
+                            lblDateTimeNow.Text = sHeaderFields[1];
                             break;
                         case 1: // Test Voltage
                             // Parsed with the en-us culture, so a '.' decimal separator reads the
                             // same on any system locale.
-                            globalVar.dTestVolt = Double.Parse(sSimName[1],
+                            globalVar.dTestVolt = Double.Parse(sHeaderFields[1],
                                                                System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                             break;
                         case 2: // Test Frequency
-                            globalVar.dTestFreq = Double.Parse(sSimName[1],
+                            globalVar.dTestFreq = Double.Parse(sHeaderFields[1],
                                                                System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                             break;
                         case 3: // Test Time
-                            globalVar.dTestTime = Double.Parse(sSimName[1], 
+                            globalVar.dTestTime = Double.Parse(sHeaderFields[1], 
                                                                System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                             break;
                         case 4: // HarmTestNumber/FlkTestNumber
-                            globalVar.sHarmFlkTestNumber = sSimName[1];
+                            globalVar.sHarmFlkTestNumber = sHeaderFields[1];
                             break;
                         case 5: // IEC/JIS/Flkr 
-                            globalVar.iHfaTestSelected = Int32.Parse(sSimName[1],
+                            globalVar.iHfaTestSelected = Int32.Parse(sHeaderFields[1],
                                                                 System.Globalization.CultureInfo.GetCultureInfo("en-us"));
 
-                            if (globalVar.iHfaTestSelected == 0)
+                            if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm)
                             {
                                 rbtnHarmIec.Checked = true;
                                 grpBoxHarmIec.Enabled = true;
@@ -522,7 +522,7 @@ namespace Hfa
                                 rBtnProgImp.Text = "Bypass";
 
                             }
-                            else if (globalVar.iHfaTestSelected == 1)
+                            else if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
                             {
                                 rbtnHarmJis.Checked = true;
                                 grpBoxHarmIec.Enabled = false;
@@ -536,7 +536,7 @@ namespace Hfa
                                 rBtnProgImp.Text = "Bypass";
 
                             }
-                            else if (globalVar.iHfaTestSelected == 2)
+                            else if (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Flk)
                             {
                                 rbtnFlickIec.Checked = true;
                                 grpBoxHarmIec.Enabled = false;
@@ -551,50 +551,50 @@ namespace Hfa
                                 // This file does not set iFlk24dmaxLimits, so the value already
                                 // held is used. Values other than 4, 6 or 7 leave the radio
                                 // buttons unchanged.
-                                if (globalVar.iFlk24dmaxLimits == 4)
+                                if (globalVar.iFlk24dmaxLimits == (int)globalVar.FlkDmaxTestLimit.Dmax4Pst650ms)
                                     rBtnFlkDmax4pct.Checked = true;
-                                else if (globalVar.iFlk24dmaxLimits == 6)
+                                else if (globalVar.iFlk24dmaxLimits == (int)globalVar.FlkDmaxTestLimit.Dmax6Pst120ms)
                                     rBtnFlkDmax6pct.Checked = true;
-                                else if (globalVar.iFlk24dmaxLimits == 7)
+                                else if (globalVar.iFlk24dmaxLimits == (int)globalVar.FlkDmaxTestLimit.Dmax7Pst65ms)
                                     rBtnFlkDmax7pct.Checked = true;
 
                                 rBtnProgImp.Text = "Programmable";
                             }
                             break;
                         case 6: // Module Serial Number
-                            globalVar.sModuleSn = sSimName[1];
+                            globalVar.sModuleSn = sHeaderFields[1];
                             break;
                         case 7: // EUT
-                            globalVar.sEut = sSimName[1];
+                            globalVar.sEut = sHeaderFields[1];
                             break;
                         case 8: // Current Channel Low
-                            globalVar.iCurrChanelLow = Int32.Parse(sSimName[1],
+                            globalVar.iCurrChanelLow = Int32.Parse(sHeaderFields[1],
                                                               System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                             // A low current channel of 3 matches the standard single-phase mapping
                             // set in StartProgram. Rows 13 and 21 are parsed later and can still
                             // override iTestPhase and iModuleType.
                             if (globalVar.iCurrChanelLow == 3)
                             {
-                                globalVar.iTestPhase = 1;
+                                globalVar.iTestPhase = (int)globalVar.PHASE.SINGLE;
                                 rBtnThreePhase.Checked = false;
                                 rBtnSinglePhase.Checked = true;
                                 globalVar.iModuleType = 1;
                             }
                             break;
                         case 9: // Current Channel High
-                            globalVar.iCurrChanelHigh = Int32.Parse(sSimName[1],
+                            globalVar.iCurrChanelHigh = Int32.Parse(sHeaderFields[1],
                                                                System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                             break;
                         case 10: // Harm Test Class Selected
-                            globalVar.iTestClassLimitsSelected = Int32.Parse(sSimName[1],
+                            globalVar.iTestClassLimitsSelected = Int32.Parse(sHeaderFields[1],
                                                               System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                             break;
                         case 11: // Flk Test Parameters
-                            globalVar.iFlkTestParams = Int32.Parse(sSimName[1],
+                            globalVar.iFlkTestParams = Int32.Parse(sHeaderFields[1],
                                                               System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                             break;
                         case 12: // dmax Test limit
-                            globalVar.iDmaxTestLimit = Int32.Parse(sSimName[1],
+                            globalVar.iDmaxTestLimit = Int32.Parse(sHeaderFields[1],
                                                               System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                             break;
                     }
@@ -604,10 +604,10 @@ namespace Hfa
                         switch (i)
                         {
                             case 13: // Number of Phases
-                                globalVar.iTestPhase = Int32.Parse(sSimName[1],
+                                globalVar.iTestPhase = Int32.Parse(sHeaderFields[1],
                                                                    System.Globalization.CultureInfo.GetCultureInfo("en-us"));
 
-                                if (globalVar.iTestPhase == 1)
+                                if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                                 {
                                     rBtnThreePhase.Checked = false;
                                     rBtnSinglePhase.Checked = true;
@@ -619,36 +619,36 @@ namespace Hfa
                                 }
                                 break;
                             case 14: // Rated Current
-                                globalVar.dRatedIfund = Double.Parse(sSimName[1],
+                                globalVar.dRatedIfund = Double.Parse(sHeaderFields[1],
                                                                  System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                                 txtRatedIfund.Text = globalVar.dRatedIfund.ToString("0.000");
                                 break;
                             case 15: // Rated Power factor
-                                globalVar.dRatedPf = Double.Parse(sSimName[1],
+                                globalVar.dRatedPf = Double.Parse(sHeaderFields[1],
                                                                   System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                                 txtRatedPf.Text = globalVar.dRatedPf.ToString("0.000");
                                 break;
                             case 16: // Dimmer current
-                                globalVar.dDimmerCurr = Double.Parse(sSimName[1],
+                                globalVar.dDimmerCurr = Double.Parse(sHeaderFields[1],
                                                                  System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                                 txtDimmerCurr.Text = globalVar.dDimmerCurr.ToString("0.000");
                                 break;
                             case 17: // Rated Power
-                                globalVar.dRatedPower = Double.Parse(sSimName[1],
+                                globalVar.dRatedPower = Double.Parse(sHeaderFields[1],
                                                                   System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                                 txtRatedPower.Text = globalVar.dRatedPower.ToString();
                                 break;
                             case 18: // VSCD Coefficient
-                                globalVar.dRatedVSD = Double.Parse(sSimName[1],
+                                globalVar.dRatedVSD = Double.Parse(sHeaderFields[1],
                                                                   System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                                 txtRatedVSD.Text = globalVar.dRatedVSD.ToString();
                                 break;
                             case 21: // Module Type IPTC or Neutral
-                                globalVar.iModuleType = Int32.Parse(sSimName[1],
+                                globalVar.iModuleType = Int32.Parse(sHeaderFields[1],
                                                                   System.Globalization.CultureInfo.GetCultureInfo("en-us"));
                                 break;
                             case 22: // Flicker by V or I.
-                                globalVar.bFlickerByCurrent = Boolean.Parse(sSimName[1]);
+                                globalVar.bFlickerByCurrent = Boolean.Parse(sHeaderFields[1]);
                                 if(globalVar.bFlickerByCurrent == true)
                                 {
                                     rBtnRefImp.Checked = false;
@@ -664,7 +664,7 @@ namespace Hfa
                                 // Expects seven ';'-separated "name:value" fields. They are used
                                 // below in this order: temperature, humidity, equipment, option
                                 // file, customer, operator, comments.
-                                sSimArray2 = sSimName[1].Split(';');
+                                sDocInfoFields = sHeaderFields[1].Split(';');
                                 break;
                         }
                     }
@@ -676,31 +676,31 @@ namespace Hfa
                 txtTestFreq.Text = globalVar.dTestFreq.ToString("0.00");
                 txtTestTime.Text = globalVar.dTestTime.ToString("0.0");
 
-                // sSimArray2 starts as 30 nulls, so element 0 is null only when row 23 was
+                // sDocInfoFields starts as 30 nulls, so element 0 is null only when row 23 was
                 // skipped, and then the text boxes keep their contents. Each field keeps only the
                 // text between its first and second ':'.
-                if (sSimArray2[0] != null)
+                if (sDocInfoFields[0] != null)
                 {
-                    sSimArray = sSimArray2[0].Split(':');
-                    txtTemperature.Text = sSimArray[1];
+                    sDocInfoNameValue = sDocInfoFields[0].Split(':');
+                    txtTemperature.Text = sDocInfoNameValue[1];
 
-                    sSimArray = sSimArray2[1].Split(':');
-                    txtHumidity.Text = sSimArray[1];
+                    sDocInfoNameValue = sDocInfoFields[1].Split(':');
+                    txtHumidity.Text = sDocInfoNameValue[1];
 
-                    sSimArray = sSimArray2[2].Split(':');
-                    txtEquipment.Text = sSimArray[1];
+                    sDocInfoNameValue = sDocInfoFields[2].Split(':');
+                    txtEquipment.Text = sDocInfoNameValue[1];
 
-                    sSimArray = sSimArray2[3].Split(':');
-                    txtTcOptFileName.Text = sSimArray[1];
+                    sDocInfoNameValue = sDocInfoFields[3].Split(':');
+                    txtTcOptFileName.Text = sDocInfoNameValue[1];
 
-                    sSimArray = sSimArray2[4].Split(':');
-                    txtCustomer.Text = sSimArray[1];
+                    sDocInfoNameValue = sDocInfoFields[4].Split(':');
+                    txtCustomer.Text = sDocInfoNameValue[1];
 
-                    sSimArray = sSimArray2[5].Split(':');
-                    txtTestOperator.Text = sSimArray[1];
+                    sDocInfoNameValue = sDocInfoFields[5].Split(':');
+                    txtTestOperator.Text = sDocInfoNameValue[1];
 
-                    sSimArray = sSimArray2[6].Split(':');
-                    txtTcComments.Text = sSimArray[1];
+                    sDocInfoNameValue = sDocInfoFields[6].Split(':');
+                    txtTcComments.Text = sDocInfoNameValue[1];
                 }
                 
                 lblBoardSn.Text = globalVar.sModuleSn;
@@ -711,11 +711,11 @@ namespace Hfa
                 SetFlkTestParamsRbtn();
 
                 // Test selections 0 and 1 open tab 2; any other selection opens tab 3.
-                if ((globalVar.iHfaTestSelected == 0) ||
-                        (globalVar.iHfaTestSelected == 1))
-                    TabProgram.SelectedIndex = 2;
+                if ((globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.Harm) ||
+                        (globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm))
+                    TabProgram.SelectedIndex = (int)globalVar.TestTab.Harmonic;
                 else
-                    TabProgram.SelectedIndex = 3;
+                    TabProgram.SelectedIndex = (int)globalVar.TestTab.Flicker;
 
                 SetFlkDmaxLimitRbtn();
                 InitializeHarmChart();

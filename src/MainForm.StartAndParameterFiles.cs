@@ -439,7 +439,7 @@ namespace Hfa
                     {
                         // A single-phase flicker run opens the Flicker tab, while multi-phase
                         // flicker opens the Harmonic tab.
-                        if (globalVar.iTestPhase == 1)
+                        if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                         {
                             TabProgram.SelectedIndex = (int)globalVar.TestTab.Flicker;
                         }
@@ -482,7 +482,7 @@ namespace Hfa
                     }
 
                     // Start counting
-                    if (globalVar.iTestPhase == 1)
+                    if (globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
                     {
                         // The starting window depends on phase count and test type. It is -50 for
                         // single phase or any harmonic run, and -10 for multi-phase flicker.

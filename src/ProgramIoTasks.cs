@@ -148,7 +148,7 @@ namespace Hfa
             // Single phase uses only slot 0 with no suffix; otherwise slots 0, 1, 2 map to files
             // A, B, C. Callers must not pass phase 1 or 2 in single phase, as those slots are
             // null.
-            if(globalVar.iTestPhase == 1)
+            if(globalVar.iTestPhase == (int)globalVar.PHASE.SINGLE)
             {
                 fStreamFFTVoltData[0] = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "\\FFTData\\" +
                                             globalVar.sFFTVoltDataFile + ".asc");
@@ -506,38 +506,38 @@ namespace Hfa
             fStreamDebugData.Close();
         }
 
-        public void WriteRawDataFile(String param1, String param2)
+        public void WriteRawDataFile(String format, String value)
         {
             // BaseStream becomes null once the writer is closed, so late writes are dropped
             // silently; a writer that was never created still throws here.
             if (fStreamRawData.BaseStream != null)
             {
-                // param1 is a composite format string and param2 fills its {0}.
-                fStreamRawData.Write(param1, param2);
+                // format is a composite format string and value fills its {0}.
+                fStreamRawData.Write(format, value);
             }
         }
 
-        public void WriteFFTVoltDataFile(int phase, String param1, String param2)
+        public void WriteFFTVoltDataFile(int phase, String format, String value)
         {
             if (fStreamFFTVoltData[phase].BaseStream != null)
             {
-                fStreamFFTVoltData[phase].Write(param1, param2);
+                fStreamFFTVoltData[phase].Write(format, value);
             }
         }
 
-        public void WriteFFTCurrDataFile(int phase, String param1, String param2)
+        public void WriteFFTCurrDataFile(int phase, String format, String value)
         {
             if (fStreamFFTCurrData[phase].BaseStream != null)
             {
-                fStreamFFTCurrData[phase].Write(param1, param2);
+                fStreamFFTCurrData[phase].Write(format, value);
             }
         }
 
-        public void WriteDebugDataFile(String param1, String param2)
+        public void WriteDebugDataFile(String format, String value)
         {
             if (fStreamDebugData.BaseStream != null)
             {
-                fStreamDebugData.Write(param1, param2);
+                fStreamDebugData.Write(format, value);
             }
         }
 
