@@ -8,7 +8,8 @@
 //
 // Color, HorizontalAlignment, Orientation and Size live in SautinSoft.Document.Drawing, and
 // BorderStyle in SautinSoft.Document.Tables, so that files importing only SautinSoft.Document
-// (MainForm.5, .9, .14) still see System.Drawing.Color and the WinForms types without ambiguity.
+// (MainForm.StartAndParameterFiles, .MeasDataAndStartProgram, .Designer.SystemSetup) still see
+// System.Drawing.Color and the WinForms types without ambiguity.
 
 using System;
 using System.Collections.Generic;
@@ -690,8 +691,7 @@ namespace SautinSoft.Document.Drawing
         public Picture(DocumentCore document, Layout layout, string imagePath)
         {
             this.layout = layout;
-            byte[] file = File.ReadAllBytes(imagePath);
-            using (MemoryStream input = new MemoryStream(file))
+            using (MemoryStream input = new MemoryStream(File.ReadAllBytes(imagePath)))
             using (System.Drawing.Image image = System.Drawing.Image.FromStream(input))
             using (System.Drawing.Bitmap flat = new System.Drawing.Bitmap(image.Width, image.Height))
             using (MemoryStream output = new MemoryStream())

@@ -291,8 +291,7 @@ namespace NationalInstruments.Visa
         // Splits a comma-separated environment variable into trimmed, non-empty names.
         public static IEnumerable<string> NamesFromEnvironment(string variable)
         {
-            string value = Environment.GetEnvironmentVariable(variable) ?? "";
-            return value.Split(',').Select(name => name.Trim()).Where(name => name.Length > 0).ToList();
+            return (Environment.GetEnvironmentVariable(variable) ?? "").Split(',').Select(name => name.Trim()).Where(name => name.Length > 0).ToList();
         }
     }
 }
