@@ -306,7 +306,7 @@ namespace Hfa
 
                                 }
                             }
-                            else if (globalVar.iTestClassJisLimitsSelected == 6 && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
+                            else if (globalVar.iTestClassJisLimitsSelected == (int)ClassType.ClsC && globalVar.iHfaTestSelected == (int)globalVar.HfaTestType.JiscHarm)
                             {
                                 // The Jis case is reached only when the test type 0 condition
                                 // above is false.
